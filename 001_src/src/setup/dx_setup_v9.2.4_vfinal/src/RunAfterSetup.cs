@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace RunAfterSetup
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            string p = Application.StartupPath;
+            System.Diagnostics.Process.Start(p + @"\dx.exe");
+        }
+    }
+}

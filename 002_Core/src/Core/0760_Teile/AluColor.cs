@@ -1,0 +1,8 @@
+namespace Core
+{
+	public enum AluColor
+	{
+		Color0,
+		Color1
+	}
+}

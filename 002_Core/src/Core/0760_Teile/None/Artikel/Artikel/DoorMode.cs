@@ -1,0 +1,9 @@
+namespace Core
+{
+	public enum DoorMode
+	{
+		ModeNone,
+		ModeSingle,
+		ModeDouble
+	}
+}

@@ -1,0 +1,7 @@
+namespace Core
+{
+	public interface ITypedItem
+	{
+		DrawerCatalog.Typ ItemKind { get; set; }
+	}
+}

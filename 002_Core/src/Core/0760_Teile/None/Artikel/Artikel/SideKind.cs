@@ -1,0 +1,10 @@
+namespace Core
+{
+	public enum SideKind
+	{
+		SideNone,
+		SideLeft,
+		SideRight,
+		SideBoth
+	}
+}

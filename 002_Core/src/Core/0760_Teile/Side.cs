@@ -1,0 +1,8 @@
+namespace Core
+{
+	public enum Side
+	{
+		Links,
+		Rechts
+	}
+}

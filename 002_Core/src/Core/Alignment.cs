@@ -1,0 +1,11 @@
+namespace Core
+{
+	public enum Alignment
+	{
+		AlignNone,
+		AlignTop,
+		AlignBottom,
+		AlignLeft,
+		AlignRight
+	}
+}

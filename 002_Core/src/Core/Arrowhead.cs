@@ -1,0 +1,9 @@
+namespace Core
+{
+	public enum Arrowhead
+	{
+		Arrow0,
+		Arrow1,
+		Arrow2
+	}
+}

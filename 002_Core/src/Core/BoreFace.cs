@@ -1,0 +1,10 @@
+namespace Core
+{
+	public enum BoreFace
+	{
+		Face0,
+		Face1,
+		Face2,
+		Face3
+	}
+}

@@ -1,0 +1,10 @@
+namespace Core
+{
+	public enum CornerKind
+	{
+		Corner0,
+		Corner1,
+		Corner2,
+		Corner3
+	}
+}

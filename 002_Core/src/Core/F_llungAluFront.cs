@@ -1,0 +1,38 @@
+namespace Core
+{
+	public enum FüllungAluFront
+	{
+		ohne,
+		KlarGlas_Float,
+		KlarGlas_ESG,
+		Satinato_Float,
+		Satinato_ESG,
+		MasterPoint_Float,
+		MasterPoint_ESG,
+		MasterCarre_Float,
+		MasterCarre_ESG,
+		Spiegel,
+		Lacobel_RAL9010_SoftWhite,
+		Lacobel_RAL9005_BlackClassic,
+		Lacobel_RAL9006_MetalGrey,
+		Lacobel_RAL7035_ClassicGrey,
+		Lacobel_RAL3004_DarkRed,
+		Lacobel_REF5001_BluePatrol,
+		Lacobel_REF1604_PastelGreen,
+		Lacobel_RAL2001_ClassicOrange,
+		Lacobel_REF1603_BluePastel,
+		Lacobel_REF1164_LuminousGreen,
+		Lacobel_REF1586_LuminousRed,
+		Lacobel_RAL1015_BeigeLight,
+		Lacobel_REF1014_BeigeClassic,
+		Lacobel_REF1236_BrownLight,
+		Lacobel_REF7013_BrownNatural,
+		Lacobel_REF7016_AnthraciteAut,
+		Lacobel_REF8017_BrownDark,
+		LacobelOptiWhite_REF0627_Taube,
+		LacobelOptiWhite_RAL1013_PearlWhite,
+		LacobelOptiWhite_REF7000_BlueShadow,
+		LacobelOptiWhite_REF1023_YellowRich,
+		LacobelOptiWhite_RAL9003_Optiwhite,
+	}
+}

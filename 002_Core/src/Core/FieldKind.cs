@@ -1,0 +1,10 @@
+namespace Core
+{
+	public enum FieldKind
+	{
+		Kind0,
+		Kind1,
+		Kind2,
+		Kind3
+	}
+}

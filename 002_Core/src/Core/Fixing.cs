@@ -1,0 +1,8 @@
+namespace Core
+{
+	public enum Fixing
+	{
+		Fixing0,
+		Fixing1
+	}
+}

@@ -1,0 +1,8 @@
+namespace Core
+{
+	public enum HandleOrientation
+	{
+		Orientation0,
+		Orientation1
+	}
+}

@@ -1,0 +1,17 @@
+namespace Core
+{
+    internal class ArticleWrapper
+    {
+        private IPlacementItem item;
+
+        public ArticleWrapper(IPlacementItem item)
+        {
+            this.item = item;
+        }
+
+        public override string ToString()
+        {
+            return base.ToString();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Core
+{
+	public enum PanelSide
+	{
+		Side0,
+		Side1
+	}
+}

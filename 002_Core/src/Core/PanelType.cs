@@ -1,0 +1,8 @@
+namespace Core
+{
+	public enum PanelType
+	{
+		Type0,
+		Type1
+	}
+}

@@ -1,0 +1,8 @@
+namespace Core
+{
+	public enum SlopeDirection
+	{
+		Direction0,
+		Direction1
+	}
+}

@@ -1,0 +1,9 @@
+namespace Core
+{
+	public class DrawingExtension : DrawingBase
+	{
+		public DrawingExtension()
+		{
+		}
+	}
+}

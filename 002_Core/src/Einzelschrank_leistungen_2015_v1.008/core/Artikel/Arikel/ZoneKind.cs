@@ -1,0 +1,10 @@
+using graficInterface;
+
+namespace Core
+{
+	public enum ZoneKind
+	{
+		ZoneStandard,
+		ZoneSpecial
+	}
+}
