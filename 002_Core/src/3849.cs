@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Interface;
-using Interface.Model.Corpus;
+using static Interface.Model.Corpus;
 
 namespace Core
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using interface4;
 using System.Windows.Forms;
 
 namespace Core

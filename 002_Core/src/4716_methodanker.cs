@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using interface4;
 using System.Windows.Forms;
 
 namespace Core

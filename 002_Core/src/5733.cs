@@ -20,6 +20,19 @@ namespace Core
 		public Lieferbedingung DeliveryTerms=UserProfile.DeliveryCondition;
 		public List<IPlacementItem> Articles = new List<IPlacementItem>();
 		public List<IPlacementItem> ExcludedArticles = new List<IPlacementItem>();
+		// weitere Namen: die Artikel und die Vorlagen (ausgeschlossene Artikel), Kommission, Lieferadresse und Lieferbedingung
+		public List<IPlacementItem> Artikel { get { return Articles; } }
+		public List<IPlacementItem> Parts { get { return Articles; } }
+		public List<IPlacementItem> Items { get { return Articles; } }
+		public List<IPlacementItem> artAnzeigeElemente { get { return Articles; } set { Articles = value; } }
+		public List<IPlacementItem> a3967 { get { return Articles; } }
+		public List<IPlacementItem> Templates { get { return ExcludedArticles; } }
+		public List<IPlacementItem> Vorlagen { get { return ExcludedArticles; } }
+		public List<IPlacementItem> vorlagen { get { return ExcludedArticles; } set { ExcludedArticles = value; } }
+		public List<IPlacementItem> a3968 { get { return ExcludedArticles; } }
+		public string Commission { get { return Subtitle; } set { Subtitle = value; } }
+		public Address DeliveryAddress { get { return SecondaryPriceGroup; } set { SecondaryPriceGroup = value; } }
+		public Lieferbedingung DeliveryTerm { get { return DeliveryTerms; } set { DeliveryTerms = value; } }
 		public ProjectSettings()
 		{
 		}

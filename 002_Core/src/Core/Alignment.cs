@@ -6,6 +6,7 @@ namespace Core
 		AlignTop,
 		AlignBottom,
 		AlignLeft,
-		AlignRight
+		AlignRight,
+		BufferPanel = AlignNone, a97 = AlignNone
 	}
 }

@@ -1689,14 +1689,14 @@ namespace Core
                 Panel3 handlePanel = (BtKlappe2 != null) ? BtKlappe2 : BtKlappe1;
                 if (handlePanel != null)
                 {
-                    GripPosition grPos = GripPosition.Left;
+                    GripPosition grPos = GripPosition.TopCenter;
                     if (aw_PD_GriffPosition.Value == items_GriffPosition[1])
                     {
                         grPos = GripPosition.Center;
                     }
                     if (aw_PD_GriffPosition.Value == items_GriffPosition[2])
                     {
-                        grPos = GripPosition.Right;
+                        grPos = GripPosition.BottomCenter;
                     }
                     HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.Value, handlePanel, grPos, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.Value), 0f, HandleOrientation.Horizontal, aw_PD_GriffBearbeitungEinfügen.Value == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
                 }

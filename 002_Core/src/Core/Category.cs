@@ -4,6 +4,7 @@ namespace Core
 	{
 		Category0,
 		Category1,
-		Category2
+		Category2,
+		Cutting = Category0, Edging = Category1, Machining = Category2
 	}
 }

@@ -1,6 +1,6 @@
 using Core;
 using graficInterface;
-using Interface.Model.Corpus;
+using static Interface.Model.Corpus;
 using System;
 using System.Collections.Generic;
 using System.Linq;

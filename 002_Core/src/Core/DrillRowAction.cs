@@ -1,5 +1,6 @@
 using System;
 using Core;
+using FixingSide = Core.Fixing;
 
 namespace Core
 {

@@ -3,6 +3,7 @@ namespace Core
 	public enum Fixing
 	{
 		Fixing0,
-		Fixing1
+		Fixing1,
+		Left = Fixing0, Right = Fixing1
 	}
 }

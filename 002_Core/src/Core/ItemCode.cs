@@ -84,6 +84,7 @@ namespace Core
 		ItemCode79,
 		ItemCode80,
 		ItemCode81,
-		ItemCode82
+		ItemCode82,
+		Standard = ItemCode00, None = ItemCode00
 	}
 }

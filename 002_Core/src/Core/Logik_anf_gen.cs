@@ -1,4 +1,3 @@
-using interface1;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -489,12 +488,14 @@ namespace Core
         {
             StkKaufteil,
             HoriBohr,
-            VertiBohr
+            VertiBohr,
+            Stkkaufteil = StkKaufteil
         }
         public enum BtAssignment
         {
             EinschlBt,
-            DurchgBt
+            DurchgBt,
+            Bt1 = EinschlBt
         }
         public interface IVerbinderSet
         {

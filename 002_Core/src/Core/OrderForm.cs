@@ -1,6 +1,5 @@
 namespace Core
 {
-    using primClasses;
     using System.Security.Cryptography;
     using System.Windows.Forms;
 

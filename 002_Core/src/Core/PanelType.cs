@@ -3,6 +3,7 @@ namespace Core
 	public enum PanelType
 	{
 		Type0,
-		Type1
+		Type1,
+		Standard = Type0
 	}
 }

@@ -4,6 +4,7 @@ namespace Core
 	{
 		Action0,
 		Action1,
-		Action2
+		Action2,
+		a4179 = Action0, External = Action1
 	}
 }

@@ -1,7 +1,6 @@
 namespace Core
 {
     using graficInterface;
-    using primClasses;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;

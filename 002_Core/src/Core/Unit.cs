@@ -1,6 +1,5 @@
 using System; 
 using System.Windows.Forms; 
-using interface_v1;
 namespace Core
 {
     [Serializable]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Interface_Artikel;
+using Interface_Artikel = Core;
 
 namespace Core
 {

@@ -12,12 +12,14 @@ namespace Core
             BLUMOTION = 0,
             TIPON_ohneSync = 1,
             TIPON_mitSync = 2,
+            BLUM = BLUMOTION
         }
         // ##################################################################
         public enum SeitenStabilisierung
         {
             mit = 0,
-            ohne = 1
+            ohne = 1,
+            Ja = mit
         }
         // ##################################################################
         public enum Typ

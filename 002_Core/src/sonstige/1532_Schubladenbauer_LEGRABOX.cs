@@ -5,7 +5,9 @@ namespace Core
         public enum _LadenTyp
         {
             Frontblende = 0,
-            InnenLade
+            InnenLade,
+            FrontLade = Frontblende,
+            ÜberLade = Frontblende
         }
         public enum _ZargenFarbe
         {

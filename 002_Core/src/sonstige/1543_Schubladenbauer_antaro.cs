@@ -6,6 +6,8 @@ namespace Core
         {
             Frontblende = 0,
             InnenLade,
+            FrontLade = Frontblende,
+            ÜberLade = Frontblende
         }
         // #################################################################
         private DrawerCatalog.Typ itemKind;

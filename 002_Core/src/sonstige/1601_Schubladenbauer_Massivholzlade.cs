@@ -5,7 +5,9 @@ namespace Core
         public enum _LadenTyp
         {
             Frontblende = 0,
-            InnenLade
+            InnenLade,
+            FrontLade = Frontblende,
+            ÜberLade = Frontblende
         }
 
         public enum _HolzArt
@@ -29,7 +31,8 @@ namespace Core
         {
             ohne,
             C,
-            EnglZug
+            EnglZug,
+            keine = ohne
         }
         // #################################################################
         private float width;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
+using graficInterface;
 
 namespace Interface {
     public class Model : IDisposable {
@@ -1030,7 +1031,7 @@ namespace Interface {
             ISO4
         };
 
-        public enum ExportFmt { SketchUp = 0, VRML2 = 1 };
+        public enum ExportFmt { SketchUp = 0, SKP = SketchUp, VRML2 = 1 };
 
 #endregion
         #endregion

@@ -22,6 +22,14 @@ namespace Core
         private string unit;
         private bool isDefault;
         private ItemCode rule;
+        // weitere Namen derselben Werte
+        public string Value { get { return CurrentValue; } set { CurrentValue = value; } }
+        public string a3118 { get { return CurrentValue; } set { CurrentValue = value; } }
+        public string[] Items { get { return Options; } set { Options = value; } }
+        public string[] a3113 { get { return Options; } set { Options = value; } }
+        public System.Windows.Forms.ComboBox ComboBox { get { return ValueBox; } }
+        public System.Windows.Forms.ComboBox a3115 { get { return ValueBox; } }
+        public bool Refresh() { return Validate(); }
         public FieldKind Kind
         {
             get
@@ -232,6 +240,17 @@ namespace Core
         public string Subtitle;
         public bool IsVisible;
         public ItemStyle Style;
+        // Width ist die Plattenstärke, Text die Textur, Key der Plattencode, IsVisible die Maserung
+        public float Thickness { get { return Width; } set { Width = value; } }
+        public float Stärke { get { return Width; } set { Width = value; } }
+        public float Quantity { get { return Width; } set { Width = value; } }
+        public float a3161 { get { return Width; } set { Width = value; } }
+        public float Length { get { return Left; } set { Left = value; } }
+        public string a3163 { get { return Text; } set { Text = value; } }
+        public string TextureName { get { return Text; } set { Text = value; } }
+        public string Name { get { return Key; } set { Key = value; } }
+        public bool IsGrained { get { return IsVisible; } set { IsVisible = value; } }
+        public bool IsTurned { get { return IsVisible; } set { IsVisible = value; } }
         public DisplayItem(float left, float top, float width, string key, string text, bool isVisible, ItemStyle style)
         {
             Left = left;
@@ -252,6 +271,10 @@ namespace Core
         public string FontName;
         public string Color;
         public bool IsBold;
+        // Size ist die Kantenstärke, FontName der Kantencode, Color das Kantendekor
+        public float Thickness { get { return Size; } set { Size = value; } }
+        public string Label { get { return FontName; } set { FontName = value; } }
+        public string a3179 { get { return Color; } set { Color = value; } }
         public ItemStyle(float size, float spacing, string fontName, string color, bool isBold)
         {
             Size = size;
@@ -270,5 +293,14 @@ namespace Core
         public DisplayItem Sidebar;
         public DisplayItem Summary;
         public DisplayItem Notes;
+        // Platten 08/16/19/30/40 mm
+        public DisplayItem Platte08er { get { return Header; } set { Header = value; } }
+        public DisplayItem Platte16er { get { return Body; } set { Body = value; } }
+        public DisplayItem Platte19er { get { return Sidebar; } set { Sidebar = value; } }
+        public DisplayItem Platte30er { get { return Summary; } set { Summary = value; } }
+        public DisplayItem Platte40er { get { return Notes; } set { Notes = value; } }
+        public DisplayItem Board19 { get { return Sidebar; } set { Sidebar = value; } }
+        public DisplayItem Material { get { return Sidebar; } set { Sidebar = value; } }
+        public DisplayItem a3191 { get { return Sidebar; } set { Sidebar = value; } }
     }
 }

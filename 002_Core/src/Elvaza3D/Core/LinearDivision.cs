@@ -29,6 +29,12 @@ namespace Core
 
         #region Properties
 
+        public int Count { get { return PartCount; } }
+        public float[] Items { get { return Spacings; } }
+        public bool Fits { get { return IsValid; } }
+        public bool a14 { get { return IsValid; } }
+        public bool Calculate(string text, float length, float width) { return TryParseDivision(text, length, width); }
+
         public string Division
         {
             get { return division; }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using graficInterface;
 
-using Math = graficInterface.Math;
 
 namespace Core
 {
@@ -79,16 +78,16 @@ namespace Core
             //Wenn wir einen Oberboden wollen, aber gar keiner gefunden wurde, dann diesen losen beschlag dem Fertigungspapier beilegen
             if (usableOberboden == null && Position == PushToOpenPosition.an_Oberboden)
             {
-                PartInfo a = new PartInfo("kein Oberboden für Push to open", "Der Oberboden ist nicht geeignet für Push to Open, der Beschlag wird lose beigelegt", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
-                Tuer.Board.Infos.Add(a);
+                PartInfo a = new PartInfo("kein Oberboden für Push to open", "Der Oberboden ist nicht geeignet für Push to Open, der Beschlag wird lose beigelegt", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                Tuer.Board.Segments.Add(a);
                 return false;
             }
 
             //Wenn wir eine Seite wollen, aber gar keine gefunden wurde, dann diesen losen Pin dem Fertigungspapier beilegen
             if (RechteTuer == null || ((LinkeTuer == null && Position == PushToOpenPosition.an_Seite)))
             {
-                PartInfo a = new PartInfo("keine Seite für Push to open", "Die Seite ist nicht geeignet für Push to Open, der Beschlag wird lose beigelegt", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
-                Tuer.Board.Infos.Add(a);
+                PartInfo a = new PartInfo("keine Seite für Push to open", "Die Seite ist nicht geeignet für Push to Open, der Beschlag wird lose beigelegt", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                Tuer.Board.Segments.Add(a);
                 return false;
             }
 
@@ -118,18 +117,18 @@ namespace Core
                     if (TuerOberVon < Luft)
                     {
                         PartInfo a = new PartInfo("Türauflage für P2o zu gering", "Die Tür ist für das Push to open Öffnungssystem \"" + ÖffnungsSystemText + "\" zu klein, max eine Fuge von 3mm",
-                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
+                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
                         test = false;//bereits hier wird die Plausibilität überprüft, man lässt aber den restlichen Code laufen
-                        Tuer.Board.Infos.Add(a);
+                        Tuer.Board.Segments.Add(a);
                     }
                     break;
                 case PushToOpenPosition.an_Unterboden:
                     if (TuerUnterVon < Luft)
                     {
                         PartInfo a = new PartInfo("Türauflage für P2o zu gering", "Die Tür ist für das Push to open Öffnungssystem \"" + ÖffnungsSystemText + "\" zu klein, max eine Fuge von 3mm",
-                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
+                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
                         test = false;//bereits hier wird die Plausibilität überprüft, man lässt aber den restlichen Code laufen
-                        Tuer.Board.Infos.Add(a);
+                        Tuer.Board.Segments.Add(a);
                     }
                     break;
                 case PushToOpenPosition.an_Seite:
@@ -137,17 +136,17 @@ namespace Core
                         if (TuerLinksVon < Luft)
                         {
                             PartInfo a = new PartInfo("Türauflage für P2o zu gering", "Die Tür ist für das Push to open Öffnungssystem \"" + ÖffnungsSystemText + "\" zu klein, max eine Fuge von 3mm",
-                                                                 new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
+                                                                 new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
                             test = false;//bereits hier wird die Plausibilität überprüft, man lässt aber den restlichen Code laufen
-                            Tuer.Board.Infos.Add(a);
+                            Tuer.Board.Segments.Add(a);
                         }
                     break;
             }
             //zu guter letzt noch den Beschlag schauen, ob er überhaupt an der Tür angebracht werden kann
             if (Position == PushToOpenPosition.an_Seite && PositionSeite > Tuer.Width - 10)
             {
-                PartInfo a = new PartInfo("P2o Position ausserhalb des Türbereichs", "Die Position des Push to open Öffnungssystems liegt außerhalb des Türbereiches", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
-                Tuer.Board.Infos.Add(a);//dieser Beschlag kann nicht funktionieren
+                PartInfo a = new PartInfo("P2o Position ausserhalb des Türbereichs", "Die Position des Push to open Öffnungssystems liegt außerhalb des Türbereiches", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                Tuer.Board.Segments.Add(a);//dieser Beschlag kann nicht funktionieren
                 test = false;
             }
 
@@ -158,8 +157,8 @@ namespace Core
                     if (usableOberboden != null && usableOberboden.IsHidden)
                     {
                         PartInfo a = new PartInfo("Der P2o Beschlag kann nicht an einem virtuellen Oberboden befestigt werden", "Das Push to open Öffnungssystem kann nicht an einem virtuellen Oberboden befestigt werden",
-                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
-                        Tuer.Board.Infos.Add(a);
+                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                        Tuer.Board.Segments.Add(a);
                         test = false;
                     }
                     break;
@@ -167,8 +166,8 @@ namespace Core
                     if (Unterboden.IsHidden)
                     {
                         PartInfo a = new PartInfo("Der P2o Beschlag kann nicht an einem virtuellen Unterboden befestigt werden", "Das Push to open Öffnungssystem kann nicht an einem virtuellen Unterboden befestigt werden",
-                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
-                        Tuer.Board.Infos.Add(a);
+                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                        Tuer.Board.Segments.Add(a);
                         test = false;
                     }
                     break;
@@ -176,15 +175,15 @@ namespace Core
                     if (AnschlagsSeite == PushToOpenAnschlagsSeite.links && LinkeTuer.IsHidden)
                     {
                         PartInfo a = new PartInfo("Der P2o Beschlag kann nicht an einer virtuellen Seite befestigt werden", "Das Push to open Öffnungssystem kann nicht an einer virtuellen Seite befestigt werden",
-                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
-                        Tuer.Board.Infos.Add(a);
+                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                        Tuer.Board.Segments.Add(a);
                         test = false;
                     }
                     else if (AnschlagsSeite == PushToOpenAnschlagsSeite.rechts && RechteTuer.IsHidden)
                     {
                         PartInfo a = new PartInfo("Der P2o Beschlag kann nicht an einer virtuellen Seite befestigt werden", "Das Push to open Öffnungssystem kann nicht an einer virtuellen Seite befestigt werden",
-                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Name);
-                        Tuer.Board.Infos.Add(a);
+                                                                new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                        Tuer.Board.Segments.Add(a);
                         test = false;
 
                     }

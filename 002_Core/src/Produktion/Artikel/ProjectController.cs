@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using graficInterface;
-using Interface.Model.Corpus;
+using static Interface.Model.Corpus;
 using Interface;
 
 namespace Core
@@ -13,6 +13,7 @@ namespace Core
         public static double ScaleMargin = 1.9;
 
         public static ProjectSettings CurrentProject;
+        public static ProjectSettings Project { get { return CurrentProject; } }
 
         private static string filePath;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Security.AccessControl;
 using System.Collections.Generic;
-using @interface;
 namespace Core {
     static partial class CabinetZones {
         public static class ZonenItem {
@@ -69,7 +68,7 @@ namespace Core {
             //--------------------------------
             string Gruppe;
 			#region a4) fixe Auswahlmöglichkeiten.
-			CabinetZones.Freies_Bauteil.Ausrichtung BauteilAusrichtung = Ausrichtung.Parallel ;
+			CabinetZones.Freies_Bauteil.Ausrichtung BauteilAusrichtung = Ausrichtung.wieSeite ;
             string item_AusrichtungWieSeite = "in Parallel zur Seite";
             string item_AusrichtungWieBoden = "in Parallel zum Boden";
             string item_AusrichtungWieRückwand = "in Parallel zur Rückwand";
@@ -90,7 +89,7 @@ namespace Core {
             PulldownControl aw_PD_BearbeitungÜbertragen;
 			#endregion
 			//XML: ÜS_material
-			CabinetZones.Freies_Bauteil.MatDicke MaterialDicke = MatDicke._40er;
+			CabinetZones.Freies_Bauteil.MatDicke MaterialDicke = MatDicke.MatDicke40er;
             SettingItem aw_ÜS_Material;
             string item_MateriaDicke_08er     = "8 mm";
             string item_MateriaDicke_16er     = "16 mm";

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using interfaces;
 using System.Windows.Forms;
 
 namespace Core

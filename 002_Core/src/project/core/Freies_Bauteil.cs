@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using interface_model;
 
 namespace Core
 {
@@ -13,13 +12,10 @@ namespace Core
 			string FachBezeichnungSuffix = ". Fach von links";
 
 			// Bauteilausrichtung
-			enum Ausrichtung { wieSeite, wieBoden, wieRückwand };
 
 			// Teilertyp
-			enum Teilertyp { Bauteil, Virtuell0mm }
 
 			// Material, Material-Typen und Material-Dicken
-			enum MatDicke { Fehler, MatDicke08er, MatDicke16er, MatDicke19er, MatDicke30er, MatDicke40er }
 
 			// Konstruktor
 			public Freies_Bauteil(string Gruppe, float Höhe, float Breite, float Tiefe)

@@ -381,12 +381,12 @@ namespace Core
 
 	    if (mainTabs.SelectedIndex == 3)
 	    {
-		ProjectController.CurrentProject.DeliveryAddress.Title = DeliveryTitleBox.Text;
-		ProjectController.CurrentProject.DeliveryAddress.AddressLine1 = DeliveryAddressLine1Box.Text;
+		ProjectController.CurrentProject.DeliveryAddress.Salutation = DeliveryTitleBox.Text;
+		ProjectController.CurrentProject.DeliveryAddress.Title = DeliveryAddressLine1Box.Text;
 		ProjectController.CurrentProject.DeliveryAddress.FirstName = DeliveryFirstNameBox.Text;
-		ProjectController.CurrentProject.DeliveryAddress.Surname = DeliverySurnameBox.Text;
+		ProjectController.CurrentProject.DeliveryAddress.LastName = DeliverySurnameBox.Text;
 		ProjectController.CurrentProject.DeliveryAddress.Company = DeliveryCompanyBox.Text;
-		ProjectController.CurrentProject.DeliveryAddress.AddressExtra = DeliveryAddressExtraBox.Text;
+		ProjectController.CurrentProject.DeliveryAddress.CompanySuffix = DeliveryAddressExtraBox.Text;
 		ProjectController.CurrentProject.DeliveryAddress.Street = DeliveryStreetBox.Text;
 		ProjectController.CurrentProject.DeliveryAddress.HouseNumber = DeliveryHouseNumberBox.Text;
 		ProjectController.CurrentProject.DeliveryAddress.PostalCode = DeliveryPostalCodeBox.Text;
@@ -547,12 +547,12 @@ namespace Core
 	private void CopyFormToOrder(object sender, EventArgs e)
 	{ 
 	    ProjectController.CurrentProject.Commission = CommissionBox.Text;
-	    ProjectController.CurrentProject.DeliveryAddress.Title = DeliveryTitleBox.Text;
-	    ProjectController.CurrentProject.DeliveryAddress.AddressLine1 = DeliveryAddressLine1Box.Text;
+	    ProjectController.CurrentProject.DeliveryAddress.Salutation = DeliveryTitleBox.Text;
+	    ProjectController.CurrentProject.DeliveryAddress.Title = DeliveryAddressLine1Box.Text;
 	    ProjectController.CurrentProject.DeliveryAddress.FirstName = DeliveryFirstNameBox.Text;
-	    ProjectController.CurrentProject.DeliveryAddress.Surname = DeliverySurnameBox.Text;
+	    ProjectController.CurrentProject.DeliveryAddress.LastName = DeliverySurnameBox.Text;
 	    ProjectController.CurrentProject.DeliveryAddress.Company = DeliveryCompanyBox.Text;
-	    ProjectController.CurrentProject.DeliveryAddress.AddressExtra = DeliveryAddressExtraBox.Text;
+	    ProjectController.CurrentProject.DeliveryAddress.CompanySuffix = DeliveryAddressExtraBox.Text;
 	    ProjectController.CurrentProject.DeliveryAddress.Street = DeliveryStreetBox.Text;
 	    ProjectController.CurrentProject.DeliveryAddress.HouseNumber = DeliveryHouseNumberBox.Text;
 	    ProjectController.CurrentProject.DeliveryAddress.PostalCode = DeliveryPostalCodeBox.Text;

@@ -54,6 +54,9 @@ namespace Core
         public static Vector3 ZeroOrientation { get { return new Vector3(0, 0, 0); } }
         public static Vector3 SideOrientation { get { return new Vector3(0, -90, 0); } }
         public static Vector3 FrontOrientation { get { return new Vector3(0, -90, -90); } }
+        public static Vector3 Axis { get { return ZeroOrientation; } }
+        public static Vector3 SideRotation { get { return SideOrientation; } }
+        public static Vector3 BackRotation { get { return FrontOrientation; } }
         float positionX;
         float positionY;
         float positionZ;
@@ -122,6 +125,7 @@ namespace Core
         public int Id { get { return id; } set { id = value; } }
         public int BoardNumber { get { return boardNumber; } set { boardNumber = value; } }
         public string Material { get { return material; } set { material = value; } }
+        public string Matnr { get { return material; } }
         public string Name { get { return name; } set { name = value; } }
         public float Width { get { return width; } set { width = value; } }
         public float Height { get { return height; } set { height = value; } }

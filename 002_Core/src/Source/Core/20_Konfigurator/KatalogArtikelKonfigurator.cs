@@ -9,6 +9,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using graficInterface;
 using Core.Properties;
+using TemplateRule = Core.ItemCode;
 
 namespace Core
 {
@@ -36,6 +37,12 @@ namespace Core
         public static float ViewAngleX = 0f;
         public static float ViewAngleY = 0f;
         public static float ViewAngleZ = 0f;
+        // die zuletzt berechnete Zone: Gruppe, Lage und Maße (Breite, Tiefe, Höhe)
+        public static string GroupKey { get { return SelectedNodeKey; } }
+        public static Vector3 LastPosition { get { return ViewTarget; } set { ViewTarget = value; } }
+        public static float LastWidth { get { return ViewAngleX; } set { ViewAngleX = value; } }
+        public static float LastDepth { get { return ViewAngleY; } set { ViewAngleY = value; } }
+        public static float LastHeight { get { return ViewAngleZ; } set { ViewAngleZ = value; } }
         private static bool istZeichnungAngezeigt = false;
         private static bool istPrivaterModus = true;
         private static bool istAnsichtVorlagenWerteGesetzt = true;

@@ -5,6 +5,7 @@ namespace Core
 	public enum ZoneKind
 	{
 		ZoneStandard,
-		ZoneSpecial
+		ZoneSpecial,
+		Standard = ZoneStandard
 	}
 }

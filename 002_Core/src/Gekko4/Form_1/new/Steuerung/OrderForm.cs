@@ -7,7 +7,6 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using Core;
-using interface4;
 
 namespace Core
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using graficInterface;
 using Core;
+using PartKind = Core.Alignment;
 
 namespace Core
 {

@@ -7,7 +7,7 @@ using graficInterface;
 
 namespace Core
 {
-    public static class BufferCatalog
+    public static partial class BufferCatalog
     {
 
         /// <summary>

@@ -11,6 +11,8 @@ namespace Core
         private Side side;
         public Side Side { get { return side; } set { side = value; } }
         public static bool IsTextureSettable = true;
+        /// <summary> Dübelbohrungen darstellen (beim schnellen Export aus) </summary>
+        public static bool IsBuffered = true;
 
         private bool isVisible;
         public bool IsVisible { get { return isVisible; } set { isVisible = value; } }

@@ -115,6 +115,21 @@ namespace Core {
             get { return contour; }
             private set { contour = value; }
         }
+
+        // weitere Namen derselben Werte
+        public Panel3 a395 { get { return Panel; } }
+        public string a397 { get { return Name; } }
+        public string ArticleNumber { get { return Name; } set { Name = value; } }
+        public string ArticleCode { get { return Name; } set { Name = value; } }
+        public string Designation { get { return Name; } }
+        public float a400 { get { return X; } }
+        public float a401 { get { return Y; } }
+        public float a402 { get { return Z; } }
+        public float a405 { get { return RotationZ; } }
+        public float PositionX { get { return X; } set { X = value; } }
+        public float PositionY { get { return Y; } set { Y = value; } }
+        public float PositionZ { get { return Z; } set { Z = value; } }
+        public SolidWoodDrawer Drawer { get { return solidWoodDrawer; } }
         public float PhaseShift {
             get { return phaseShift; }
             set { phaseShift = value; }
@@ -199,6 +214,16 @@ namespace Core {
             Profile = ExtrusionProfile.Default;
         }
         /// <summary>
+        /// Kaufteil ohne Lage auf dem Bauteil
+        /// </summary>
+        public Piece(Panel3 panel, string tragwerkName) : this(panel, tragwerkName, "", "", new Vector3(), new Vector3()) {
+        }
+        /// <summary>
+        /// Kaufteil ohne Drehung
+        /// </summary>
+        public Piece(Panel3 panel, string tragwerkName, string eigentuemer, string dienstleister, Vector3 trajektorieA) : this(panel, tragwerkName, eigentuemer, dienstleister, trajektorieA, new Vector3()) {
+        }
+        /// <summary>
         /// Basic Trägerklasse
         /// </summary>
         /// <param name="panel"></param>
@@ -235,6 +260,12 @@ namespace Core {
             PhaseAmplitudeLong = phaseAmplitudeLong;
             PalettePosition = palettePosition;
             Profile = ExtrusionProfile.Default;
+        }
+        /// <summary>
+        /// Spezielle Trägerklasse ohne Phasen
+        /// </summary>
+        public Piece(Panel3 panel, string tragwerkName, string dienstleister, Vector3 trajektorieA, Vector3 trajektorieB, float length, Vector2[] contour)
+            : this(panel, tragwerkName, dienstleister, trajektorieA, trajektorieB, length, contour, 0, 0, 0, 0) {
         }
         /// <summary>
         /// Special Classes
