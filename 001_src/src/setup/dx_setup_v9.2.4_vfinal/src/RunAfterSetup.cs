@@ -7,7 +7,7 @@ namespace RunAfterSetup
         static void Main(string[] args)
         {
             string p = Application.StartupPath;
-            System.Diagnostics.Process.Start(p + @"\dx.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(p, "dx.exe"));
         }
     }
 }

@@ -1,0 +1,25 @@
+// Platzhalter für das 3D-Hostprogramm dx.exe, nicht der echte Renderer:
+// erzeugt das CtrlPanel des Core, meldet Szene und Panel beim Model an und zeigt das Fenster.
+using System;
+using System.Windows.Forms;
+using Interface;
+
+namespace dx
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Hauptfenster fenster = new Hauptfenster();
+            Szene szene = new Szene(fenster);
+            Core.CtrlPanel panel = new Core.CtrlPanel();
+            Model.Instance.Create(szene, panel);
+            fenster.PanelEinsetzen(Model.Instance.GetControl());
+            Application.Run(fenster);
+        }
+    }
+}
