@@ -49,6 +49,8 @@ namespace Core
 								OverwriteFiles = Convert.ToBoolean(aXmlTextReader.ReadInnerXml());
 						}
 					}
+					if (aXmlTextReader.Depth == 1 && aXmlTextReader.NodeType == XmlNodeType.Element && aXmlTextReader.Name == "LizenzServer")
+						LicenseServer = aXmlTextReader.ReadInnerXml();
 					if (aXmlTextReader.Depth == 1 && aXmlTextReader.NodeType == XmlNodeType.Element && aXmlTextReader.Name == "ProjektListe")
 					{
 						while (aXmlTextReader.Read())
@@ -89,6 +91,7 @@ namespace Core
 				aXmlWriter.WriteElementString("SpeicherOrt", StorageLocation);
 				aXmlWriter.WriteElementString("DateienÜberschreiben", OverwriteFiles.ToString());
 				aXmlWriter.WriteEndElement();
+				aXmlWriter.WriteElementString("LizenzServer", LicenseServer);
 				aXmlWriter.WriteStartElement("ProjektListe");
 				foreach (string d in recentProjects)
 				{
@@ -173,6 +176,9 @@ namespace Core
 			}
 		}
 		
+		/// <summary> Adresse des Servers für Freischaltung und Preisanfrage </summary>
+		public static string LicenseServer = "http://service.example";
+
 		private static int recentIndex;
 		
 		public static int RecentIndex {

@@ -99,7 +99,7 @@ namespace Core
             string email = this.EmailBox.Text;
             if (email != "" && email.Contains("@"))
             {
-                string url = "http://service.example/php/f.php?email=" + Uri.EscapeDataString(email) + "&idc=" + UserProfile.EncodeWithMachineId(email);
+                string url = AppSettings.LicenseServer + "/php/f.php?email=" + Uri.EscapeDataString(email) + "&idc=" + UserProfile.EncodeWithMachineId(email);
                 WebRequest rss = WebRequest.Create(url);
                 HttpWebResponse response = (HttpWebResponse)rss.GetResponse();
                 Stream stream = response.GetResponseStream();
@@ -236,7 +236,7 @@ namespace Core
                     System.Net.WebClient webClient = new System.Net.WebClient();
                     using (webClient)
                     {
-                        webClient.UploadFile("http://service.example/php_sr9/upload.php?submit=true&action=upload&code=UPLOAD_CODE_PLACEHOLDER", "POST", upfile);
+                        webClient.UploadFile(AppSettings.LicenseServer + "/php_sr9/upload.php?submit=true&action=upload&code=UPLOAD_CODE_PLACEHOLDER", "POST", upfile);
                     }
                     MessageBox.Show("Ihre Preisanfrage wurde gesendet, vielen Dank.\nSie erhalten in kürze unser Angebot per Email.", "Gekko3D", MessageBoxButtons.OK);
                 }
