@@ -39,9 +39,9 @@ namespace Tests
 
         // 1.4: altes PF-Dekor über die Dekorzuweisung, 1.5: nicht mehr lieferbares Material über die Materialumstellung (vorgeschlagener Ersatz)
         [Theory]
-        [InlineData("1.4", "PF-SPAN_140-FRONTWEIß-MP", "PF-SPAN_140-FRONTWEIß-MP", "W10140MP-FRONTWEIß", "W10140MP-FRONTWEIß")]
-        [InlineData("1.5", "U18003MP-KRISTALLBLAU", "Dekorgleich", "U18003SD-KRISTALLBLAU", "Dekorgleich")]
-        public void AltesProjekt_MaterialWirdUmgestellt(string version, string material, string kante, string neuesMaterial, string neueKante)
+        [InlineData(1.4, "PF-SPAN_140-FRONTWEIß-MP", "PF-SPAN_140-FRONTWEIß-MP", "W10140MP-FRONTWEIß", "W10140MP-FRONTWEIß")]
+        [InlineData(1.5, "U18003MP-KRISTALLBLAU", "Dekorgleich", "U18003SD-KRISTALLBLAU", "Dekorgleich")]
+        public void AltesProjekt_MaterialWirdUmgestellt(double version, string material, string kante, string neuesMaterial, string neueKante)
         {
             string datei = Path.Combine(Path.GetTempPath(), "Altprojekt_" + Guid.NewGuid().ToString("N") + ".gko");
             File.WriteAllText(datei, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Projekt GekkoVersion=\"" + version + "\" Kommission=\"Altprojekt\">\n"
