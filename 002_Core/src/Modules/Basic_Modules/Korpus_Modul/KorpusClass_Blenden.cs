@@ -761,7 +761,7 @@ namespace Core
 				//Blende Hinten
 				if (plinthPositionBetween.CurrentValue.Contains("Hinten"))
 				{
-					Panel3.GetOrCreate(parent, "Sockelblende hinten", "SbHi", plinthHeightValue, backLength, plinthBoard.Sidebar, true, noEdge, noEdge, plinthEdgeLower, plinthEdgeUpper, new graficInterface.Vector3(carcassBoard.Width, ((depthLeft - setbackBack) - plinthBoard.Sidebar.Width), -(plinthHeightValue)), Panel3.FrontOrientation);
+					Panel3.GetOrCreate(parent, "Sockelblende hinten", "SbHi", plinthHeightValue, backLength, plinthBoard.Sidebar, true, noEdge, noEdge, plinthEdgeLower, plinthEdgeUpper, new graficInterface.Vector3(carcassBoard.Width, ((Math.Max(depthLeft, depthRight) - setbackBack) - plinthBoard.Sidebar.Width), -(plinthHeightValue)), Panel3.FrontOrientation);
 				}//Blende Hinten
 			}
 			#endregion
