@@ -2498,6 +2498,7 @@ namespace Core {
             // 
             this.imageListIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageListIcons.TransparentColor = System.Drawing.Color.Transparent;
+            if (this.imageListIcons.Images.Count == 0) this.imageListIcons.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) }); // Bilder fehlen in OrderForm.resx: leere Platzhalter
             this.imageListIcons.Images.SetKeyName(0, "0.png");
             this.imageListIcons.Images.SetKeyName(1, "1.png");
             // 
