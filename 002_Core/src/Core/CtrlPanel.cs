@@ -325,7 +325,7 @@ namespace Core
                 if (eintrag.Value == brett && ProjectController.CurrentProject.Articles.Contains(eintrag.Key.Board))
                 {
                     ProjectController.SelectedArticle = eintrag.Key.Board;
-                    lbAl.SelectedIndex = ProjectController.CurrentProject.Articles.IndexOf(eintrag.Key.Board);
+                    GetAktCtrlPanel.lbAl.SelectedIndex = ProjectController.CurrentProject.Articles.IndexOf(eintrag.Key.Board);
                     return;
                 }
             }

@@ -38,6 +38,11 @@ namespace Core
         private Label LblInfoText;
         private Button BtnWberZeigenSieauf;
 
+        /// <summary> aus der Datei *.Gekko3D_Benutzer eingelesene Registrierung (Firma, Kundennummer, Partnernummer) </summary>
+        public static string HandelsPartnerName = "";
+        public static string KundenNummer = "";
+        public static string PartnerNummer = "";
+
         public SettingsForm()
         {
             this.InitializeComponent();
@@ -48,6 +53,15 @@ namespace Core
             this.CbxFehlerGrafischDarstellen.Checked = PartRuleChecker.StrictChecksEnabled;
             this.CbxWarnungenGrafischDarstellen.Checked = PartRuleChecker.ChecksEnabled;
             this.CbxWillkommenFensterAnzeigen.Checked = AppSettings.ShowWelcome;
+            this.RegistrierungAnzeigen();
+        }
+
+        /// <summary> zeigt die eingelesene Registrierung im Reiter "Registrierung" </summary>
+        private void RegistrierungAnzeigen()
+        {
+            this.TbxNameDesHandelsPartner.Text = HandelsPartnerName;
+            this.TbxKundenNummerVomHandelsPartner.Text = KundenNummer;
+            this.TbxPartnerNummerVomHandelsPartner.Text = PartnerNummer;
         }
 
         protected override void Dispose(bool disposing)
@@ -378,7 +392,10 @@ namespace Core
         {
             if (this.openFileDialogBenutzerdatenEinlesen.ShowDialog() == DialogResult.OK)
             {
-                File.Exists(this.openFileDialogBenutzerdatenEinlesen.FileName);
+                if (File.Exists(this.openFileDialogBenutzerdatenEinlesen.FileName) && ImportUserData(this.openFileDialogBenutzerdatenEinlesen.FileName))
+                {
+                    this.RegistrierungAnzeigen();
+                }
             }
         }
 
@@ -405,6 +422,12 @@ namespace Core
                             {
                                 break;
                             }
+                            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Firma")
+                                HandelsPartnerName = xmlReader.ReadInnerXml();
+                            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Kundennummer")
+                                KundenNummer = xmlReader.ReadInnerXml();
+                            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Partnernummer")
+                                PartnerNummer = xmlReader.ReadInnerXml();
                         }
                     }
                 }
