@@ -246,6 +246,7 @@ namespace Core
                     {
                         ProjectController.CurrentProject.Articles.Remove(ProjectController.SelectedArticle);
                         ProjectController.SelectedArticle = null;
+                        ProjectController.RefreshView();
                     }
                 }
                 RefreshArticleList();

@@ -430,6 +430,7 @@ namespace Core
                             if (XmlProjectImporter.ImportXmlProject(ProjectController.CurrentProject, file.FullName, result))
                             {
                                 ProjectController.RefreshView();
+                                LoadProjectTemplates();
                             }
                             FavoritesForm.SavedFavorites.Clear();
                             FavoritesForm.SaveFavorites();
