@@ -637,6 +637,7 @@ namespace Core
         //Sondermaterial
         private void OnFormLoad(object sender, System.EventArgs e)
         {
+            if (this.SpecialMaterialBox.Items.Count == 0) // beim erneuten Betreten des Reiters nicht noch einmal anhängen
             for (int i = 1; i <= SpecialBoardMaterial.SpecialPanelCount; i++)
             {
                 string id = SpecialBoardMaterial.SpecialPanelPrefix + i.ToString();
