@@ -13,6 +13,8 @@ namespace dx
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // wie WinForms unter Windows: ein Fehler in einem Ereignis wird gemeldet, das Programm läuft weiter
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "dx - Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             Hauptfenster fenster = new Hauptfenster();
             Szene szene = new Szene(fenster);
