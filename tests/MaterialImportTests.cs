@@ -15,7 +15,7 @@ namespace Tests
         // Bestätigt die modalen Dialoge über ihr eigenes OK; andere Fenster (Meldungen) werden geschlossen
         private static void DialogeBestätigen(object sender, EventArgs e)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
             {
                 if (f is DecorAssignmentForm || f is MaterialTypeForm)
                     ((Button)f.AcceptButton).PerformClick();
