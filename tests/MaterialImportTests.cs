@@ -15,7 +15,8 @@ namespace Tests
         // Bestätigt die modalen Dialoge über ihr eigenes OK; andere Fenster (Meldungen) werden geschlossen
         private static void DialogeBestätigen(object sender, EventArgs e)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+            // das Startfenster, das ein CtrlPanel eines anderen Tests öffnet, gehört nicht zum Import
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is OrderForm)).ToList())
             {
                 if (f is DecorAssignmentForm || f is MaterialTypeForm)
                     ((Button)f.AcceptButton).PerformClick();

@@ -14,8 +14,8 @@ namespace Core
 		public int Columns;		
 		public PanelType PanelType = PanelType.Standard;
 		#endregion
-		public Address PrimaryPriceGroup = UserProfile.UserAddress;
-		public Address SecondaryPriceGroup = UserProfile.DeliveryAddress;
+		public Address PrimaryPriceGroup = Kopie(UserProfile.UserAddress);
+		public Address SecondaryPriceGroup = Kopie(UserProfile.DeliveryAddress);
 		public bool IsLocked = false;
 		public Lieferbedingung DeliveryTerms=UserProfile.DeliveryCondition;
 		public List<IPlacementItem> Articles = new List<IPlacementItem>();
@@ -35,6 +35,14 @@ namespace Core
 		public Lieferbedingung DeliveryTerm { get { return DeliveryTerms; } set { DeliveryTerms = value; } }
 		public ProjectSettings()
 		{
+		}
+		// das Projekt bekommt eine Kopie der Benutzer- und Standardlieferadresse, damit Projektdaten und geladene Projekte diese nicht überschreiben
+		private static Address Kopie(Address a)
+		{
+			Address kopie = new Address(a.Salutation, a.Title, a.FirstName, a.LastName, a.Company, a.CompanySuffix, a.Street, a.HouseNumber, a.PostalCode, a.City, a.Phone, a.ExtraOne, a.ExtraTwo);
+			kopie.ExtraThree = a.ExtraThree;
+			kopie.ExtraFour = a.ExtraFour;
+			return kopie;
 		}
 	}
 }

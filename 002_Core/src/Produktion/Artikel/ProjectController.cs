@@ -606,6 +606,7 @@ namespace Core
         {
             ProjectDataForm form = new ProjectDataForm();
             form.ShowDialog();
+            RefreshView();
         }
 
         public void OnOpenManager(object sender, EventArgs e)
