@@ -115,7 +115,7 @@ namespace Tests
         [Fact]
         public void Einstellungen_SchalterSetzenDieAnzeige_WillkommenFensterBleibtInGekkoXml()
         {
-            new CtrlPanel();
+            Host.NeuesPanel();
             string gekkoXml = Path.Combine(Application.StartupPath, "gekko.xml");
             string vorher = File.ReadAllText(gekkoXml);
             bool verbinder = Piece.IsSelectionEnabled;
@@ -168,7 +168,7 @@ namespace Tests
         [Fact]
         public void Benutzerdaten_Einlesen_FuelltDieRegistrierung_OhneLizenz()
         {
-            new CtrlPanel();
+            Host.NeuesPanel();
             string datei = Benutzerdatei("Tischlerei Holzwurm");
             using (SettingsForm einstellungen = new SettingsForm())
             {
@@ -184,7 +184,7 @@ namespace Tests
         [Fact]
         public void Benutzerdaten_MitFalscherPruefsumme_WerdenAbgelehnt()
         {
-            new CtrlPanel();
+            Host.NeuesPanel();
             SettingsForm.HandelsPartnerName = "";
             string datei = Benutzerdatei("Tischlerei Holzwurm");
             File.WriteAllText(datei, File.ReadAllText(datei).Replace("Holzwurm", "Anders"));

@@ -29,7 +29,7 @@ namespace Tests
         [Fact]
         public void Speichern_NeuesProjekt_Oeffnen_GibtArtikelUndWerteZurueck()
         {
-            CtrlPanel panel = new CtrlPanel();
+            CtrlPanel panel = Host.NeuesPanel();
             NeuerSchrank("Schrank 1", 100);
             NeuerSchrank("Schrank 2", 250);
             Assert.True(panel.GetSaveChanges());
@@ -52,7 +52,7 @@ namespace Tests
         [Fact]
         public void Loeschen_Rueckgaengig_Wiederherstellen()
         {
-            CtrlPanel panel = new CtrlPanel();
+            CtrlPanel panel = Host.NeuesPanel();
             UndoRedoManager.ClearHistory();
             NeuerSchrank("Schrank A", 0);
             ProjectController.SelectedArticle = NeuerSchrank("Schrank B", 0);
@@ -72,7 +72,7 @@ namespace Tests
         [Fact]
         public void GeaenderteDatei_WirdWegenPruefsummeAbgelehnt()
         {
-            CtrlPanel panel = new CtrlPanel();
+            CtrlPanel panel = Host.NeuesPanel();
             NeuerSchrank("Schrank 1", 0);
             string datei = Path.Combine(Directory.GetCurrentDirectory(), "Test_Pruefsumme.gko");
             ProjectXmlExporter.WriteProjectXml(ProjectController.CurrentProject, datei);

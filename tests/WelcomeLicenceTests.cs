@@ -69,7 +69,7 @@ namespace Tests
             OrderForm start = null;
             try
             {
-                new CtrlPanel().OnClear();
+                Host.NeuesPanel().OnClear();
                 IPlacementItem schrank = CabinetFactory.CreateCabinet("KBW");
                 schrank.Description = "Schrank Willkommen";
                 schrank.Initialize();
@@ -90,7 +90,7 @@ namespace Tests
                 Assert.DoesNotContain(fehlt, liste.Items.Cast<string>());
                 Assert.DoesNotContain(fehlt, File.ReadAllText(gekkoXml));
                 // Doppelklick öffnet das Projekt und schließt das Fenster
-                new CtrlPanel().OnClear();
+                Host.NeuesPanel().OnClear();
                 liste.SelectedIndex = 0;
                 Assert.Empty(Dialoge.Beantworten(() => Handler(start, "OpenRecentFile", liste, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
                 Assert.Equal(new[] { "Schrank Willkommen" }, ProjectController.CurrentProject.Articles.Select(a => a.Description));
