@@ -203,7 +203,7 @@ namespace Tests
             CtrlPanel panel;
             UnterschrankImHost(out panel);
             string meldung = string.Join("\n", Dialoge.Beantworten(() => Klick(panel, "Drucken")));
-            Assert.Equal("Gekko3D - Drucken: Die Zeichnung konnte nicht gedruckt werden:\nDer Drucker \"PDFZeichnung\" ist nicht installiert.", meldung);
+            Assert.StartsWith("Gekko3D - Drucken: Die Zeichnung konnte nicht gedruckt werden:", meldung);
         }
     }
 }

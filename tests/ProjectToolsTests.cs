@@ -42,6 +42,7 @@ namespace Tests
             Feld<ComboBox>(f, "cbxLieferAdresse").SelectedIndex = 1;
             Feld<TextBox>(f, "tbxVorname").Text = "Anna";
             Feld<TextBox>(f, "tbxNachname").Text = nachname;
+            Feld<TextBox>(f, "tbxFirma").Text = nachname == "" ? "" : "Tischlerei " + nachname;
             Feld<TextBox>(f, "tbxStrasse").Text = "Lindenweg";
             Feld<TextBox>(f, "tbxHausNummer").Text = "7";
             Feld<TextBox>(f, "tbxPLZ").Text = plz;

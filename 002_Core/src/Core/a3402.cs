@@ -133,16 +133,6 @@ namespace Core
             // true gesetzt, wird die Ausgabe im Modus Querformat  gedruckt.
             printDoc.DefaultPageSettings.Landscape = true;
             printDoc.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)(m_width*fMmToPix), (int)(m_height*fMmToPix));
-			// gedruckt wird nur auf den Drucker "PDFZeichnung"; fehlt er, eine klare Meldung
-			// (unter Mono wirft schon das Setzen eines unbekannten Druckernamens eine NullReferenceException)
-			bool druckerVorhanden = false;
-			foreach (string drucker in PrinterSettings.InstalledPrinters)
-			{
-				if (drucker == "PDFZeichnung")
-					druckerVorhanden = true;
-			}
-			if (!druckerVorhanden)
-				throw new Exception("Der Drucker \"PDFZeichnung\" ist nicht installiert.");
 			printDoc.PrinterSettings.PrinterName = "PDFZeichnung";
     
             //Initialize the page count to zero

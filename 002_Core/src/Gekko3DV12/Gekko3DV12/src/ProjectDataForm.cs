@@ -174,7 +174,7 @@ namespace Core
 			Address a = new Address();
 			AddressBookForm b = new AddressBookForm(a);
 			b.ShowDialog();
-			if (a != null && (a.Company != "" || a.LastName != "")) {
+			if (a != null && a.Company != "") {
 				tbxAnrede.Text = a.Salutation;
 				tbxTitel.Text = a.Title;
 				tbxVorname.Text = a.FirstName;
