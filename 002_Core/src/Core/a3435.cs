@@ -52,10 +52,10 @@ namespace Core
                     IPlacementItem element = CabinetFactory.CreateCabinet(knoten.Name);
                     if (element!=null)
                     {
-                        url = Environment.CurrentDirectory + "\\Library\\Artikelbilder\\" + knoten.Name + ".jpg";
+                        url = Path.Combine(Environment.CurrentDirectory, "Library", "Artikelbilder", knoten.Name + ".jpg");
                         if (!File.Exists(url))
                         {
-                            url = Environment.CurrentDirectory + "\\Library\\Artikelbilder\\keinBild.jpg";
+                            url = Path.Combine(Environment.CurrentDirectory, "Library", "Artikelbilder", "keinBild.jpg");
                         }
                         Button button = new Button();
 						button.FlatStyle = FlatStyle.Flat;
@@ -86,10 +86,10 @@ namespace Core
                     else
                         if (knoten.Nodes.Count > 0)
                         {
-                            url = "Library\\Artikelbilder\\" + knoten.Name + ".jpg";
+                            url = Path.Combine("Library", "Artikelbilder", knoten.Name + ".jpg");
                             if (!File.Exists(url))
                             {
-                                url = "Library\\Artikelbilder\\Ordner.jpg";
+                                url = Path.Combine("Library", "Artikelbilder", "Ordner.jpg");
                             }
                             Button button = new Button();
 							button.FlatStyle = FlatStyle.Flat;

@@ -52,6 +52,9 @@ namespace Core
         private List<Linie> lines;
         private List<Bereich> areas;
         private List<System.Windows.Forms.PictureBox> overlayBoxes;
+        // die Bildchen (Logo, Messpunkte) passen zur aktuellen Zeichnung: nur nach einer neuen Zeichnung werden sie neu gesetzt,
+        // denn jedes Controls.Add zeichnet das Panel neu (unter Mono sonst eine Endlosschleife)
+        private bool overlayBoxesValid;
         private System.Windows.Forms.PictureBox errorIcon;
 
         private List<MessPunkt> measurePoints;
@@ -235,6 +238,7 @@ namespace Core
                     {
 
 
+                        this.overlayBoxesValid = false;
                         this.Invalidate();
                         return;
                     }
@@ -269,6 +273,7 @@ namespace Core
                     dragEndX = e.X;
                     dragEndY = e.Y;
                     isDragging = true;
+                    this.overlayBoxesValid = false;
                     this.Invalidate();
                 }
             }
@@ -911,6 +916,7 @@ namespace Core
                 }
                 this.measurePoints = shiftedPoints;
             }
+            this.overlayBoxesValid = false;
             this.Refresh();
         }
         public List<Linie> GetLines()
@@ -921,7 +927,9 @@ namespace Core
         protected override void OnPaint(PaintEventArgs pea /* Zeichenansicht */)
         {
             base.OnPaint(pea);
-            if (this.overlayBoxes != null)
+            bool overlayBoxesNeu = !this.overlayBoxesValid;
+            this.overlayBoxesValid = true;
+            if (this.overlayBoxes != null && overlayBoxesNeu)
             {
                 foreach (System.Windows.Forms.PictureBox box in this.overlayBoxes)
                 {
@@ -929,18 +937,21 @@ namespace Core
                 }
                 this.overlayBoxes.Clear();
             }
-            else
+            else if (this.overlayBoxes == null)
             {
                 this.overlayBoxes = new List<PictureBox>();
             }
-            PictureBox pictureBox = new System.Windows.Forms.PictureBox();
-            pictureBox.Size = new System.Drawing.Size(60, 60);
-            pictureBox.Location = new System.Drawing.Point(0, this.Height - 67);
-            pictureBox.BackgroundImage = Core.Properties.Resources2.XykIcon;
-            pictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            pictureBox.BackColor = System.Drawing.Color.Transparent;
-            this.Controls.Add(pictureBox);
-            this.overlayBoxes.Add(pictureBox);
+            if (overlayBoxesNeu)
+            {
+                PictureBox pictureBox = new System.Windows.Forms.PictureBox();
+                pictureBox.Size = new System.Drawing.Size(60, 60);
+                pictureBox.Location = new System.Drawing.Point(0, this.Height - 67);
+                pictureBox.BackgroundImage = Core.Properties.Resources2.XykIcon;
+                pictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+                pictureBox.BackColor = System.Drawing.Color.Transparent;
+                this.Controls.Add(pictureBox);
+                this.overlayBoxes.Add(pictureBox);
+            }
 
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.MidnightBlue);
             System.Drawing.Pen markPen = new System.Drawing.Pen(System.Drawing.Color.Red);
@@ -995,7 +1006,7 @@ namespace Core
                     format.LineAlignment = System.Drawing.StringAlignment.Center;
                     pea.Graphics.DrawString(bereich.KurzText, font, textBrush, textRect, format);
                 }
-                if (this.MeasureMode)
+                if (this.MeasureMode && overlayBoxesNeu)
                 {
                     foreach (DrawingPanel.MessPunkt point in this.measurePoints)
                     {
@@ -1121,7 +1132,7 @@ namespace Core
                 {
                     this.errorIcon.Visible = false;
                 }
-                if (this.MeasureMode && !this.isDragging)
+                if (this.MeasureMode && !this.isDragging && overlayBoxesNeu)
                 {
                     foreach (DrawingPanel.MessPunkt point in this.measurePoints)
                     {

@@ -50,7 +50,7 @@ namespace Core
             }
 
             var maxLength = panel.Sheet.Length - 30f; //Bauteillänge
-            var maxWidth = panel.Sheet.Width - 30f; //Bauteilbreite
+            var maxWidth = panel.Sheet.Top - 30f; //Bauteilbreite
 
             if (panel.Sheet.IsTurned) //beim Kontextmenü anklicken ist es möglich das Plattenlayout um 180° gedreht einzulegen
             {
@@ -64,11 +64,11 @@ namespace Core
                 {
                     if (!panel.HasGrain)
                     {
-                        results.Add(new ElementBinding(panel, ErrorSeverity.Error, Category.Cutting, "Das Bauteilmaß ist größer als das Plattenformat - Besäumschnitt," + "\n" + "Zuschnittlänge max: " + (panel.Sheet.Length - 30f).ToString() + " mm (ist " + panel.Width.ToString() + "mm)" + "\n" + "Zuschnittbreite max: " + (panel.Sheet.Width - 30f).ToString() + " mm (ist " + panel.Height.ToString() + " mm)"));
+                        results.Add(new ElementBinding(panel, ErrorSeverity.Error, Category.Cutting, "Das Bauteilmaß ist größer als das Plattenformat - Besäumschnitt," + "\n" + "Zuschnittlänge max: " + (panel.Sheet.Length - 30f).ToString() + " mm (ist " + panel.Width.ToString() + "mm)" + "\n" + "Zuschnittbreite max: " + (panel.Sheet.Top - 30f).ToString() + " mm (ist " + panel.Height.ToString() + " mm)"));
                     }
                     else
                     {
-                        results.Add(new ElementBinding(panel, ErrorSeverity.Error, Category.Cutting, "Das Bauteilmaß ist größer als das Plattenformat - Besäumschnitt," + "\n" + "Zuschnittlänge max: " + (panel.Sheet.Width - 30f).ToString() + " mm (ist " + panel.Width.ToString() + "mm)" + "\n" + "Zuschnittbreite max: " + (panel.Sheet.Length - 30f).ToString() + " mm (ist " + panel.Height.ToString() + " mm)"));
+                        results.Add(new ElementBinding(panel, ErrorSeverity.Error, Category.Cutting, "Das Bauteilmaß ist größer als das Plattenformat - Besäumschnitt," + "\n" + "Zuschnittlänge max: " + (panel.Sheet.Top - 30f).ToString() + " mm (ist " + panel.Width.ToString() + "mm)" + "\n" + "Zuschnittbreite max: " + (panel.Sheet.Length - 30f).ToString() + " mm (ist " + panel.Height.ToString() + " mm)"));
                     }
                 }
             }
@@ -82,7 +82,7 @@ namespace Core
                 //1. Teil passt formatmäßig nicht auf die Platte incl. Besäumschnitt 30mm
                 else if (length <= 3000 && width <= 1300 || length <= 1300 && width <= 3000) //nicht möglich
                 {
-                    results.Add(new ElementBinding(panel, ErrorSeverity.Error, Category.Cutting, "Das Bauteilmaß ist größer als das Plattenformat - Besäumschnitt," + "\n" + "Zuschnittlänge max: " + (panel.Sheet.Length - 30f).ToString() + " mm (ist " + panel.Width.ToString() + "mm)" + "\n" + "Zuschnittbreite max: " + (panel.Sheet.Width - 30f).ToString() + " mm (ist " + panel.Height.ToString() + " mm)"));
+                    results.Add(new ElementBinding(panel, ErrorSeverity.Error, Category.Cutting, "Das Bauteilmaß ist größer als das Plattenformat - Besäumschnitt," + "\n" + "Zuschnittlänge max: " + (panel.Sheet.Length - 30f).ToString() + " mm (ist " + panel.Width.ToString() + "mm)" + "\n" + "Zuschnittbreite max: " + (panel.Sheet.Top - 30f).ToString() + " mm (ist " + panel.Height.ToString() + " mm)"));
                 }
             }
 

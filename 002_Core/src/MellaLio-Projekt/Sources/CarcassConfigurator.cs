@@ -1437,10 +1437,10 @@ namespace Core
 							if (footPosition >= plate.PositionX && footPosition <= plate.PositionX + plate.Width)
 							{
 								float localX = footPosition - plate.PositionX;
-								new Piece(plate, footCode, footCode, "schwarz", new Vector3(localX, 40f, plate.Thickness), default(Vector3));
-								new Piece(plate, capCode, capCode, "schwarz", new Vector3(localX, 40f, plate.Thickness), default(Vector3));
-								new Piece(plate, footCode, footCode, "schwarz", new Vector3(localX, plate.Height - 60f + (float)hasBack * 20f, plate.Thickness), default(Vector3));
-								new Piece(plate, capCode, capCode, "schwarz", new Vector3(localX, plate.Height - 60f + (float)hasBack * 20f, plate.Thickness), default(Vector3));
+								new Piece(plate, footCode, footCode, "schwarz", new Vector3(localX, 40f, plate.Thickness), new Vector3());
+								new Piece(plate, capCode, capCode, "schwarz", new Vector3(localX, 40f, plate.Thickness), new Vector3());
+								new Piece(plate, footCode, footCode, "schwarz", new Vector3(localX, plate.Height - 60f + (float)hasBack * 20f, plate.Thickness), new Vector3());
+								new Piece(plate, capCode, capCode, "schwarz", new Vector3(localX, plate.Height - 60f + (float)hasBack * 20f, plate.Thickness), new Vector3());
 								new BufferPanel(plate, localX, 40f, -1f, 35f, 1f, localX, 0f, Side.Mirrored);
 								new BufferPanel(plate, localX, plate.Height - 60f + (float)hasBack * 20f, -1f, 35f, 1f, localX, 0f, Side.Mirrored);
 							}
@@ -1507,9 +1507,9 @@ namespace Core
 					foreach (float legX in legPositions)
 					{
 						hasFront = (plinthFrontPanel == null) ? 0 : 1;
-						new Piece(underfloor, plateCode, plateCode, "schwarz", new Vector3(legX, 40f + recessFront + (float)hasFront * plinthTrimBoard.Sidebar.Width, 0f), default(Vector3));
-						new Piece(underfloor, footCode, footCode, "schwarz", new Vector3(legX, 40f + recessFront + (float)hasFront * plinthTrimBoard.Sidebar.Width, 0f), default(Vector3));
-						new Piece(underfloor, capCode, capCode, "schwarz", new Vector3(legX, 40f + recessFront + (float)hasFront * plinthTrimBoard.Sidebar.Width, 0f), default(Vector3));
+						new Piece(underfloor, plateCode, plateCode, "schwarz", new Vector3(legX, 40f + recessFront + (float)hasFront * plinthTrimBoard.Sidebar.Width, 0f), new Vector3());
+						new Piece(underfloor, footCode, footCode, "schwarz", new Vector3(legX, 40f + recessFront + (float)hasFront * plinthTrimBoard.Sidebar.Width, 0f), new Vector3());
+						new Piece(underfloor, capCode, capCode, "schwarz", new Vector3(legX, 40f + recessFront + (float)hasFront * plinthTrimBoard.Sidebar.Width, 0f), new Vector3());
 						hasBack = (plinthBackPanel == null) ? 0 : 1;
 						new Piece(underfloor, plateCode, plateCode, "schwarz", new Vector3(legX, depth - 40f - recessBack - (float)hasBack * plinthTrimBoard.Sidebar.Width, 0f), new Vector3(0f, 0f, 180f));
 						new Piece(underfloor, footCode, footCode, "schwarz", new Vector3(legX, depth - 40f - recessBack - (float)hasBack * plinthTrimBoard.Sidebar.Width, 0f), new Vector3(0f, 0f, 180f));

@@ -38,11 +38,11 @@ namespace Core
             for (int index = 0; index < options.Length; index++)
             {
 
-                string  imagePath  = "Materials\\Textures\\ItemGalerie\\" + pulldown.Path + options[index] + ".jpg";
+                string  imagePath  = Path.Combine("Materials", "Textures", "ItemGalerie", pulldown.Path + options[index] + ".jpg").Replace('\\', Path.DirectorySeparatorChar);
 
                 if (!File.Exists(imagePath))
                 {
-                    imagePath = "Materials\\Textures\\ItemGalerie\\default.jpg";
+                    imagePath = Path.Combine("Materials", "Textures", "ItemGalerie", "default.jpg");
                 }
 
                 Button itemButton = new Button();

@@ -283,10 +283,10 @@ namespace Core
 
         private void ShowPreview(string itemName)
         {
-            string strPath = "Materials\\Textures\\ItemGalerie\\" + pulldown.Path + itemName + ".jpg";
+            string strPath = Path.Combine("Materials", "Textures", "ItemGalerie", pulldown.Path + itemName + ".jpg").Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(strPath))
             {
-                strPath = "Materials\\Textures\\ItemGalerie\\default.jpg";
+                strPath = Path.Combine("Materials", "Textures", "ItemGalerie", "default.jpg");
             }
 
             previewButton.BackgroundImage = new Bitmap(strPath);

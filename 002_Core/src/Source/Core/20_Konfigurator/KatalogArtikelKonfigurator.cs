@@ -844,8 +844,15 @@ namespace Core
             if (this.treeViewArtikelWerte == null)
                 return;
 
-            ScrollPosition.X = GetScrollPos(this.treeViewArtikelWerte.Handle, SB_HORZ);
-            ScrollPosition.Y = GetScrollPos(this.treeViewArtikelWerte.Handle, SB_VERT);
+            try
+            {
+                ScrollPosition.X = GetScrollPos(this.treeViewArtikelWerte.Handle, SB_HORZ);
+                ScrollPosition.Y = GetScrollPos(this.treeViewArtikelWerte.Handle, SB_VERT);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // user32 gibt es nur unter Windows: die Scrollposition bleibt dann unverändert
+            }
         }
 
         private void SetScrollPosition()
@@ -856,8 +863,15 @@ namespace Core
             this.treeViewArtikelWerte.BeginUpdate();
 
             // scroll to the previous position
-            SetScrollPos((System.IntPtr)this.treeViewArtikelWerte.Handle, SB_HORZ, ScrollPosition.X, true);
-            SetScrollPos((System.IntPtr)this.treeViewArtikelWerte.Handle, SB_VERT, ScrollPosition.Y, true);
+            try
+            {
+                SetScrollPos((System.IntPtr)this.treeViewArtikelWerte.Handle, SB_HORZ, ScrollPosition.X, true);
+                SetScrollPos((System.IntPtr)this.treeViewArtikelWerte.Handle, SB_VERT, ScrollPosition.Y, true);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // user32 gibt es nur unter Windows: die Scrollposition bleibt dann unverändert
+            }
 
             this.treeViewArtikelWerte.EndUpdate();
         }
@@ -1554,6 +1568,11 @@ namespace Core
         private void AWComboBoxLinear_SelectionChangeCommitted(object sender, EventArgs e)
         {
             isWertComboBoxClicked = true;
+
+            // unter Mono kommt SelectedIndexChanged vor SelectionChangeCommitted: der gewählte Wert steht dann schon in der Box und wird hier übernommen
+            ComboBox cb = (ComboBox)sender;
+            if (cb.Text != ((PulldownControl)cb.Tag).CurrentValue)
+                AWComboBoxLinear_SelectedIndexChanged(sender, e);
         }
 
         private void AWComboBoxLinear_SelectedIndexChanged(object sender, EventArgs e)

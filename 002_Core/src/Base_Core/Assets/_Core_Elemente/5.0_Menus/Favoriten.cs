@@ -195,10 +195,10 @@ namespace Core
 
         private void ShowPreview(string value)
         {
-            string path = "Materials\\Textures\\ItemGalerie\\" + pulldown.Path + value + ".jpg";
+            string path = Path.Combine("Materials", "Textures", "ItemGalerie", pulldown.Path + value + ".jpg").Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(path))
             {
-                path = "Materials\\Textures\\ItemGalerie\\default.jpg";
+                path = Path.Combine("Materials", "Textures", "ItemGalerie", "default.jpg");
             }
             previewButton.BackgroundImage = new Bitmap(path);
         }
