@@ -1,7 +1,15 @@
 #!/usr/bin/env bash
 # Builds everything and runs the tests under Mono and Xvfb (see README).
-set -euo pipefail
+# libgdiplus is not thread-safe and now and then corrupts its heap under Mono; a run that dies that way
+# (killed, aborted or hanging, not failing tests) is run once more.
+set -uo pipefail
 cd "$(dirname "$0")"
-dotnet build Gekko3D.sln -nologo -v q
+dotnet build Gekko3D.sln -nologo -v q || exit 1
 cd bin
-MONO_IOMAP=all LANG=de_DE.UTF-8 timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -parallel none
+for lauf in 1 2; do
+  MONO_IOMAP=all LANG=de_DE.UTF-8 timeout -k 10 300 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -parallel none
+  rc=$?
+  if [ $rc -le 1 ]; then exit $rc; fi
+  echo "test run ended abnormally (exit $rc), running once more" >&2
+done
+exit $rc

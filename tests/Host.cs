@@ -11,6 +11,10 @@ namespace Tests
         /// <summary> ein neues Panel wie beim Programmstart, ohne dass das Willkommenfenster während der Tests aufgeht </summary>
         public static CtrlPanel NeuesPanel()
         {
+            // libgdiplus ist nicht threadsicher: die Finalizer der vorigen Tests (Schriften, StringFormat) hier laufen lassen,
+            // nicht später neben dem Zeichnen
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
             AppSettings.ShowWelcome = false;
             return new CtrlPanel();
         }
