@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary> Artikelkatalog, Artikelkonfigurator mit 2D-Zeichnung, Artikelliste und Fehlerliste, bedient über ihre eigenen Steuerelemente und Handler </summary>
-    public class ConfiguratorTests
+    public class ConfiguratorTests : ImProgrammordner
     {
         static T Feld<T>(object objekt, string name)
         {
@@ -348,7 +348,6 @@ namespace Tests
             WaehleKnoten(konfigurator, "Korpusaufteilung");
             Waehle(konfigurator, "Fachausstattung", "Drehtür");
             string datei = Path.Combine(Directory.GetCurrentDirectory(), "Test_Zeichnung.dxf");
-            File.Delete(datei);
 
             Dialoge.Beantworten(() => Klick(Feld<Button>(konfigurator, "btnDxfExport")), DialogResult.OK, f =>
             {

@@ -9,19 +9,14 @@ using Xunit;
 
 namespace Tests
 {
-    public class DisplaySettingsTests
+    public class DisplaySettingsTests : ImProgrammordner
     {
         // lädt den Katalogartikel "Unterschrank 600" (Korpus mit Drehtür) wie Datei > Öffnen
         static dx.Szene UnterschrankImHost(out CtrlPanel panel)
         {
             dx.Szene szene = Host.Starten(out panel);
             CtrlPanel p = panel;
-            // Öffnen trägt die Datei in die Liste der letzten Projekte in gekko.xml ein: danach zurücksetzen
-            string gekkoXml = Path.Combine(Application.StartupPath, "gekko.xml");
-            string vorher = File.ReadAllText(gekkoXml);
             Dialoge.Beantworten(() => p.OnLoad(Path.Combine(Application.StartupPath, "Katalog", "Korpusse", "Unterschrank 600.gko")));
-            File.WriteAllText(gekkoXml, vorher);
-            AppSettings.Load();
             return szene;
         }
 
@@ -117,7 +112,6 @@ namespace Tests
         {
             Host.NeuesPanel();
             string gekkoXml = Path.Combine(Application.StartupPath, "gekko.xml");
-            string vorher = File.ReadAllText(gekkoXml);
             bool verbinder = Piece.IsSelectionEnabled;
             try
             {
@@ -139,8 +133,6 @@ namespace Tests
             finally
             {
                 Piece.IsSelectionEnabled = verbinder;
-                File.WriteAllText(gekkoXml, vorher);
-                AppSettings.Load();
             }
         }
 
@@ -178,7 +170,6 @@ namespace Tests
                 Assert.Equal("P-0815", einstellungen.Controls.Find("txbPartnerNummer", true)[0].Text);
             }
             Assert.False(UserProfile.IsValid);
-            File.Delete(datei);
         }
 
         [Fact]
@@ -194,7 +185,6 @@ namespace Tests
                 Assert.Equal("", einstellungen.Controls.Find("txbFirmenName", true)[0].Text);
             }
             Assert.Equal("", SettingsForm.HandelsPartnerName);
-            File.Delete(datei);
         }
 
         [Fact]

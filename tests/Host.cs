@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Core;
 using Interface;
 
@@ -29,6 +33,30 @@ namespace Tests
             Model.Instance.Destroy();
             Model.Instance.Create(szene, panel);
             return szene;
+        }
+    }
+
+    /// <summary> Testklassen, die in den Programmordner schreiben: jeder Test hinterlässt ihn, wie er ihn vorfand
+    /// (gekko.xml wie vorher, seine neuen Dateien entfernt, auch die Undo-Stände unter Data/UndoRedo) </summary>
+    public abstract class ImProgrammordner : IDisposable
+    {
+        static readonly string gekkoXml = Path.Combine(Application.StartupPath, "gekko.xml");
+        readonly byte[] einstellungen = File.ReadAllBytes(gekkoXml);
+        readonly string[] dateien = Dateien();
+
+        static string[] Dateien()
+        {
+            return Directory.GetFiles(Application.StartupPath, "*", SearchOption.AllDirectories);
+        }
+
+        public void Dispose()
+        {
+            foreach (string datei in Dateien().Except(dateien))
+            {
+                File.Delete(datei);
+            }
+            File.WriteAllBytes(gekkoXml, einstellungen);
+            AppSettings.Load();
         }
     }
 }

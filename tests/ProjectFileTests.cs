@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class ProjectFileTests
+    public class ProjectFileTests : ImProgrammordner
     {
         static IPlacementItem NeuerSchrank(string bezeichnung, float mehrBreite)
         {

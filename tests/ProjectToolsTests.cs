@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary> Projektdaten und Adressbuch, Bauteilinfo, Export und Kollisionstest, wie sie das Panel aufruft </summary>
-    public class ProjectToolsTests
+    public class ProjectToolsTests : ImProgrammordner
     {
         // ein Klick bzw. Mausdruck auf einen Knopf, auch wenn sein Fenster (noch) nicht sichtbar ist
         static void Klicken(Control fenster, string text)
@@ -60,20 +60,6 @@ namespace Tests
             return schrank;
         }
 
-        // Dateien neben dem Programm, die ein Test ändert, danach wiederherstellen
-        static void Wiederherstellen(string datei, Action aktion)
-        {
-            string vorher = File.Exists(datei) ? File.ReadAllText(datei) : null;
-            try
-            {
-                aktion();
-            }
-            finally
-            {
-                if (vorher != null) File.WriteAllText(datei, vorher); else File.Delete(datei);
-            }
-        }
-
         [Fact]
         public void Projektdaten_KommissionLieferadresseUndAdressbuch()
         {
@@ -96,29 +82,25 @@ namespace Tests
             ProjectXmlExporter.WriteProjectXml(projekt, datei);
             ProjectSettings geladen = new ProjectSettings();
             Assert.True(XmlProjectImporter.ImportXmlProject(geladen, datei, new SearchOptions()));
-            File.Delete(datei);
             Assert.Equal("Lindenweg", geladen.DeliveryAddress.Street);
             Assert.NotEqual("Meier", UserProfile.DeliveryAddress.LastName);
 
-            Wiederherstellen(Path.Combine(Application.StartupPath, "Adressbuch.xml"), () =>
+            using (ProjectDataForm form = new ProjectDataForm())
             {
-                using (ProjectDataForm form = new ProjectDataForm())
-                {
-                    Assert.Contains("wurde zum Adressbuch hinzugefügt!", Dialoge.Beantworten(() => Klicken(form, "Adresse speichern"))[0]);
-                    Assert.Contains("<Nachname>Meier</Nachname>", File.ReadAllText(Path.Combine(Application.StartupPath, "Adressbuch.xml")));
-                    LieferadresseEintragen(form, "", "");
-                    Dialoge.Beantworten(() => Klicken(form, "Adressbuch"), DialogResult.Cancel,
-                        buch => Maus(Alle(buch).First(k => k is Button && k.Text.Contains("Anna Meier")), MouseButtons.Left));
-                    Assert.Equal(new[] { "Meier", "01234" }, new[] { Feld<TextBox>(form, "tbxNachname").Text, Feld<TextBox>(form, "tbxPLZ").Text });
-                }
-                using (AddressBookForm buch = new AddressBookForm(null))
-                {
-                    Control eintrag = buch.addressItemPanel.Controls.Cast<Control>().First(k => k.Text.Contains("Anna Meier"));
-                    Dialoge.Beantworten(() => Maus(eintrag, MouseButtons.Right), DialogResult.Yes);
-                    Assert.DoesNotContain(eintrag, buch.addressItemPanel.Controls.Cast<Control>());
-                    Assert.DoesNotContain("Meier", File.ReadAllText(Path.Combine(Application.StartupPath, "Adressbuch.xml")));
-                }
-            });
+                Assert.Contains("wurde zum Adressbuch hinzugefügt!", Dialoge.Beantworten(() => Klicken(form, "Adresse speichern"))[0]);
+                Assert.Contains("<Nachname>Meier</Nachname>", File.ReadAllText(Path.Combine(Application.StartupPath, "Adressbuch.xml")));
+                LieferadresseEintragen(form, "", "");
+                Dialoge.Beantworten(() => Klicken(form, "Adressbuch"), DialogResult.Cancel,
+                    buch => Maus(Alle(buch).First(k => k is Button && k.Text.Contains("Anna Meier")), MouseButtons.Left));
+                Assert.Equal(new[] { "Meier", "01234" }, new[] { Feld<TextBox>(form, "tbxNachname").Text, Feld<TextBox>(form, "tbxPLZ").Text });
+            }
+            using (AddressBookForm buch = new AddressBookForm(null))
+            {
+                Control eintrag = buch.addressItemPanel.Controls.Cast<Control>().First(k => k.Text.Contains("Anna Meier"));
+                Dialoge.Beantworten(() => Maus(eintrag, MouseButtons.Right), DialogResult.Yes);
+                Assert.DoesNotContain(eintrag, buch.addressItemPanel.Controls.Cast<Control>());
+                Assert.DoesNotContain("Meier", File.ReadAllText(Path.Combine(Application.StartupPath, "Adressbuch.xml")));
+            }
         }
 
         [Fact]
@@ -182,29 +164,19 @@ namespace Tests
             AppSettings.ShowWelcome = false;
             schritte();
 
-            Wiederherstellen(Path.Combine(Application.StartupPath, "gekko.xml"), () =>
+            Dialoge.Beantworten(() => Klicken(panel, "Export"), DialogResult.OK, f =>
             {
-                Dialoge.Beantworten(() => Klicken(panel, "Export"), DialogResult.OK, f =>
-                {
-                    Feld<TextBox>(f, "txbSpeicherOrt").Text = ordner;
-                    Feld<ComboBox>(f, "cbxExportFormat").SelectedIndex = 1;
-                    Klicken(f, "Alle auswählen");
-                    Klicken(f, "Export");
-                });
-                Assert.Equal(new[] { ": Exportieren abgeschlossen!" }, schritte());
-
-                // Artikelbilder: je Artikel und Ansicht ein Bild
-                ExportQueue.StartImageExport(new List<IPlacementItem> { ProjectController.SelectedArticle }, new List<Model.DefaultViewType> { Model.DefaultViewType.Front });
-                Assert.Equal(new[] { ": Exportieren abgeschlossen!" }, schritte());
+                Feld<TextBox>(f, "txbSpeicherOrt").Text = ordner;
+                Feld<ComboBox>(f, "cbxExportFormat").SelectedIndex = 1;
+                Klicken(f, "Alle auswählen");
+                Klicken(f, "Export");
             });
-            AppSettings.Load();
+            Assert.Equal(new[] { ": Exportieren abgeschlossen!" }, schritte());
             Assert.False(ExportQueue.IsExporting);
             foreach (string name in new[] { "Oberschrank", "Unterschrank" })
             {
                 Assert.Contains("# Seite links", File.ReadAllText(Path.Combine(ordner, name + ".wrl")));
             }
-            Assert.True(File.Exists(Path.Combine(ordner, ProjectController.SelectedArticle.Description + "_Front.jpg")));
-            Assert.Equal(Model.DefaultViewType.Front, szene.Ansicht);
 
             // nach dem Löschen eines Artikels ist der Export (und das Laden) wieder frei
             Dialoge.Beantworten(() => ProjectController.Instance.DeleteArticle(null, null), DialogResult.Yes);

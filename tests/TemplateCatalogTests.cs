@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary> Vorlagen (Panel, Startfenster VORLAGEN, ArticleValuesForm) und Kataloge (Startfenster KATALOG, ArtikelExplorer, TemplateSelectionForm) </summary>
-    public class TemplateCatalogTests
+    public class TemplateCatalogTests : ImProgrammordner
     {
         const string Kupfer = "F70000SD-KUPFER_METALLIC";
         const BindingFlags Privat = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;

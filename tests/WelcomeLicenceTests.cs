@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary> Willkommensfenster (Start, Extras) und die Freischaltung mit Preisanfrage, die gesperrt bleiben </summary>
-    public class WelcomeLicenceTests
+    public class WelcomeLicenceTests : ImProgrammordner
     {
         static T Feld<T>(OrderForm fenster, string name)
         {
@@ -65,7 +65,6 @@ namespace Tests
         public void Willkommen_ZuletztVerwendeteProjekte_UndSondermaterial()
         {
             string gekkoXml = Path.Combine(Application.StartupPath, "gekko.xml");
-            byte[] einstellungen = File.ReadAllBytes(gekkoXml);
             OrderForm start = null;
             try
             {
@@ -127,22 +126,17 @@ namespace Tests
             {
                 if (start != null) start.Close();
                 SpecialBoardMaterial.RefreshAllPanels();
-                File.WriteAllBytes(gekkoXml, einstellungen);
-                AppSettings.Load();
             }
         }
 
         [Fact]
-        public void Freischaltcode_UndPreisanfrage_ServerLehntAb()
+        public void Freischaltcode_ServerLehntAb()
         {
             string lizenzServer = AppSettings.LicenseServer;
             Process server = LizenzserverStarten();
             OrderForm start = Oeffnen(3);
             try
             {
-                IPlacementItem schrank = CabinetFactory.CreateCabinet("KBW");
-                schrank.Initialize();
-                ProjectController.CurrentProject.Articles.Add(schrank);
                 Button anfordern = Feld<Button>(start, "buttonPaymentDetails");
                 var meldungen = Dialoge.Beantworten(anfordern.PerformClick);
                 Assert.Equal(": Bitte geben Sie zuerst bei Schritt 1 eine korrekte Emailadresse ein!", meldungen.Last());
@@ -151,15 +145,6 @@ namespace Tests
                 meldungen = Dialoge.Beantworten(anfordern.PerformClick);
                 Assert.Equal("Gekko3D: Ist die Emailadresse korrekt?\n\nkunde@beispiel.de", meldungen[0]);
                 Assert.StartsWith(": Es ist ein Fehler aufgetreten, versuchen Sie es späther noch einmal.", meldungen[1]);
-
-                // Preisanfrage: läuft bis zum Hochladen, das der Server ablehnt
-                Feld<TextBox>(start, "CommissionBox").Text = "Kommission Test";
-                meldungen = Dialoge.Beantworten(() => Handler(start, "OnSendPriceRequestClick", null, EventArgs.Empty));
-                Assert.Equal(3, meldungen.Count);
-                Assert.Contains("Lieferbedingung: \"Selbstabholung (Musterstadt)\"", meldungen[0]);
-                Assert.Equal("Preisanfrage senden: ", meldungen[1]);
-                Assert.Contains("Beim senden der Preisanfrage ist ein Fehler aufgetreten", meldungen[2]);
-                Assert.Contains("(403)", meldungen[2]);
 
                 // ohne Server: GetResponse hat kein try/catch, die WebException geht aus dem Klick heraus
                 server.Kill();

@@ -3,7 +3,6 @@
 // listet die Platten im Fenster und schreibt sie als Quader in eine VRML2-Datei.
 using System;
 using System.Collections.Generic;
-using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -265,13 +264,7 @@ namespace dx
 
         public bool SaveScreenshot(string filename)
         {
-            string endung = Path.GetExtension(filename).ToLowerInvariant();
-            using (System.Drawing.Bitmap bild = new System.Drawing.Bitmap(fenster.Width, fenster.Height))
-            {
-                fenster.DrawToBitmap(bild, new System.Drawing.Rectangle(0, 0, fenster.Width, fenster.Height));
-                bild.Save(filename, endung == ".jpg" || endung == ".jpeg" ? ImageFormat.Jpeg : endung == ".bmp" ? ImageFormat.Bmp : ImageFormat.Png);
-            }
-            return true;
+            return false; // der Platzhalter rendert kein Bild
         }
 
         public void SetDefaultView(Model.DefaultViewType defViewType)

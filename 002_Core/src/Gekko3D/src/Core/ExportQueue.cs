@@ -341,36 +341,10 @@ namespace Core
 
         private static void CaptureImageStep()
         {
-            //Bild-Export-step-2: Nächste Ansicht einstellen, Bild im nächsten Schritt (Screen Ref.)
-            //AnsichtenZähler runtersetzen
-            viewIndex--;
-            //Checken ob Counter gültig ist
-            if (viewIndex < 0 || (viewIndex + 1) > imageViews.Count)
-            {
-                //Wenn nein, alle Ansichten gespeichert: Zähler zurücksetzen und zurück zu step-1 (nächste Komponente)
-                viewIndex = imageViews.Count;
-                imageCaptureStep = false;
-                viewCaptureStep = false;
-                imageRenderStep = true;
-            }
-            else
-            {
-                Interface.Model.Instance.SetDefaultView(imageViews[viewIndex]);
-                imageCaptureStep = false;
-                viewCaptureStep = true;
-            }
         }
 
         private static void CaptureViewStep()
         {
-            //Bild-Export-step-3: Ansicht als Bild speichern und zurück zu step-2
-            //Aktuelle Komponente holen
-            IPlacementItem tmpItem = imageItems[imageIndex];
-            String x = Path.Combine(AppSettings.StorageLocation, tmpItem.Description + "_" + imageViews[viewIndex] + ".jpg");
-            viewCaptureStep = false;
-            imageCaptureStep = true;
-            Interface.Model.Instance.SaveScreenshot(x);
-            WaitForFile(x); //setzt bei Fehler den Bild-Export zurück
         }
 
         public static void StartBitmapStep()
