@@ -11,6 +11,8 @@ namespace Tests
     static class Host
     {
         static dx.Szene szene;
+        /// <summary> das Fenster des Hosts mit seinen Menüs Datei und Bearbeiten </summary>
+        public static dx.Hauptfenster Fenster;
 
         /// <summary> ein neues Panel wie beim Programmstart, ohne dass das Willkommenfenster während der Tests aufgeht </summary>
         public static CtrlPanel NeuesPanel()
@@ -28,7 +30,7 @@ namespace Tests
             panel = NeuesPanel();
             if (szene == null)
             {
-                szene = new dx.Szene(new dx.Hauptfenster());
+                szene = new dx.Szene(Fenster = new dx.Hauptfenster());
             }
             Model.Instance.Destroy();
             Model.Instance.Create(szene, panel);
@@ -57,6 +59,8 @@ namespace Tests
             }
             File.WriteAllBytes(gekkoXml, einstellungen);
             AppSettings.Load();
+            // die Zeitgeber der Panels laufen weiter: wie in Host.NeuesPanel geht das Willkommenfenster während der Tests nicht auf
+            AppSettings.ShowWelcome = false;
         }
     }
 }

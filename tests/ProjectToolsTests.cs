@@ -173,6 +173,16 @@ namespace Tests
             });
             Assert.Equal(new[] { ": Exportieren abgeschlossen!" }, schritte());
             Assert.False(ExportQueue.IsExporting);
+            // in einen fehlenden Ordner: der Host schreibt nichts, der Export läuft zu Ende, das Programm weiter
+            Dialoge.Beantworten(() => Klicken(panel, "Export"), DialogResult.OK, f =>
+            {
+                Feld<TextBox>(f, "txbSpeicherOrt").Text = Path.Combine(ordner, "fehlt");
+                Feld<ComboBox>(f, "cbxExportFormat").SelectedIndex = 1;
+                Klicken(f, "Alle auswählen");
+                Klicken(f, "Export");
+            });
+            Assert.Equal(new[] { ": Exportieren abgeschlossen!" }, schritte());
+            Assert.False(Directory.Exists(Path.Combine(ordner, "fehlt")));
             foreach (string name in new[] { "Oberschrank", "Unterschrank" })
             {
                 Assert.Contains("# Seite links", File.ReadAllText(Path.Combine(ordner, name + ".wrl")));

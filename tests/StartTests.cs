@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Core;
 using Interface;
 using Xunit;
@@ -28,6 +29,28 @@ namespace Tests
 
             panel.OnClear();
             Assert.Empty(szene.Platten);
+        }
+
+        [Fact]
+        public void DateiNeu_NachEinerAenderung_FragtErst_AbbrechenBehaeltDieArtikel()
+        {
+            CtrlPanel panel;
+            Host.Starten(out panel);
+            IPlacementItem schrank = CabinetFactory.CreateCabinet("KBW");
+            schrank.Initialize();
+            ProjectController.CurrentProject.Articles.Add(schrank);
+            ToolStripItem neu = ((ToolStripMenuItem)Host.Fenster.MainMenuStrip.Items[0]).DropDownItems[0];
+            Assert.Equal("Neu", neu.Text);
+
+            Assert.Equal(new[] { "Gekko3D: Das Projekt wurde geändert. Änderungen speichern?" }, Dialoge.Beantworten(neu.PerformClick, DialogResult.Cancel));
+            Assert.Same(schrank, ProjectController.CurrentProject.Articles.Single());
+            Assert.Single(Dialoge.Beantworten(neu.PerformClick, DialogResult.No));
+            Assert.Empty(ProjectController.CurrentProject.Articles);
+            // die Rückfragen gehören dem Hauptfenster: jetzt freigeben, nicht erst im Finalizer neben dem Fenster (libgdiplus)
+            foreach (Form frage in Host.Fenster.OwnedForms)
+            {
+                frage.Dispose();
+            }
         }
     }
 }

@@ -24,8 +24,8 @@ namespace dx
             Width = 1200;
             Height = 850;
 
-            miDatei.DropDownItems.Add("Neu", null, (s, e) => Model.Instance.OnClear());
-            miOeffnen = (ToolStripMenuItem)miDatei.DropDownItems.Add("Öffnen...", null, (s, e) => Model.Instance.OnLoad(null));
+            miDatei.DropDownItems.Add("Neu", null, (s, e) => { if (AenderungenGesichert()) Model.Instance.OnClear(); });
+            miOeffnen = (ToolStripMenuItem)miDatei.DropDownItems.Add("Öffnen...", null, (s, e) => { if (AenderungenGesichert()) Model.Instance.OnLoad(null); });
             miSpeichern = (ToolStripMenuItem)miDatei.DropDownItems.Add("Speichern", null, (s, e) => Model.Instance.OnSave());
             miSpeichernUnter = (ToolStripMenuItem)miDatei.DropDownItems.Add("Speichern unter...", null, (s, e) => Model.Instance.OnSaveAs(null));
             miDatei.DropDownItems.Add(new ToolStripSeparator());
@@ -108,20 +108,24 @@ namespace dx
             Model.Instance.OnSelChange(platte, true);
         }
 
+        // vor Neu, Öffnen und Schließen: ein geändertes Projekt speichern (Ja), verwerfen (Nein) oder nicht weitermachen (Abbrechen)
+        bool AenderungenGesichert()
+        {
+            if (!Model.Instance.GetSaveChanges())
+            {
+                return true;
+            }
+            DialogResult antwort = MessageBox.Show(this, "Das Projekt wurde geändert. Änderungen speichern?", "Gekko3D", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (antwort == DialogResult.Yes)
+            {
+                Model.Instance.OnSave();
+            }
+            return antwort != DialogResult.Cancel;
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            if (Model.Instance.GetSaveChanges())
-            {
-                DialogResult antwort = MessageBox.Show(this, "Das Projekt wurde geändert. Änderungen speichern?", "Gekko3D", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                if (antwort == DialogResult.Yes)
-                {
-                    Model.Instance.OnSave();
-                }
-                else if (antwort == DialogResult.Cancel)
-                {
-                    e.Cancel = true;
-                }
-            }
+            e.Cancel = !AenderungenGesichert();
             base.OnFormClosing(e);
         }
     }

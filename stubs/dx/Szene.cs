@@ -258,7 +258,14 @@ namespace dx
                 }
                 sb.Append(" ] }\n  coordIndex [ 0 2 3 1 -1 4 5 7 6 -1 0 1 5 4 -1 2 6 7 3 -1 0 4 6 2 -1 1 3 7 5 -1 ]\n }\n}\n");
             }
-            File.WriteAllText(filename, sb.ToString());
+            try
+            {
+                File.WriteAllText(filename, sb.ToString());
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                return false; // z. B. der Ordner fehlt: die Datei ist nicht geschrieben
+            }
             return true;
         }
 
