@@ -341,6 +341,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Tastatur_WertAusDerListe_BautDenArtikelNeu()
+        {
+            Host.Starten(out CtrlPanel panel);
+            ArticleConfigurator konfigurator = NeuerKonfigurator("ECKSCHRANK");
+            IPlacementItem eckschrank = Feld<IPlacementItem>(konfigurator, "articleArtikel");
+            ComboBox form = Auswahl(konfigurator, "Form des Eckschranks").ValueBox;
+            // wie unter Mono: Pfeil nach unten in der offenen Liste setzt den Eintrag (SelectedIndexChanged), danach kommt die Taste
+            form.SelectedItem = "L-Form";
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(Keys.Down) });
+            Assert.Equal("L-Form", Auswahl(konfigurator, "Form des Eckschranks").CurrentValue);
+            Assert.Contains(eckschrank.Boards, b => b.Name == "UBLi");
+            Assert.NotNull(Auswahl(konfigurator, "Ausführung Ober- und Unterboden"));
+            konfigurator.Close();
+        }
+
+        [Fact]
         public void DxfExport_SchreibtDieDreiAnsichtenNebeneinanderMitFarbeJeBauteilart()
         {
             Host.Starten(out CtrlPanel panel);

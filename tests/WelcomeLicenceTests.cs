@@ -195,10 +195,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Preisanfrage_ReiterBleibtGesperrt()
+        public void Preisanfrage_ReiterBleibtGesperrt_UndLaesstDieProjektdaten()
         {
             Assert.False(UserProfile.IsValid);
             OrderForm start = Oeffnen(3);
+            ProjectSettings projekt = ProjectController.CurrentProject;
+            projekt.Subtitle = "Kueche Meier";
+            projekt.DeliveryAddress.LastName = "Meier";
             try
             {
                 Assert.True(Feld<Panel>(start, "LockedPanel").Visible);
@@ -207,11 +210,17 @@ namespace Tests
                 Assert.False(Feld<Button>(start, "buttonAddressLookup").Visible);  // Preisanfrage senden
                 Assert.False(Feld<Button>(start, "buttonAccountCheck").Visible);   // Standard-Lieferanschrift speichern
                 Assert.Equal(new[] { 131f, 0f, 0f, 880f }, Feld<TableLayoutPanel>(start, "RowLayoutPanel").RowStyles.Cast<RowStyle>().Select(r => r.Height));
+
+                // den Reiter verlassen und auf ihm schließen: Kommission und Lieferadresse bleiben, wie sie waren
+                Feld<TabControl>(start, "mainTabs").SelectedIndex = 0;
+                Assert.Equal(new[] { "Kueche Meier", "Meier" }, new[] { projekt.Subtitle, projekt.DeliveryAddress.LastName });
+                Feld<TabControl>(start, "mainTabs").SelectedIndex = 3;
             }
             finally
             {
                 start.Close();
             }
+            Assert.Equal(new[] { "Kueche Meier", "Meier" }, new[] { projekt.Subtitle, projekt.DeliveryAddress.LastName });
         }
     }
 }

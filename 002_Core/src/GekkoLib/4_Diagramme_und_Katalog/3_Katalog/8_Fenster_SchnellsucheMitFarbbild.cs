@@ -379,7 +379,7 @@ namespace Core
 		ProjectController.CurrentProject.Commission = CommissionBox.Text;
 	    }
 
-	    if (mainTabs.SelectedIndex == 3)
+	    if (mainTabs.SelectedIndex == 3 && UserProfile.IsValid) // gesperrt: RefreshOrderView hat die Felder nicht gefüllt
 	    {
 		ProjectController.CurrentProject.DeliveryAddress.Salutation = DeliveryTitleBox.Text;
 		ProjectController.CurrentProject.DeliveryAddress.Title = DeliveryAddressLine1Box.Text;
@@ -546,6 +546,7 @@ namespace Core
 
 	private void CopyFormToOrder(object sender, EventArgs e)
 	{ 
+	    if (!UserProfile.IsValid) return; // gesperrt: RefreshOrderView hat die Felder nicht gefüllt, die Projektdaten bleiben
 	    ProjectController.CurrentProject.Commission = CommissionBox.Text;
 	    ProjectController.CurrentProject.DeliveryAddress.Salutation = DeliveryTitleBox.Text;
 	    ProjectController.CurrentProject.DeliveryAddress.Title = DeliveryAddressLine1Box.Text;

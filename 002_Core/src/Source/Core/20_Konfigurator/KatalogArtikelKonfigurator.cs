@@ -1172,6 +1172,7 @@ namespace Core
                                 pulldown.ValueBox.Enter += new EventHandler(AWComboBoxLinear_Enter);
                                 pulldown.ValueBox.SelectedIndexChanged += new EventHandler(AWComboBoxLinear_SelectedIndexChanged);
                                 pulldown.ValueBox.SelectionChangeCommitted += new EventHandler(AWComboBoxLinear_SelectionChangeCommitted);
+                                pulldown.ValueBox.KeyDown += new KeyEventHandler(AWComboBoxLinear_KeyDown);
                                 pulldown.ValueBox.MouseDown += new MouseEventHandler(AWComboxAnzeigeConnectbox_MouseDown);
                                 panelArtikelWerte.Controls.Add(pulldown.ValueBox);
                                 pulldown.ValueBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -1573,6 +1574,14 @@ namespace Core
             ComboBox cb = (ComboBox)sender;
             if (cb.Text != ((PulldownControl)cb.Tag).CurrentValue)
                 AWComboBoxLinear_SelectedIndexChanged(sender, e);
+        }
+
+        // unter Mono gibt es bei einer Auswahl mit der Tastatur kein SelectionChangeCommitted: der Wert steht nach der Taste in der Box und wird übernommen
+        private void AWComboBoxLinear_KeyDown(object sender, KeyEventArgs e)
+        {
+            ComboBox cb = (ComboBox)sender;
+            if (cb.Text != ((PulldownControl)cb.Tag).CurrentValue)
+                AWComboBoxLinear_SelectionChangeCommitted(sender, e);
         }
 
         private void AWComboBoxLinear_SelectedIndexChanged(object sender, EventArgs e)
