@@ -39,16 +39,21 @@ namespace Tests
     }
 
     /// <summary> Testklassen, die in den Programmordner schreiben: jeder Test hinterlässt ihn, wie er ihn vorfand
-    /// (gekko.xml wie vorher, seine neuen Dateien entfernt, auch die Undo-Stände unter Data/UndoRedo) </summary>
+    /// (gekko.xml wie vorher, seine neuen Dateien und Ordner entfernt, auch die Undo-Stände unter Data/UndoRedo) </summary>
     public abstract class ImProgrammordner : IDisposable
     {
         static readonly string gekkoXml = Path.Combine(Application.StartupPath, "gekko.xml");
         readonly byte[] einstellungen = File.ReadAllBytes(gekkoXml);
-        readonly string[] dateien = Dateien();
+        readonly string[] dateien = Dateien(), ordner = Ordner();
 
         static string[] Dateien()
         {
             return Directory.GetFiles(Application.StartupPath, "*", SearchOption.AllDirectories);
+        }
+
+        static string[] Ordner()
+        {
+            return Directory.GetDirectories(Application.StartupPath, "*", SearchOption.AllDirectories);
         }
 
         public void Dispose()
@@ -56,6 +61,10 @@ namespace Tests
             foreach (string datei in Dateien().Except(dateien))
             {
                 File.Delete(datei);
+            }
+            foreach (string neu in Ordner().Except(ordner).OrderByDescending(o => o.Length))
+            {
+                Directory.Delete(neu);
             }
             File.WriteAllBytes(gekkoXml, einstellungen);
             AppSettings.Load();
