@@ -186,7 +186,7 @@ namespace Core
                     //Hinweis: BT_OBEN ist ein Array auf bis zu 3 Triangeln
                     Panel3 BtOben1 = null;
                     if (BtOben.Length == 1) { BtOben1 = BtOben[0]; }
-                    if (BtOben.Length == 2)
+                    if (BtOben.Length >= 2)
                     {
                         BtOben1 = BtOben[0];
                     }
@@ -464,7 +464,7 @@ namespace Core
                     {
                         //bis 48 mm Laden ok
                     }
-                    else if (LadenRest2 == 7.5)
+                    else if (LadenRest2 > 7 & LadenRest2 <= 7.5)
                     {
                         new Piece(BtLinks, "VERRIEGELSTANGE_75_1");
                     }
