@@ -200,7 +200,15 @@ namespace Core
             {
                 path = Path.Combine("Materials", "Textures", "ItemGalerie", "default.jpg");
             }
-            previewButton.BackgroundImage = new Bitmap(path);
+            Image old = previewButton.BackgroundImage;
+            using (Bitmap source = new Bitmap(path))
+            {
+                previewButton.BackgroundImage = new Bitmap(source);
+            }
+            if (old != null)
+            {
+                old.Dispose();
+            }
         }
 
         private void FavoritesList_MouseUp(object sender, MouseEventArgs e)
