@@ -369,7 +369,7 @@ namespace Core
                         WerteListe.Add(aw_PD_GriffTyp_ALU);
                     }
 
-                    if ((aw_PD_GriffTyp_PWS.CurrentValue != "kein Griff") || (aw_PD_GriffTyp_ALU.CurrentValue != "kein Griff"))
+                    if ((IstFrontIn_PlattenWerkstoff && aw_PD_GriffTyp_PWS.CurrentValue != "kein Griff") || (IstFrontIn_AluRahmen && aw_PD_GriffTyp_ALU.CurrentValue != "kein Griff"))
                     {
                         WerteListe.Add(aw_PD_GriffPosition);
 
