@@ -16,9 +16,13 @@ namespace Core
                 {
                     topPanel = BtOben[0];
                 }
-                if (BtOben.Length == 2)
+                if (BtOben.Length >= 2)
                 {
                     topPanel = BtOben[0];
+                }
+                if (topPanel == null)
+                {
+                    return;
                 }
                 IPlacementItem article = BtLinks.Board;
                 float clearHeight = topPanel.PositionZ - BtUnten.PositionZ - BtUnten.Thickness;
