@@ -1898,15 +1898,15 @@ namespace Core
 				return;
 			}
 			int floorFootCount = 2 + (int)(width - setBackLeft - setBackRight) / 900;
-			float firstFoot = origin.X + (float)leftCount * skirtBoard.Sidebar.Width + setBackLeft + 40f;
+			float firstFoot = (float)leftCount * skirtBoard.Sidebar.Width + setBackLeft + 40f;
 			if (firstFoot < 40f)
 			{
 				firstFoot = 40f;
 			}
-			float lastFoot = origin.X + width - setBackRight - (float)rightCount * skirtBoard.Sidebar.Width - 40f;
-			if (lastFoot > origin.X + width - 40f)
+			float lastFoot = width - setBackRight - (float)rightCount * skirtBoard.Sidebar.Width - 40f;
+			if (lastFoot > width - 40f)
 			{
-				lastFoot = origin.X + width - 40f;
+				lastFoot = width - 40f;
 			}
 			float floorFootStep = (lastFoot - firstFoot) / (float)(floorFootCount - 1);
 			float nextFoot = firstFoot;
