@@ -90,7 +90,14 @@ namespace Core
         public void ShowArticleButtons(string[] files)
         {
             this.Cursor = Cursors.AppStarting;
+            Control[] oldControls = catalogPage.Controls.Cast<Control>().ToArray();
             catalogPage.Controls.Clear();
+            foreach (Control oldControl in oldControls)
+            {
+                Font oldFont = oldControl.Font;
+                oldControl.Dispose();
+                oldFont.Dispose();
+            }
             for (int i = 0; i < files.Length; i++)
             {
                 string imagePath = files[i];
@@ -614,7 +621,9 @@ namespace Core
                         }
                     }
                 }
-                Rectangle cloneRect = new Rectangle(minWeiß.X, minWeiß.Y, maxWeiß.X - minWeiß.X, maxWeiß.Y - minWeiß.Y);
+                if (maxWeiß.X < minWeiß.X || maxWeiß.Y < minWeiß.Y)
+                    return bitmap;
+                Rectangle cloneRect = new Rectangle(minWeiß.X, minWeiß.Y, maxWeiß.X - minWeiß.X + 1, maxWeiß.Y - minWeiß.Y + 1);
                 //weiß umrand wegschneiden
                 var cropped = new Bitmap(cloneRect.Width, cloneRect.Height); //The cropped image  
                 cropped.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
