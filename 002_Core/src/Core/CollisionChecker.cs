@@ -356,39 +356,39 @@ namespace Core {
 									Raum.KollidiertMitRaum.Add(Raum2);
 								}
 							}
-							else if (Raum.Bauteil != null && Raum.Bauteil.collisionRooms != null && !SelberSchouClearance) {
-								//Es sind Zusatzfunktionen vorhanden.
-								//Das Bauteil selber wird auf die normale Kollisionsrechnung und die Auffahrklappenkollision ausgewertet.
-								SelberSchouClearance = true;
-								bool KollisionBestätigt = false;
-								KollisionsRaum BauteilMitZusatzraum = Raum;
-								foreach (KollisionsRaum ClearanceRaum in BauteilMitZusatzraum.Bauteil.collisionRooms) {
-									List<KollisionsRaum> AlleRaeume = new List<KollisionsRaum>(Rooms.Count);
-									AlleRaeume.AddRange(Rooms);
-									if (AlleRaeume.Contains(BauteilMitZusatzraum)) AlleRaeume.Remove(BauteilMitZusatzraum);
-									while (AlleRaeume.Count > 0) {
-										KollisionsRaum RaumAusAlleRaeume = AlleRaeume[AlleRaeume.Count - 1];//Raum2
-										if (Overlaps(ClearanceRaum, RaumAusAlleRaeume)) {
-											KollisionBestätigt = true;
-											if (RaumAusAlleRaeume.Bauteil != null && RaumAusAlleRaeume.Bauteil.collisionRooms != null) {
-												//Es sind Zusatzfunktionen vorhanden.
-												foreach (KollisionsRaum ClearanceRaum2 in RaumAusAlleRaeume.Bauteil.collisionRooms) {
-													if (!Overlaps(ClearanceRaum2, ClearanceRaum)) {
-														KollisionBestätigt = false;
-														break;
-													}
+						}
+						if (Raum.Bauteil != null && Raum.Bauteil.collisionRooms != null && !SelberSchouClearance) {
+							//Es sind Zusatzfunktionen vorhanden.
+							//Das Bauteil selber wird auf die normale Kollisionsrechnung und die Auffahrklappenkollision ausgewertet.
+							SelberSchouClearance = true;
+							bool KollisionBestätigt = false;
+							KollisionsRaum BauteilMitZusatzraum = Raum;
+							foreach (KollisionsRaum ClearanceRaum in BauteilMitZusatzraum.Bauteil.collisionRooms) {
+								List<KollisionsRaum> AlleRaeume = new List<KollisionsRaum>(Rooms.Count);
+								AlleRaeume.AddRange(Rooms);
+								if (AlleRaeume.Contains(BauteilMitZusatzraum)) AlleRaeume.Remove(BauteilMitZusatzraum);
+								while (AlleRaeume.Count > 0) {
+									KollisionsRaum RaumAusAlleRaeume = AlleRaeume[AlleRaeume.Count - 1];//Raum2
+									if (Overlaps(ClearanceRaum, RaumAusAlleRaeume)) {
+										KollisionBestätigt = true;
+										if (RaumAusAlleRaeume.Bauteil != null && RaumAusAlleRaeume.Bauteil.collisionRooms != null) {
+											//Es sind Zusatzfunktionen vorhanden.
+											foreach (KollisionsRaum ClearanceRaum2 in RaumAusAlleRaeume.Bauteil.collisionRooms) {
+												if (!Overlaps(ClearanceRaum2, ClearanceRaum)) {
+													KollisionBestätigt = false;
+													break;
 												}
 											}
-											if (KollisionBestätigt) {
-												if (RaumAusAlleRaeume.KollidiertMitRaum == null) RaumAusAlleRaeume.KollidiertMitRaum = new List<KollisionsRaum>();
-												RaumAusAlleRaeume.KollidiertMitRaum.Add(ClearanceRaum);
-											}
 										}
-
-										AlleRaeume.Remove(RaumAusAlleRaeume);
+										if (KollisionBestätigt) {
+											if (RaumAusAlleRaeume.KollidiertMitRaum == null) RaumAusAlleRaeume.KollidiertMitRaum = new List<KollisionsRaum>();
+											RaumAusAlleRaeume.KollidiertMitRaum.Add(ClearanceRaum);
+										}
 									}
-								}							
-							}
+
+									AlleRaeume.Remove(RaumAusAlleRaeume);
+								}
+							}							
 						}
 					}
 				} catch (Exception ex) {
