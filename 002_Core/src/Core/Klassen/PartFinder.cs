@@ -51,7 +51,7 @@ namespace Core {
                     }
                     if (bottom.IsMarked) {
                         foreach (Panel3 candidate in side.Board.Boards) {
-                            if (!candidate.IsHidden && candidate.Orientation == Panel3.Ausrichtung.wieBoden && candidate.IsSelectable && IsInRange(candidate.PositionX, side.PositionX, 0.6f) && IsInRange(candidate.PositionY + candidate.Height / 2f, side.PositionY + side.Height / 2f, candidate.Height / 2f + side.Height / 2f - offset2) && IsInRange(candidate.PositionZ + candidate.Thickness / 2f, side.PositionZ + side.Width / 2f, candidate.Thickness / 2f + side.Width / 2f - offset2)) {
+                            if (!candidate.IsHidden && candidate.Orientation == Panel3.Ausrichtung.wieBoden && candidate.IsSelectable && IsInRange(candidate.PositionX, side.PositionX, 0.6f) && IsInRange(candidate.PositionY + candidate.Height / 2f, side.PositionY + side.Height / 2f, candidate.Height / 2f + side.Height / 2f - offset2) && IsInRange(candidate.PositionZ + candidate.Thickness / 2f, side.PositionZ + side.Width / 2f, candidate.Thickness / 2f + side.Width / 2f - offset1)) {
                                 result.Add(candidate);
                             }
                         }
@@ -148,7 +148,7 @@ namespace Core {
                     }
                     if (side.IsMarked) {
                         foreach (Panel3 candidate in side.Board.Boards) {
-                            if (!candidate.IsHidden && candidate.Orientation == Panel3.Ausrichtung.wieSeite && candidate.IsSelectable && IsInRange(candidate.PositionX - candidate.Thickness, side.PositionX, 0.6f) && IsInRange(candidate.PositionY + candidate.Height / 2f, front.PositionY + front.Thickness / 2f, candidate.Height / 2f + front.Thickness / 2f - offset1) && IsInRange(candidate.PositionZ + candidate.Width / 2f, front.PositionZ + front.Width / 2f, candidate.Width / 2f + front.Width / 2f - offset2)) {
+                            if (!candidate.IsHidden && candidate.Orientation == Panel3.Ausrichtung.wieSeite && candidate.IsSelectable && IsInRange(candidate.PositionX - candidate.Thickness, side.PositionX - side.Thickness, 0.6f) && IsInRange(candidate.PositionY + candidate.Height / 2f, front.PositionY + front.Thickness / 2f, candidate.Height / 2f + front.Thickness / 2f - offset1) && IsInRange(candidate.PositionZ + candidate.Width / 2f, front.PositionZ + front.Width / 2f, candidate.Width / 2f + front.Width / 2f - offset2)) {
                                 result.Add(candidate);
                             }
                         }
@@ -244,7 +244,7 @@ namespace Core {
                     }
                     if (front.IsMarked) {
                         foreach (Panel3 candidate in bottom.Board.Boards) {
-                            if (!candidate.IsHidden && candidate.Orientation == Panel3.Ausrichtung.wieFront && candidate.IsSelectable && IsInRange(candidate.PositionZ, bottom.PositionZ + bottom.Thickness, 0.6f) && IsInRange(candidate.PositionX + candidate.Height / 2f, bottom.PositionX + bottom.Width / 2f, candidate.Height / 2f + bottom.Width / 2f - offset2) && IsInRange(candidate.PositionY + candidate.Thickness / 2f, bottom.PositionY + bottom.Height / 2f, candidate.Thickness / 2f + bottom.Height / 2f - offset2)) {
+                            if (!candidate.IsHidden && candidate.Orientation == Panel3.Ausrichtung.wieFront && candidate.IsSelectable && IsInRange(candidate.PositionZ, bottom.PositionZ + bottom.Thickness, 0.6f) && IsInRange(candidate.PositionX + candidate.Height / 2f, bottom.PositionX + bottom.Width / 2f, candidate.Height / 2f + bottom.Width / 2f - offset2) && IsInRange(candidate.PositionY + candidate.Thickness / 2f, bottom.PositionY + bottom.Height / 2f, candidate.Thickness / 2f + bottom.Height / 2f - offset1)) {
                                 result.Add(candidate);
                             }
                         }
