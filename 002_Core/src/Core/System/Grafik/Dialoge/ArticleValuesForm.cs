@@ -178,9 +178,9 @@ namespace Core
                 items.Add(item);
             }
 
-            foreach (object item in items)
+            for (int i = 0; i < items.Count; i++)
             {
-                articleCheckedListBox.SetItemChecked(articleCheckedListBox.Items.IndexOf(item), true);
+                articleCheckedListBox.SetItemChecked(i, true);
             }
         }
 
@@ -210,7 +210,7 @@ namespace Core
                     if (ProjectController.CurrentProject.Articles[i] != null)
                     {
                         // Listeninhalt zu abzuarbeiten Hinzufügen
-                        if (articleCheckedListBox.CheckedItems.Contains(items[i]))
+                        if (articleCheckedListBox.GetItemChecked(i))
                             selectedArticles.Add(ProjectController.CurrentProject.Articles[i]);
                     }
                 }
