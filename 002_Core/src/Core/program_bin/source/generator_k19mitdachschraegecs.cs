@@ -1151,7 +1151,14 @@ namespace Core
                 }
 
             }
-            if (divisionInput.Formatter.IsValid)
+            if (divisionSelect.CurrentValue == singleCarcassText) //Einzelkorpus
+            {
+                sections[0].CreateSlopedPanels(sSeiteL,
+                    sSeiteR, this.sideDepth,
+                    this.board, this.frontEdge, this.backEdge,
+                    connectorStraight.CurrentValue == MaterialDefaults.KorpusVerbinder.item_DuebelUndRastex15);
+            }
+            else if (divisionInput.Formatter.IsValid)
             {
                 int u, uLang, uKurz ;
                 uLang = mSeiten.Count;
