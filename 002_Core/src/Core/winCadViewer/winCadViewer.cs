@@ -778,7 +778,7 @@ namespace Core
                 {
                     if (segment.Position == null)
                     {
-                        return;
+                        continue;
                     }
                     if (this.currentView == ZeichnungsAnsichten.Vorne)
                     {
@@ -934,6 +934,7 @@ namespace Core
                 foreach (System.Windows.Forms.PictureBox box in this.overlayBoxes)
                 {
                     this.Controls.Remove(box);
+                    box.Dispose();
                 }
                 this.overlayBoxes.Clear();
             }
