@@ -166,6 +166,7 @@ namespace Core
 				{
 					currentValue = Minimum;
 				}
+				valueTextBox.Text = currentValue.ToString();
 				return false;
 			}
 			currentValue = TempWert;
