@@ -67,7 +67,7 @@ namespace Core
                     new BufferPanel(backPanel, (hangerHeight - backPanel.PositionZ -110), backPanel.Height - (hangerOffset + 19), -1, 15, 2, 50, 0, Side.Opposite);
                    
                     new BufferPanel(sidePanel, (hangerHeight - sidePanel.PositionZ -120), (backSurfaceY + 5 - sidePanel.PositionY), 13, 10, 3, 32, 0, Side.Opposite);
-                    new Piece(backPanel, "", "SAH215RE", "silber", new Vector3(hangerHeight - backPanel.PositionZ, backPanel.Height - hangerOffset, backPanel.Thickness),
+                    new Piece(backPanel, "SAH215", "SAH215RE", "silber", new Vector3(hangerHeight - backPanel.PositionZ, backPanel.Height - hangerOffset, backPanel.Thickness),
                                                             new Vector3(0, 0, 180));     
                 }
 
@@ -341,7 +341,7 @@ namespace Core
                                                         new Vector3(0, 0, 0));
                         leftPanel.Board.CollisionSpaces.Add(new CollisionChecker.KollisionsRaum(null, strap,
                                                 "Stollenband",
-                                                new Vector3(leftPanel.PositionX, leftPanel.PositionY
+                                                new Vector3(leftPanel.PositionX + leftPanel.Height, leftPanel.PositionY
                                                                 - lidDepth / 2,
                                                         (leftPanel.PositionZ + position)),
                                                 new Vector3(collisionLength / 2, lidDepth / 2, lidThickness / 2)));
