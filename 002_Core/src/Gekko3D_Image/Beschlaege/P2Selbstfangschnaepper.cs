@@ -83,8 +83,16 @@ namespace Core
                 return false;
             }
 
+            //Wenn wir einen Unterboden wollen, aber gar keiner übergeben wurde, dann diesen losen beschlag dem Fertigungspapier beilegen
+            if (Unterboden == null && Position == PushToOpenPosition.an_Unterboden)
+            {
+                PartInfo a = new PartInfo("kein Unterboden für Push to open", "Der Unterboden ist nicht geeignet für Push to Open, der Beschlag wird lose beigelegt", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
+                Tuer.Board.Segments.Add(a);
+                return false;
+            }
+
             //Wenn wir eine Seite wollen, aber gar keine gefunden wurde, dann diesen losen Pin dem Fertigungspapier beilegen
-            if (RechteTuer == null || ((LinkeTuer == null && Position == PushToOpenPosition.an_Seite)))
+            if ((RechteTuer == null || LinkeTuer == null) && Position == PushToOpenPosition.an_Seite)
             {
                 PartInfo a = new PartInfo("keine Seite für Push to open", "Die Seite ist nicht geeignet für Push to Open, der Beschlag wird lose beigelegt", new Vector3(Tuer.PositionX, Tuer.PositionY, Tuer.PositionZ), Tuer.Width, Tuer.Height, Tuer.Thickness, Tuer.Board.Description);
                 Tuer.Board.Segments.Add(a);
@@ -204,7 +212,7 @@ namespace Core
                     case PushToOpenPosition.an_Oberboden:
                         PositionÖffnungsSystem = Side.Standard;
                         //in diesem Fall legt man die globalen Achsen des Beschlages am Oberboden fest, und gleich die einheitliche Position des Blindbohrers
-                        if (TuerLinksVon < 0)
+                        if (TuerLinksVon < 0 || LinkeTuer == null)
                             ÖffnungsSystemMaße.X = Tuer.PositionX + Tuer.Height - PositionBlindbohrerZ;
                         else
                             ÖffnungsSystemMaße.X = LinkeTuer.PositionX - LinkeTuer.Thickness - PositionBlindbohrerZ;//von hinten Blindbohrer
@@ -214,7 +222,7 @@ namespace Core
                     case PushToOpenPosition.an_Unterboden:
                         PositionÖffnungsSystem = Side.Bottom;
                         //in diesem Fall legt man die globalen Achsen des Beschlages am Unterboden fest, und gleich die einheitliche Position des Blindbohrers
-                        if (TuerLinksVon < 0)
+                        if (TuerLinksVon < 0 || LinkeTuer == null)
                             ÖffnungsSystemMaße.X = Tuer.PositionX + Tuer.Height - PositionBlindbohrerZ;
                         else
                             ÖffnungsSystemMaße.X = LinkeTuer.PositionX - LinkeTuer.Thickness - PositionBlindbohrerZ;//von hinten Blindbohrer
@@ -243,7 +251,7 @@ namespace Core
                     case PushToOpenPosition.an_Oberboden:
                         PositionÖffnungsSystem = Side.Standard;
                         //in diesem Fall legt man die globalen Achsen des Beschlages am Oberboden fest, und gleich die einheitliche Position des Blindbohrers
-                        if (TuerRechtsVon < 0)
+                        if (TuerRechtsVon < 0 || RechteTuer == null)
                             ÖffnungsSystemMaße.X = Tuer.PositionX + (PositionBlindbohrerZ);//von vorne Blindbohrer
                         else
                             ÖffnungsSystemMaße.X = RechteTuer.PositionX + PositionBlindbohrerZ;//von vorne Blindbohrer
@@ -253,7 +261,7 @@ namespace Core
                     case PushToOpenPosition.an_Unterboden:
                         PositionÖffnungsSystem = Side.Bottom;
                         //in diesem Fall legt man die globalen Achsen des Beschlages am Unterboden fest, und gleich die einheitliche Position des Blindbohrers
-                        if (TuerRechtsVon < 0)
+                        if (TuerRechtsVon < 0 || RechteTuer == null)
                             ÖffnungsSystemMaße.X = Tuer.PositionX + PositionBlindbohrerZ;//von vorne Blindbohrer
                         else
                             ÖffnungsSystemMaße.X = RechteTuer.PositionX + PositionBlindbohrerZ;//von vorne Blindbohrer
