@@ -708,25 +708,32 @@ namespace Core
             string id = this.SpecialMaterialBox.Tag.ToString();
             string bez = this.SpecialMaterialNameBox.Text.Trim();
             string tex = this.TextureBox.Text.Trim();
-            float br = Convert.ToSingle(this.ThicknessBox.Text.Trim());
-            float ld = Convert.ToSingle(this.WidthBox.Text.Trim());
-            bool rf = (this.CoatingBox.SelectedIndex == 0 ? false : true);
-            float rp = Convert.ToSingle(this.FactorBox.Text.Trim());
-            float vo = Convert.ToSingle(this.LimitBox.Text.Trim());
-            float hi = Convert.ToSingle(this.LimitZeroBox.Text.Trim());
-            float ru = Convert.ToSingle(this.LimitOneBox.Text.Trim());
-            float mi = Convert.ToSingle(this.LimitTwoBox.Text.Trim());
-            float ma = Convert.ToSingle(this.LimitThreeBox.Text.Trim());
-            string at = this.DescriptionBox.Text.Trim();
-            if (SpecialBoardMaterial.PanelRegistry.ContainsKey(id))
+            try
             {
-                SpecialBoardMaterial sondermaterial = SpecialBoardMaterial.PanelRegistry[id];
-                sondermaterial.Reconfigure(id, bez, br, ld, vo, hi, ru, mi, ma, rf, rp, tex, at);
-                DataChanged = true;
+                float br = Convert.ToSingle(this.ThicknessBox.Text.Trim());
+                float ld = Convert.ToSingle(this.WidthBox.Text.Trim());
+                bool rf = (this.CoatingBox.SelectedIndex == 0 ? false : true);
+                float rp = Convert.ToSingle(this.FactorBox.Text.Trim());
+                float vo = Convert.ToSingle(this.LimitBox.Text.Trim());
+                float hi = Convert.ToSingle(this.LimitZeroBox.Text.Trim());
+                float ru = Convert.ToSingle(this.LimitOneBox.Text.Trim());
+                float mi = Convert.ToSingle(this.LimitTwoBox.Text.Trim());
+                float ma = Convert.ToSingle(this.LimitThreeBox.Text.Trim());
+                string at = this.DescriptionBox.Text.Trim();
+                if (SpecialBoardMaterial.PanelRegistry.ContainsKey(id))
+                {
+                    SpecialBoardMaterial sondermaterial = SpecialBoardMaterial.PanelRegistry[id];
+                    sondermaterial.Reconfigure(id, bez, br, ld, vo, hi, ru, mi, ma, rf, rp, tex, at);
+                    DataChanged = true;
+                }
+                else
+                {
+                    MessageBox.Show("Das Sondermaterial wurde nicht gefunden!!!");
+                }
             }
-            else
+            catch (FormatException)
             {
-                MessageBox.Show("Das Sondermaterial wurde nicht gefunden!!!");
+                MessageBox.Show("Bitte geben Sie für das Sondermaterial gültige Zahlenwerte ein!", "Gekko3D");
             }
         }
         private void OnPickTextureClick(object sender, System.EventArgs e)
