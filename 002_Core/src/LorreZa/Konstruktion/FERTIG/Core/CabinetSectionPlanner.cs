@@ -512,7 +512,7 @@ namespace Core
                             float cut = board.Width / (float)Math.Tan(roof.Angle / 180f * Math.PI);
                             Vector2 shift = new Vector2(cut * (float)Math.Cos(roof.Angle / 180f * Math.PI), cut * (float)Math.Sin(roof.Angle / 180f * Math.PI));
                             length = ((rightSide.PositionX - rightSide.Thickness) / (float)Math.Cos(roof.Angle / 180f * Math.PI));
-                            topPanel = Panel3.GetOrCreate(rightSide.Board, "Oberboden", key + "UB", length, depth - inset, board, false, frontEdge, backEdge, rawEdge, rawEdge, new Vector3(offset - shift.X, 0, -shift.Y), new Vector3(Panel3.ZeroOrientation.X, -roof.Angle, Panel3.ZeroOrientation.Z));
+                            topPanel = Panel3.GetOrCreate(rightSide.Board, "Oberboden", key + "OB", length, depth - inset, board, false, frontEdge, backEdge, rawEdge, rawEdge, new Vector3(offset - shift.X, 0, -shift.Y), new Vector3(Panel3.ZeroOrientation.X, -roof.Angle, Panel3.ZeroOrientation.Z));
                             topPanel.LeftMitreAngle = (90f - roof.Angle);
                             topPanel.RightMitreAngle = roof.Angle;
                             ConnectSlopedLid(topPanel, rightSide);
@@ -1217,12 +1217,11 @@ namespace Core
 
         void CreateBackWall(Panel3 leftSide, Panel3 rightSide, Panel3[] topPanels, Panel3 bottomPanel)
         {
-            this.thickBackWall = (this.backWallPanel.Width > 13f);
-
             if ((this.backWallType.CurrentValue == this.backWallNone))
             {
                 return;
             }
+            this.thickBackWall = (this.backWallPanel.Width > 13f);
             float leftInset = (float)4.5;
             float rightInset = (float)4.5;
             float bottomInset = 9;
