@@ -1450,15 +1450,15 @@ namespace Core
 				else
 				{
 					int legCount = 2 + (int)((double)(width - recessLeft - recessRight) / 900.0);
-					float firstLeg = this.origin.X + (float)hasLeft * plinthTrimBoard.Sidebar.Width + recessLeft + 40f;
+					float firstLeg = (float)hasLeft * plinthTrimBoard.Sidebar.Width + recessLeft + 40f;
 					if ((double)firstLeg < 40.0)
 					{
 						firstLeg = 40f;
 					}
-					float lastLeg = this.origin.X + width - recessRight - (float)hasRight * plinthTrimBoard.Sidebar.Width - 40f;
-					if ((double)lastLeg > (double)(this.origin.X + width - 40f))
+					float lastLeg = width - recessRight - (float)hasRight * plinthTrimBoard.Sidebar.Width - 40f;
+					if ((double)lastLeg > (double)(width - 40f))
 					{
-						lastLeg = this.origin.X + width - 40f;
+						lastLeg = width - 40f;
 					}
 					float legSpacing = (lastLeg - firstLeg) / (float)(legCount - 1);
 					float legPosition = firstLeg;
