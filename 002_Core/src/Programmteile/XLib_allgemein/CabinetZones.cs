@@ -260,6 +260,8 @@ MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg};
                     else
                     {
                         aw_PD_FrontTyp.CurrentValue = MaterialDefaults.FrontAusführung.item_PlattenWerkstoff;
+                        IstFrontIn_PlattenWerkstoff = true;
+                        IstFrontIn_AluRahmen = false;
                     }
                 }
 
