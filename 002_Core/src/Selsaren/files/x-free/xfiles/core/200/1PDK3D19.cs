@@ -637,7 +637,7 @@ namespace Core
                             }
 
 
-                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit && !IstFrontIn_PlattenWerkstoff)
                             {
                                 BufferCatalog.CreateBufferFront(bt0, BufferCatalog.PufferFrontTyp.SkBlende, FachAufschlagOben, FachAufschlagUnten, FachAufschlagLinks, FachAufschlagRechts);
                             }
