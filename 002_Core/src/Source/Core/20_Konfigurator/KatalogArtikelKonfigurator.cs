@@ -1794,6 +1794,7 @@ namespace Core
                             continue;
 
                         MessageBox.Show("Die Vorlagenbezeichnung \"" + txtBoxArtikelBezeichnung.Text + "\" ist schon vergeben,\nbitte wählen Sie eine andere Bezeichnung für Ihre Vorlage.", "Gekko3D", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        istUebernahmeErfolgt = false;
                         return;
                     }
                 }
@@ -1819,6 +1820,7 @@ namespace Core
                         continue;
 
                     MessageBox.Show("Die Artikelbezeichnung \"" + txtBoxArtikelBezeichnung.Text + "\" ist schon vergeben,\nbitte wählen Sie eine andere Bezeichnung für Ihren Artikel.", "Gekko3D", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    istUebernahmeErfolgt = false;
                     return;
                 }
             }
