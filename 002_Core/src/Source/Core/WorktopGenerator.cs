@@ -1170,12 +1170,12 @@ namespace Core
                     AP.Board.Segments.Add(new PartInfo("Ein Rand von min. " + LochAbstandRand + " mm muss bleiben, Ausschnitt 1 wird nicht ausgeführt", "Ein Rand von min. " + LochAbstandRand + " mm muss bleiben, Ausschnitt 1 wird nicht ausgeführt", new graficInterface.Vector3(AP.PositionX + AP.Width - LochAbstandRand, AP.PositionY, AP.PositionZ), AP.Thickness, LochAbstandRand, AP.Height, AP.Board.Description));
 
 
-                if (cutout1ShapeSelection.CurrentValue == shapeRectangle)
+                if (L1 && R1 && u1 && o1 && cutout1ShapeSelection.CurrentValue == shapeRectangle)
                 {
                     Sprite circle = new Sprite(AP, mitteX, mitteY, a, b, 10, 0, 41, false, Side.Standard);
                 }
 
-                if (cutout1ShapeSelection.CurrentValue == shapeCircle)
+                if (L1 && R1 && u1 && o1 && cutout1ShapeSelection.CurrentValue == shapeCircle)
                 {
                     Sprite circle = new Sprite(AP, mitteX, mitteY, 0, 0, cutout1DiameterInput.Value / 2.0f, 0, 41, false, Side.Standard);
                 }
@@ -1232,12 +1232,12 @@ namespace Core
 
 
 
-                if (cutout2ShapeSelection.CurrentValue == shapeRectangle)
+                if (L2 && R2 && u2 && o2 && cutout2ShapeSelection.CurrentValue == shapeRectangle)
                 {
                     Sprite circle = new Sprite(AP, mitteX, mitteY, a, b, 10, 0, 41, false, Side.Standard);
                 }
 
-                if (cutout2ShapeSelection.CurrentValue == shapeCircle)
+                if (L2 && R2 && u2 && o2 && cutout2ShapeSelection.CurrentValue == shapeCircle)
                 {
                     Sprite circle = new Sprite(AP, mitteX, mitteY, 0, 0, cutout2DiameterInput.Value / 2.0f, 0, 41, false, Side.Standard);
                 }
@@ -1287,12 +1287,12 @@ namespace Core
 
 
 
-                if (cutout3ShapeSelection.CurrentValue == shapeRectangle)
+                if (L3 && R3 && u3 && o3 && cutout3ShapeSelection.CurrentValue == shapeRectangle)
                 {
                     Sprite circle = new Sprite(AP, mitteX, mitteY, a, b, 10, 0, 41, false, Side.Standard);
                 }
 
-                if (cutout3ShapeSelection.CurrentValue == shapeCircle)
+                if (L3 && R3 && u3 && o3 && cutout3ShapeSelection.CurrentValue == shapeCircle)
                 {
                     Sprite circle = new Sprite(AP, mitteX, mitteY, 0, 0, cutout3DiameterInput.Value / 2.0f, 0, 41, false, Side.Standard);
                 }
