@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Core
@@ -36,7 +37,14 @@ namespace Core
             {
                 input = defaultValue.ToString();
             }
-            value = (float)Math.Round(Convert.ToDouble(input), 1);
+            double parsed;
+            if (!double.TryParse(input, NumberStyles.Float, new NumberFormatInfo { NumberDecimalSeparator = "," }, out parsed))
+            {
+                message = message + "- Ungültiger Zahlenwert!\n";
+                c = true;
+                parsed = defaultValue;
+            }
+            value = (float)Math.Round(parsed, 1);
             if (value < min)
             {
                 message = message + "- Darf den Wert:  " + min.ToString() + " nicht unterschreiten!\n";
