@@ -242,13 +242,12 @@ namespace Core
 
                     if (index == lines.Count - 2)
                     {
-                        foreach (char character in lines[index].ToCharArray())
-                        {
-                            originalContent += character.ToString();
+                        string lastLine = lines[index];
 
-                            if (character == '>')
-                                break;
-                        }
+                        if (lastLine.EndsWith("\r"))
+                            lastLine = lastLine.Substring(0, lastLine.Length - 1);
+
+                        originalContent += lastLine;
                     }
                 }
 
