@@ -182,9 +182,9 @@ namespace Core
             {
                 cListItem.Add(c);
             }
-            foreach (object c in cListItem)
+            for (int i = 0; i < cListItem.Count; i++)
             {
-                checkedListBoxArtikelListe.SetItemChecked(checkedListBoxArtikelListe.Items.IndexOf(c), true);
+                checkedListBoxArtikelListe.SetItemChecked(i, true);
             }
         }
 
