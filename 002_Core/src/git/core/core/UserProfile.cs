@@ -109,23 +109,23 @@ namespace Core
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Email")
                                 UserAddress.ExtraTwo = reader.ReadInnerXml();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Anrede")
-                                UserAddress.Salutation = reader.ReadInnerXml();
+                                UserAddress.Salutation = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Vorname") 
-                                UserAddress.FirstName = reader.ReadInnerXml();
+                                UserAddress.FirstName = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Nachname") 
-                                UserAddress.LastName = reader.ReadInnerXml();
+                                UserAddress.LastName = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firma") 
-                                UserAddress.Company = reader.ReadInnerXml();
+                                UserAddress.Company = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Strasse") 
-                                UserAddress.Street = reader.ReadInnerXml();                            
+                                UserAddress.Street = reader.ReadElementContentAsString();                            
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Hausnummer") 
-                                UserAddress.HouseNumber = reader.ReadInnerXml();
+                                UserAddress.HouseNumber = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "PLZ")
-                                UserAddress.PostalCode = reader.ReadInnerXml();
+                                UserAddress.PostalCode = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Ort") 
-                                UserAddress.City = reader.ReadInnerXml();
+                                UserAddress.City = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Ansprechpartner")
-                                UserAddress.ExtraThree = reader.ReadInnerXml();
+                                UserAddress.ExtraThree = reader.ReadElementContentAsString();
                         }
                     }
                     // Daten für die Standardlieferung heraussuchen
@@ -136,33 +136,33 @@ namespace Core
                             if (reader.Depth < 2) break;
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Lieferbedingung")
                             {
-                                if (reader.ReadInnerXml().Contains("hol"))
+                                if (reader.ReadElementContentAsString().Contains("hol"))
                                     DeliveryCondition = Lieferbedingung.Abholung;
                                 else
                                     DeliveryCondition = Lieferbedingung.Spedition;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Anrede")
-                                DeliveryAddress.Salutation = reader.ReadInnerXml();
+                                DeliveryAddress.Salutation = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Titel")
-                                DeliveryAddress.Title = reader.ReadInnerXml();
+                                DeliveryAddress.Title = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Vorname")
-                                DeliveryAddress.FirstName = reader.ReadInnerXml();
+                                DeliveryAddress.FirstName = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Nachname") 
-                                DeliveryAddress.LastName = reader.ReadInnerXml();
+                                DeliveryAddress.LastName = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firma") 
-                                DeliveryAddress.Company = reader.ReadInnerXml();
+                                DeliveryAddress.Company = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firmenzusatz")
-                                DeliveryAddress.CompanySuffix = reader.ReadInnerXml();
+                                DeliveryAddress.CompanySuffix = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Strasse") 
-                                DeliveryAddress.Street = reader.ReadInnerXml();
+                                DeliveryAddress.Street = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Hausnummer") 
-                                DeliveryAddress.HouseNumber = reader.ReadInnerXml();
+                                DeliveryAddress.HouseNumber = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "PLZ") 
-                                DeliveryAddress.PostalCode = reader.ReadInnerXml();
+                                DeliveryAddress.PostalCode = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Ort") 
-                                DeliveryAddress.City = reader.ReadInnerXml();
+                                DeliveryAddress.City = reader.ReadElementContentAsString();
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "TelAVIS")
-                                DeliveryAddress.Phone = reader.ReadInnerXml();                        
+                                DeliveryAddress.Phone = reader.ReadElementContentAsString();                        
                         }
                     }
                 }
