@@ -2044,7 +2044,7 @@ namespace Core
                 
                 #region senkrechte Mittelböden
 
-                for (int i = aw_LB_LtMittelböden.Formatter.PartCount; i >= 0 && FachListe_ArtikelZonen.Count > i; i--)
+                for (int i = aw_LB_LtMittelböden.Formatter.PartCount; i >= 0 && FachListe_ArtikelZonen.Count > i && restliste.Count > i; i--)
                 {
                     rest = restliste[i];
                     WerteListe.Add(FachListe_Überschriften[i]);
