@@ -293,7 +293,7 @@ namespace Core {
         /// <param name="panel"></param>
         /// <param name="drawer"></param>
         public Piece(Panel3 panel, SolidWoodDrawer drawer) {
-            Id = Panel3.NextId;
+            Id = NextId;
             Panel = panel;
             Placement = panel.Board;
             Placement.Fittings.Add(this);
@@ -325,7 +325,7 @@ namespace Core {
         /// <param name="panel"></param>
         /// <param name="frame"></param>
         public Piece(Panel3 panel, AluFrameBase frame) {
-            Id = Panel3.NextId;
+            Id = NextId;
             Panel = panel;
             Placement = panel.Board;
             Placement.Fittings.Add(this);
