@@ -65,7 +65,7 @@ namespace Core
                 while(alleZustände.Count == maxEintraege)
                 {
                     alleZustände.RemoveAt(0);
-                    aktZustand = alleZustände.Count-1;
+                    aktZustand = alleZustände.Count;
                 }
             }
 
@@ -77,8 +77,9 @@ namespace Core
             if (ProjectController.SelectedTemplate != null)
                 aktV = ProjectController.CurrentProject.vorlagen.IndexOf(ProjectController.SelectedTemplate);
 
-            alleZustände.Add(new Zustand(akt,aktV,aktZustand));
-            ProjectXmlExporter.WriteProjectXml(ProjectController.CurrentProject, pfadZurDaten + aktZustand.ToString() + ".temp");
+            int dateiName = freierDateiName();
+            alleZustände.Add(new Zustand(akt,aktV,dateiName));
+            ProjectXmlExporter.WriteProjectXml(ProjectController.CurrentProject, pfadZurDaten + dateiName.ToString() + ".temp");
             aktZustand++;
 
             schreibeParameter();//Aktualisiert die Undo/Redo Bestätigungsvariablen
@@ -170,6 +171,13 @@ namespace Core
         }
 
         #region private Methoden
+        private static int freierDateiName()
+        {
+            int n = 0;
+            while (alleZustände.Exists(z => z.XmlDateiName == n)) n++;
+            return n;
+        }
+
         private static void schreibeParameter()
         {
             if (aktZustand > 0) CanUndo = true;
