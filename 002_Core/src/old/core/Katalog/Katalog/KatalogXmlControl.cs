@@ -266,6 +266,14 @@ namespace Core
         {
             if (!level || _ZurückFullPath != treeNode.FullPath)
             {
+                for (int i = this.flowLayoutPanel1.Controls.Count - 1; i >= 0; i--)
+                {
+                    Button alterButton = this.flowLayoutPanel1.Controls[i] as Button;
+                    if (alterButton == null) continue;
+                    if (alterButton.Image != null) alterButton.Image.Dispose();
+                    alterButton.Font.Dispose();
+                    alterButton.Dispose();
+                }
                 this.flowLayoutPanel1.Controls.Clear();
                 ZeigeNavigation(treeNode);
                 foreach (TreeNode childNode in treeNode.Nodes)
@@ -336,6 +344,12 @@ namespace Core
 
         private void ZeigeNavigation(TreeNode treeNode)
         {
+            for (int i = this.flowLayoutPanelNavigation.Controls.Count - 1; i >= 0; i--)
+            {
+                Control alterButton = this.flowLayoutPanelNavigation.Controls[i];
+                alterButton.Font.Dispose();
+                alterButton.Dispose();
+            }
             this.flowLayoutPanelNavigation.Controls.Clear();
             List<TreeNode> nodes = new List<TreeNode>();
             nodes.Add(treeNode);
@@ -401,6 +415,7 @@ namespace Core
         {
             foreach (XmlNode xmlKindKnoten in xmlKnoten.ChildNodes)
             {
+                if (xmlKindKnoten.NodeType != XmlNodeType.Element) continue;
                 string text = xmlKindKnoten.Name;
                 if (xmlKindKnoten.Attributes["Text"] != null)
                 {
