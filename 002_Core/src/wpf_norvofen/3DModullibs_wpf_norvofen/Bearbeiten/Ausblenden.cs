@@ -36,7 +36,7 @@ namespace Core
                     if (seiten.Count > 0)
                     {
                         List<Panel3> unterteilteWände = PartFinder.FindVerticalDrillTargets(oWand, Side.Standard);
-                        if (unterteilteWände == null || unterteilteWände.Count == 0) { return; }
+                        if (unterteilteWände == null) { unterteilteWände = new List<Panel3>(); }
 
                         foreach (Panel3 uWand in unterteilteWände)
                         {
@@ -83,7 +83,7 @@ namespace Core
                     if (oberflschicht.Count > 0)
                     {
                         List<Panel3> unterteilteWände = PartFinder.FindVerticalDrillTargets(oWand, Side.Surface);
-                        if (unterteilteWände == null || unterteilteWände.Count == 0) { return; }
+                        if (unterteilteWände == null || unterteilteWände.Count == 0) { continue; }
                         foreach (Panel3 uWand in unterteilteWände)
                         {
                             if (uWand != null)
