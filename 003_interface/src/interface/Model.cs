@@ -925,11 +925,11 @@ namespace Interface {
                 if (Equals(other)) {
                     return 0;
                 }
-                else if (GetHashCode() > other.GetHashCode()) {
-                    return 1;
+                else if (GetHashCode() != other.GetHashCode()) {
+                    return GetHashCode() > other.GetHashCode() ? 1 : -1;
                 }
                 else {
-                    return -1;
+                    return ((ulong)NativeEntityPtr).CompareTo((ulong)((ENTITY)other).NativeEntityPtr);
                 }
             }
             #endregion
