@@ -198,9 +198,9 @@ namespace Core
 			{
 				alleItems.Add(item);
 			}
-			foreach(object item in alleItems)
+			for(int i=0;i<alleItems.Count;i++)
 			{
-				checkedListBoxArtikelListe.SetItemChecked(checkedListBoxArtikelListe.Items.IndexOf(item), true);
+				checkedListBoxArtikelListe.SetItemChecked(i, true);
 			}
 			AktualisiereTabellen();
 		}
@@ -210,9 +210,9 @@ namespace Core
 			this.Cursor = Cursors.WaitCursor;
 			List<IPlacementItem> ausgewählt =  new List<IPlacementItem>();
 			int i =0;
-			foreach(object item in checkedListBoxArtikelListe.CheckedItems)
+			foreach(int index in checkedListBoxArtikelListe.CheckedIndices)
 			{
-				i = checkedListBoxArtikelListe.Items.IndexOf(item);
+				i = index;
 				if(ProjectController.CurrentProject.Articles.Count>i)
 				{
 					ausgewählt.Add(ProjectController.CurrentProject.Articles[i]);
