@@ -264,38 +264,38 @@ namespace Core
                             if (reader.Depth < 2) break;
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Anrede")
-                                adresse.Salutation = reader.ReadInnerXml();
+                                adresse.Salutation = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Titel")
-                                adresse.Title = reader.ReadInnerXml();
+                                adresse.Title = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Vorname") 
-                                 adresse.FirstName = reader.ReadInnerXml();
+                                 adresse.FirstName = reader.ReadElementContentAsString();
 
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Nachname")
-                                adresse.LastName = reader.ReadInnerXml();
+                                adresse.LastName = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firma")
-                                adresse.Company = reader.ReadInnerXml();
+                                adresse.Company = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firmenzusatz")
-                                adresse.CompanySuffix = reader.ReadInnerXml();
+                                adresse.CompanySuffix = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Straße")
-                                adresse.Street = reader.ReadInnerXml();
+                                adresse.Street = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Hausnummer")
-                                adresse.HouseNumber = reader.ReadInnerXml();
+                                adresse.HouseNumber = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "PLZ")
-                                adresse.PostalCode = reader.ReadInnerXml();
+                                adresse.PostalCode = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Ort")
-                                adresse.City = reader.ReadInnerXml();
+                                adresse.City = reader.ReadElementContentAsString();
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Telefon")
-                                adresse.Phone = reader.ReadInnerXml();
+                                adresse.Phone = reader.ReadElementContentAsString();
                         }
                     }
                 }                
