@@ -295,67 +295,67 @@ namespace Core
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Anrede")
                             {
-                                string Anrede = reader.ReadInnerXml();
+                                string Anrede = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.Salutation = Anrede;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Titel")
                             {
-                                string Titel = reader.ReadInnerXml();
+                                string Titel = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.Title = Titel;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Vorname")
                             {
-                                string Vorname = reader.ReadInnerXml();
+                                string Vorname = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.FirstName = Vorname;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Nachname")
                             {
-                                string Nachname = reader.ReadInnerXml();
+                                string Nachname = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.LastName = Nachname;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firma")
                             {
-                                string Firma = reader.ReadInnerXml();
+                                string Firma = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.Company = Firma;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firmenzusatz")
                             {
-                                string Firmenzusatz = reader.ReadInnerXml();
+                                string Firmenzusatz = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.CompanySuffix = Firmenzusatz;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Strasse")
                             {
-                                string Strasse = reader.ReadInnerXml();
+                                string Strasse = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.Street = Strasse;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Hausnummer")
                             {
-                                string Hausnummer = reader.ReadInnerXml();
+                                string Hausnummer = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.HouseNumber = Hausnummer;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "PLZ")
                             {
-                                string PLZ = reader.ReadInnerXml();
+                                string PLZ = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.PostalCode = PLZ;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Ort")
                             {
-                                string Ort = reader.ReadInnerXml();
+                                string Ort = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.City = Ort;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Telefon")
                             {
-                                string Telefon = reader.ReadInnerXml();
+                                string Telefon = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.Phone = Telefon;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Fax")
                             {
-                                string Fax = reader.ReadInnerXml();
+                                string Fax = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.ExtraOne = Fax;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Email")
                             {
-                                string Email = reader.ReadInnerXml();
+                                string Email = reader.ReadElementContentAsString();
                                 GeKoProjekt.PrimaryPriceGroup.ExtraTwo = Email;
                             }
                         }
@@ -415,67 +415,67 @@ namespace Core
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Anrede")
                             {
-                                string Anrede = reader.ReadInnerXml();
+                                string Anrede = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.Salutation = Anrede;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Titel")
                             {
-                                string Titel = reader.ReadInnerXml();
+                                string Titel = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.Title = Titel;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Vorname")
                             {
-                                string Vorname = reader.ReadInnerXml();
+                                string Vorname = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.FirstName = Vorname;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Nachname")
                             {
-                                string Nachname = reader.ReadInnerXml();
+                                string Nachname = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.LastName = Nachname;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firma")
                             {
-                                string Firma = reader.ReadInnerXml();
+                                string Firma = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.Company = Firma;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Firmenzusatz")
                             {
-                                string Firmenzusatz = reader.ReadInnerXml();
+                                string Firmenzusatz = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.CompanySuffix = Firmenzusatz;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Strasse")
                             {
-                                string Strasse = reader.ReadInnerXml();
+                                string Strasse = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.Street = Strasse;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Hausnummer")
                             {
-                                string Hausnummer = reader.ReadInnerXml();
+                                string Hausnummer = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.HouseNumber = Hausnummer;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "PLZ")
                             {
-                                string PLZ = reader.ReadInnerXml();
+                                string PLZ = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.PostalCode = PLZ;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Ort")
                             {
-                                string Ort = reader.ReadInnerXml();
+                                string Ort = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.City = Ort;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Telefon")
                             {
-                                string Telefon = reader.ReadInnerXml();
+                                string Telefon = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.Phone = Telefon;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Fax")
                             {
-                                string Fax = reader.ReadInnerXml();
+                                string Fax = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.ExtraOne = Fax;
                             }
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Email")
                             {
-                                string Email = reader.ReadInnerXml();
+                                string Email = reader.ReadElementContentAsString();
                                 GeKoProjekt.SecondaryPriceGroup.ExtraTwo = Email;
                             }
                         }
