@@ -423,7 +423,7 @@ namespace Core
                                 break;
                             }
                             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Firma")
-                                HandelsPartnerName = xmlReader.ReadInnerXml();
+                                HandelsPartnerName = xmlReader.ReadElementContentAsString();
                             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Kundennummer")
                                 KundenNummer = xmlReader.ReadInnerXml();
                             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Partnernummer")
