@@ -289,7 +289,15 @@ namespace Core
                 strPath = Path.Combine("Materials", "Textures", "ItemGalerie", "default.jpg");
             }
 
-            previewButton.BackgroundImage = new Bitmap(strPath);
+            Image old = previewButton.BackgroundImage;
+            using (Bitmap source = new Bitmap(strPath))
+            {
+                previewButton.BackgroundImage = new Bitmap(source);
+            }
+            if (old != null)
+            {
+                old.Dispose();
+            }
             previewButton.Text = itemName;
         }
 
