@@ -301,7 +301,7 @@ MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg};
                     WerteListe.Add(aw_PD_GriffTyp_PWS);
                 else
                     WerteListe.Add(aw_PD_GriffTyp_ALU);
-                if (aw_PD_GriffTyp_PWS.CurrentValue != "kein Griff" || aw_PD_GriffTyp_ALU.CurrentValue != "kein Griff")
+                if ((IstFrontIn_PlattenWerkstoff == true ? aw_PD_GriffTyp_PWS.CurrentValue : aw_PD_GriffTyp_ALU.CurrentValue) != "kein Griff")
                 {
                     WerteListe.Add(aw_PD_GriffPosition);
                     if (aw_PD_GriffPosition.CurrentValue !=
