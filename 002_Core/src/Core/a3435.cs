@@ -34,6 +34,13 @@ namespace Core
             TreeView treeView = (TreeView)sender;
             if (treeView.SelectedNode.Nodes.Count > 0)
             {
+                for (int i = flowLayoutPanelArtikel.Controls.Count - 1; i >= 0; i--)
+                {
+                    Button alterButton = (Button)flowLayoutPanelArtikel.Controls[i];
+                    if (alterButton.Image != null) alterButton.Image.Dispose();
+                    alterButton.Font.Dispose();
+                    alterButton.Dispose();
+                }
                 flowLayoutPanelArtikel.Controls.Clear();
                 string url = "";
 
