@@ -52,6 +52,18 @@ namespace Tests
         }
 
         [Fact]
+        public void DachschraegeSeitlich_Einzelkorpus_BrauchtDieAufteilungNicht()
+        {
+            IPlacementItem item = CabinetFactory.CreateCabinet("DSSEITLICH");
+            item.Initialize();
+            ((PanelInputField)item.Values.First(v => v.Text == "LtAufteilung")).InputBox.Text = "5000mm:1";
+            item.Values.First(v => v.Text == "LtAufteilung").Validate();
+            Set(item, "Korpusaufteilung", "Einzelkorpus");
+            Assert.Empty(item.Segments);
+            Assert.Contains(item.Boards, b => b.Name == "Korpusaufteilung#Fach_1OB1");
+        }
+
+        [Fact]
         public void SchraegeFront_TiefenBestimmenSeitenUndBoeden()
         {
             IPlacementItem item = CabinetFactory.CreateCabinet("SCHRAEGFRONT");

@@ -58,6 +58,23 @@ namespace Tests
                 Assert.True(art.Value.OrderBy(n => n).SequenceEqual(zonenBretter), art.Key + ": " + string.Join(", ", zonenBretter));
                 Assert.Empty(korpus.Segments.Select(s => art.Key + ": " + s.Code));
             }
+
+            // Anschlagpuffer einer Schubkastenfront aus Plattenwerkstoff nur einmal je Front
+            IPlacementItem schubkaesten = CabinetFactory.CreateCabinet("KBW");
+            schubkaesten.Values.OfType<PulldownControl>().First(p => p.Text == "ArtikelZone0").CurrentValue = "Schubkästen";
+            schubkaesten.Initialize();
+            schubkaesten.Values.OfType<PulldownControl>().First(p => p.Text == G + "FrontAnschlagPuffer").CurrentValue = "8x2mm transparent";
+            schubkaesten.Initialize();
+            schubkaesten.Finish();
+            Assert.Equal(2, schubkaesten.Fittings.Count(f => f.Name == "Anschlagpuffer"));
+            // Containerset in einem Fach von 460 mm: die Verriegelungsstange 7,5
+            IPlacementItem container = CabinetFactory.CreateCabinet("KBW");
+            container.Values.OfType<NumericInput>().First(n => n.Text == "KorpusHöhe").Value = 498;
+            container.Values.OfType<NumericInput>().First(n => n.Text == "KorpusBreite").Value = 430;
+            container.Values.OfType<PulldownControl>().First(p => p.Text == "ArtikelZone0").CurrentValue = "Containerset";
+            container.Initialize();
+            container.Finish();
+            Assert.Equal(new[] { "VERRIEGELSTANGE_75_1" }, container.Fittings.Select(f => f.Name).Where(n => n.StartsWith("VERRIEGELSTANGE")));
         }
 
         // die 15 Namen des Pulldowns "Fachausstattung" und die 4 nur intern gebrauchten

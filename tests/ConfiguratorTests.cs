@@ -338,6 +338,17 @@ namespace Tests
             bezeichnung.Text = vergeben + " 2";
             Uebernehmen(konfigurator);
             Assert.Equal(new[] { vergeben + " (1x)", vergeben + " 2 (1x)" }, panel.lbAl.Items.Cast<string>());
+
+            // ein bearbeiteter Artikel, nach der Meldung ohne Übernehmen geschlossen, behält seine Werte
+            IPlacementItem erster = ProjectController.CurrentProject.Articles[0];
+            float breite = Wert(erster, "KorpusBreite");
+            ArticleConfigurator bearbeiten = new ArticleConfigurator(erster, true);
+            bearbeiten.Show();
+            Zahl(bearbeiten, "KorpusBreite", (breite + 100).ToString());
+            Feld<TextBox>(bearbeiten, "txtBoxArtikelBezeichnung").Text = vergeben + " 2";
+            Assert.Single(Dialoge.Beantworten(() => Uebernehmen(bearbeiten)));
+            bearbeiten.Close();
+            Assert.Equal(breite, Wert(erster, "KorpusBreite"));
         }
 
         [Fact]

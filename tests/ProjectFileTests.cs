@@ -67,6 +67,16 @@ namespace Tests
             Assert.True(panel.OnRedoUpdate());
             Dialoge.Beantworten(panel.OnRedo);
             Assert.Equal(new[] { "Schrank A" }, ProjectController.CurrentProject.Articles.Select(a => a.Description));
+
+            // mehr Stände als die 30, die behalten werden: der älteste fällt weg, Rückgängig gibt den letzten zurück
+            UndoRedoManager.ClearHistory();
+            for (int stand = 1; stand <= 32; stand++)
+            {
+                ProjectController.CurrentProject.Articles[0].Description = "Stand " + stand;
+                if (stand < 32) UndoRedoManager.SaveState();
+            }
+            Dialoge.Beantworten(panel.OnUndo);
+            Assert.Equal(new[] { "Stand 31" }, ProjectController.CurrentProject.Articles.Select(a => a.Description));
         }
 
         [Fact]

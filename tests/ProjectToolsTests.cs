@@ -42,7 +42,7 @@ namespace Tests
             Feld<ComboBox>(f, "cbxLieferAdresse").SelectedIndex = 1;
             Feld<TextBox>(f, "tbxVorname").Text = "Anna";
             Feld<TextBox>(f, "tbxNachname").Text = nachname;
-            Feld<TextBox>(f, "tbxFirma").Text = nachname == "" ? "" : "Tischlerei " + nachname;
+            Feld<TextBox>(f, "tbxFirma").Text = nachname == "" ? "" : "Tischlerei " + nachname + " & Söhne";
             Feld<TextBox>(f, "tbxStrasse").Text = "Lindenweg";
             Feld<TextBox>(f, "tbxHausNummer").Text = "7";
             Feld<TextBox>(f, "tbxPLZ").Text = plz;
@@ -83,6 +83,7 @@ namespace Tests
             ProjectSettings geladen = new ProjectSettings();
             Assert.True(XmlProjectImporter.ImportXmlProject(geladen, datei, new SearchOptions()));
             Assert.Equal("Lindenweg", geladen.DeliveryAddress.Street);
+            Assert.Equal("Tischlerei Meier & Söhne", geladen.DeliveryAddress.Company);
             Assert.NotEqual("Meier", UserProfile.DeliveryAddress.LastName);
 
             using (ProjectDataForm form = new ProjectDataForm())
@@ -92,7 +93,7 @@ namespace Tests
                 LieferadresseEintragen(form, "", "");
                 Dialoge.Beantworten(() => Klicken(form, "Adressbuch"), DialogResult.Cancel,
                     buch => Maus(Alle(buch).First(k => k is Button && k.Text.Contains("Anna Meier")), MouseButtons.Left));
-                Assert.Equal(new[] { "Meier", "01234" }, new[] { Feld<TextBox>(form, "tbxNachname").Text, Feld<TextBox>(form, "tbxPLZ").Text });
+                Assert.Equal(new[] { "Meier", "Tischlerei Meier & Söhne", "01234" }, new[] { Feld<TextBox>(form, "tbxNachname").Text, Feld<TextBox>(form, "tbxFirma").Text, Feld<TextBox>(form, "tbxPLZ").Text });
             }
             using (AddressBookForm buch = new AddressBookForm(null))
             {

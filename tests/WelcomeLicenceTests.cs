@@ -121,6 +121,13 @@ namespace Tests
                 Assert.Equal("EICHE_ROH-07.5", SpecialBoardMaterial.PanelRegistry["SONDERMAT1"].Code08);
                 Assert.Equal(5000f, SpecialBoardMaterial.PanelRegistry["SONDERMAT1"].Width);
                 Assert.Equal("SONDERMAT3", bezeichnung.Text);
+                // eine ungültige oder leere Zahl wird gemeldet und beendet das Programm nicht
+                laenge.Text = "1.2.3";
+                Assert.Contains("- Ungültiger Zahlenwert!", Dialoge.Beantworten(() => Handler(start, "OnPlateLengthValidating", laenge, EventArgs.Empty))[0]);
+                laenge.Text = "";
+                auswahl.SelectedIndex = 4;
+                Assert.Equal(new[] { "Gekko3D: Bitte geben Sie für das Sondermaterial gültige Zahlenwerte ein!" },
+                    Dialoge.Beantworten(() => Handler(start, "OnSpecialMaterialNameChanged", auswahl, EventArgs.Empty)));
             }
             finally
             {
