@@ -143,7 +143,7 @@ namespace Tests
                 if (typ.Name == "AWD")
                 {
                     Assert.Equal("AWD", ProjectController.SelectedTemplate.Code);
-                    Assert.Contains(ProjectController.SelectedTemplate.Description, panel.x2464.Items.Cast<string>());
+                    Assert.Contains(ProjectController.SelectedTemplate.Description, panel.cbVorlagen.Items.Cast<string>());
                     continue;
                 }
                 IPlacementItem artikel = ProjectController.SelectedArticle;

@@ -79,7 +79,7 @@ namespace Tests
             OrderForm start = Startfenster(4);
             neuerName = "Kupfer";
             Dialoge.Beantworten(() => Klick(Feld<Button>(start, "buttonSave")), DialogResult.OK, Weiter);
-            Assert.Equal(new[] { "Kupfer" }, panel.x2464.Items.Cast<string>());
+            Assert.Equal(new[] { "Kupfer" }, panel.cbVorlagen.Items.Cast<string>());
             Assert.Equal(new[] { "Kupfer" }, Feld<ListBox>(start, "ProjectTemplateList").Items.Cast<string>());
 
             Schrank("Schrank K", Kupfer);
@@ -94,12 +94,12 @@ namespace Tests
 
             Feld<ListBox>(start, "StandardTemplateList").SelectedItem = "Weiß mit Dekorkante";
             Klick(Feld<Button>(start, "buttonCatalogAdd"));
-            Assert.Equal(new[] { "Kupfer", "Weiß mit Dekorkante" }, panel.x2464.Items.Cast<string>());
+            Assert.Equal(new[] { "Kupfer", "Weiß mit Dekorkante" }, panel.cbVorlagen.Items.Cast<string>());
             Panelknopf(panel, "Zuweisen");
             Assert.Equal("KS-WEISS-MP", Wert(weiss, "KorpusMaterial"));
 
             Dialoge.Beantworten(() => Panelknopf(panel, "Löschen"), DialogResult.Yes);
-            Assert.Equal(new[] { "Kupfer" }, panel.x2464.Items.Cast<string>());
+            Assert.Equal(new[] { "Kupfer" }, panel.cbVorlagen.Items.Cast<string>());
             start.Close();
         }
 

@@ -22,10 +22,8 @@ namespace Core
         public LinearDivision Formatter;
         public LinearDivision PD { get { return Formatter; } set { Formatter = value; } }
         public LinearDivision Calculator { get { return Formatter; } set { Formatter = value; } }
-        public LinearDivision a4651 { get { return Formatter; } set { Formatter = value; } }
         public string Division { get { return Text2; } set { Text2 = value; } }
         public string Vorgabemaß { get { return Text2; } set { Text2 = value; } }
-        public string a4659 { get { return Text2; } set { Text2 = value; } }
 
         
         private FieldKind valueKind;

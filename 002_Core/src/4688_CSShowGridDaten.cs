@@ -18,42 +18,33 @@ namespace Core
         public List<DrawingPanel.MessPunkt> TertiaryPoints = new List<DrawingPanel.MessPunkt>();
 
         // Ansicht vorne / oben / rechts: die Namen, unter denen die Programmteile die drei Zeichnungsebenen ansprechen
-        public bool a4679 { get { return IsPrimaryEnabled; } set { IsPrimaryEnabled = value; } }
         public bool AutoOutline { get { return IsPrimaryEnabled; } set { IsPrimaryEnabled = value; } }
         public bool ShowOutline { get { return IsPrimaryEnabled; } set { IsPrimaryEnabled = value; } }
         public bool ShowDefaultFront { get { return IsPrimaryEnabled; } set { IsPrimaryEnabled = value; } }
-        public bool a4680 { get { return IsSecondaryEnabled; } set { IsSecondaryEnabled = value; } }
-        public bool a4681 { get { return IsTertiaryEnabled; } set { IsTertiaryEnabled = value; } }
         public bool ShowDefaultSide { get { return IsTertiaryEnabled; } set { IsTertiaryEnabled = value; } }
         public bool ShowDimensions = true;
         public bool ShowMeasurements = true;
         public bool ShowHatching = true;
         public bool ShowLabel = true;
 
-        public List<DrawingPanel.Linie> a4682 { get { return PrimaryLines; } }
         public List<DrawingPanel.Linie> Lines { get { return PrimaryLines; } }
         public List<DrawingPanel.Linie> FrontLines { get { return PrimaryLines; } }
         public List<DrawingPanel.Linie> SectionLines { get { return PrimaryLines; } }
         public List<DrawingPanel.Linie> Pavement_LineComponente { get { return PrimaryLines; } }
         public List<DrawingPanel.Linie> Shapes { get { return PrimaryLines; } }
         public List<DrawingPanel.Linie> Lines2D { get { return PrimaryLines; } }
-        public List<DrawingPanel.Linie> a4683 { get { return SecondaryLines; } }
         public List<DrawingPanel.Linie> TopLines { get { return SecondaryLines; } }
         public List<DrawingPanel.Linie> Drawing_LineComponente { get { return SecondaryLines; } }
         public List<DrawingPanel.Linie> Lines3D { get { return SecondaryLines; } }
-        public List<DrawingPanel.Linie> a4684 { get { return TertiaryLines; } }
         public List<DrawingPanel.Linie> SideLines { get { return TertiaryLines; } }
         public List<DrawingPanel.Linie> Assembly_LineComponente { get { return TertiaryLines; } }
 
-        public List<DrawingPanel.MessPunkt> a4685 { get { return PrimaryPoints; } }
         public List<DrawingPanel.MessPunkt> MeasurePoints { get { return PrimaryPoints; } }
         public List<DrawingPanel.MessPunkt> FrontPoints { get { return PrimaryPoints; } }
         public List<DrawingPanel.MessPunkt> SectionPoints { get { return PrimaryPoints; } }
         public List<DrawingPanel.MessPunkt> Messpunkte_Pavement { get { return PrimaryPoints; } }
-        public List<DrawingPanel.MessPunkt> a4686 { get { return SecondaryPoints; } }
         public List<DrawingPanel.MessPunkt> TopPoints { get { return SecondaryPoints; } }
         public List<DrawingPanel.MessPunkt> Messpunkte_Drawing { get { return SecondaryPoints; } }
-        public List<DrawingPanel.MessPunkt> a4687 { get { return TertiaryPoints; } }
         public List<DrawingPanel.MessPunkt> SidePoints { get { return TertiaryPoints; } }
         public List<DrawingPanel.MessPunkt> Messpunkte_Assembly { get { return TertiaryPoints; } }
 

@@ -25,11 +25,9 @@ namespace Core
 		public List<IPlacementItem> Parts { get { return Articles; } }
 		public List<IPlacementItem> Items { get { return Articles; } }
 		public List<IPlacementItem> artAnzeigeElemente { get { return Articles; } set { Articles = value; } }
-		public List<IPlacementItem> a3967 { get { return Articles; } }
 		public List<IPlacementItem> Templates { get { return ExcludedArticles; } }
 		public List<IPlacementItem> Vorlagen { get { return ExcludedArticles; } }
 		public List<IPlacementItem> vorlagen { get { return ExcludedArticles; } set { ExcludedArticles = value; } }
-		public List<IPlacementItem> a3968 { get { return ExcludedArticles; } }
 		public string Commission { get { return Subtitle; } set { Subtitle = value; } }
 		public Address DeliveryAddress { get { return SecondaryPriceGroup; } set { SecondaryPriceGroup = value; } }
 		public Lieferbedingung DeliveryTerm { get { return DeliveryTerms; } set { DeliveryTerms = value; } }

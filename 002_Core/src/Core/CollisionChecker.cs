@@ -58,7 +58,7 @@ namespace Core {
 				this.Kaufteil = Kaufteil;
 				this.AnzeigeName = "";
 				if (Bauteil != null) this.AnzeigeName = Bauteil.Material;
-				if (Kaufteil != null) this.AnzeigeName = Kaufteil.a397;
+				if (Kaufteil != null) this.AnzeigeName = Kaufteil.Name;
 				if (AnzeigeName != "") this.AnzeigeName = AnzeigeName;
 				this.Center = xyzMittelPunkt;
 				this.Clearance = xyzKollisionsAbstand;
@@ -114,9 +114,9 @@ namespace Core {
 					foreach (Piece k in f.Fittings) {
 						//-- Topfbänder --
 						Vector3 kollisionsraum = null;
-						Panel3 Fachboden = k.a395;
+						Panel3 Fachboden = k.Panel;
 						kollisionsraum = null;
-						switch (k.a397) {
+						switch (k.Name) {
 							case "TB110K00":
 							case "TB110K00_Sensys":
 							case "TB110K00_PushToOpen":
@@ -163,35 +163,35 @@ namespace Core {
 						//Das Kaufteil "k" befindet sich direkt auf der X-Achse:
 						if (kollisionsraum != null && Fachboden.RotationX == Panel3.SideOrientation.X && Fachboden.RotationY == Panel3.SideOrientation.Y && Fachboden.RotationZ == Panel3.SideOrientation.Z) {
 							//Von der "Vorzeichenrückseitenansicht"
-							if (k.a402 == 0) {
-								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + kollisionsraum.X / 2, Fachboden.PositionY + k.a401 + kollisionsraum.Y / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+							if (k.Z == 0) {
+								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + kollisionsraum.X / 2, Fachboden.PositionY + k.Y + kollisionsraum.Y / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 							} //Von der "Vorzeichenvorderansicht"
 							else {
-								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.X / 2, Fachboden.PositionY + k.a401 + kollisionsraum.Y / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.X / 2, Fachboden.PositionY + k.Y + kollisionsraum.Y / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 							}
 						}
 						//Das Kaufteil "k" befindet sich direkt auf der Z-Achse:
-						if (kollisionsraum != null && Fachboden.RotationX == Panel3.FrontOrientation.X && Fachboden.RotationY == Panel3.FrontOrientation.Y && Fachboden.RotationZ == Panel3.FrontOrientation.Z && k.a402 == Fachboden.Thickness) {
-							if (k.a405 == 90) {
-								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.a401 + kollisionsraum.X / 2, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Y / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+						if (kollisionsraum != null && Fachboden.RotationX == Panel3.FrontOrientation.X && Fachboden.RotationY == Panel3.FrontOrientation.Y && Fachboden.RotationZ == Panel3.FrontOrientation.Z && k.Z == Fachboden.Thickness) {
+							if (k.RotationZ == 90) {
+								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.Y + kollisionsraum.X / 2, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Y / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 							}
-							if (k.a405 == -90) {
-								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.a401 - kollisionsraum.X / 2, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Y / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+							if (k.RotationZ == -90) {
+								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.Y - kollisionsraum.X / 2, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Y / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 							}
 						}
 						//Das Kaufteil "k" befindet sich direkt auf der Y-Achse:
 						if (kollisionsraum != null && Fachboden.RotationX == Panel3.ZeroOrientation.X && Fachboden.RotationY == Panel3.ZeroOrientation.Y && Fachboden.RotationZ == Panel3.ZeroOrientation.Z) {
-							if (k.a402 == 0) {
-								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.a400, Fachboden.PositionY + k.a401 + kollisionsraum.Y / 2, Fachboden.PositionZ - k.a402 - kollisionsraum.X / 2), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+							if (k.Z == 0) {
+								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.X, Fachboden.PositionY + k.Y + kollisionsraum.Y / 2, Fachboden.PositionZ - k.Z - kollisionsraum.X / 2), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 							} else {
-								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.a400, Fachboden.PositionY + k.a401 + kollisionsraum.Y / 2, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.X / 2), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								this.Rooms.Add(new KollisionsRaum(null, k, "Topfband", new Vector3(Fachboden.PositionX + k.X, Fachboden.PositionY + k.Y + kollisionsraum.Y / 2, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.X / 2), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 							}
 						}
 						
 						//-- Exzenterverbinder --
 						float schlüssellochYVersatz = 0;
 						kollisionsraum = null;
-						switch (k.a397) {
+						switch (k.Name) {
 							case "Rastex1516":
 							case "Rastex1519":
 							case "Rastex1522":
@@ -208,91 +208,91 @@ namespace Core {
 						
 						//Das Kaufteil "k" befindet sich direkt auf der X-Achse:
 						if (kollisionsraum != null && Fachboden.RotationX == Panel3.ZeroOrientation.X && Fachboden.RotationY == Panel3.ZeroOrientation.Y && Fachboden.RotationZ == Panel3.ZeroOrientation.Z) {
-							if (k.a402 == 0) { //Von der "Vorzeichenrückseitenansicht"
-								if (k.a405 == 0) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400 + schlüssellochYVersatz, Fachboden.PositionY + k.a401, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+							if (k.Z == 0) { //Von der "Vorzeichenrückseitenansicht"
+								if (k.RotationZ == 0) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X + schlüssellochYVersatz, Fachboden.PositionY + k.Y, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
-								if (k.a405 == -90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400, Fachboden.PositionY + k.a401 - schlüssellochYVersatz, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								if (k.RotationZ == -90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X, Fachboden.PositionY + k.Y - schlüssellochYVersatz, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
-								if (k.a405 == 90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400, Fachboden.PositionY + k.a401 + schlüssellochYVersatz, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								if (k.RotationZ == 90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X, Fachboden.PositionY + k.Y + schlüssellochYVersatz, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
-								if (k.a405 == 180) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400 - schlüssellochYVersatz, Fachboden.PositionY + k.a401, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								if (k.RotationZ == 180) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X - schlüssellochYVersatz, Fachboden.PositionY + k.Y, Fachboden.PositionZ - kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
 							} else { //Von der "Vorzeichenvorderansicht"
-								if (k.a405 == 0) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400 + schlüssellochYVersatz, Fachboden.PositionY + k.a401, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								if (k.RotationZ == 0) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X + schlüssellochYVersatz, Fachboden.PositionY + k.Y, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
-								if (k.a405 == -90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400, Fachboden.PositionY + k.a401 - schlüssellochYVersatz, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								if (k.RotationZ == -90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X, Fachboden.PositionY + k.Y - schlüssellochYVersatz, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
-								if (k.a405 == 90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400, Fachboden.PositionY + k.a401 + schlüssellochYVersatz, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								if (k.RotationZ == 90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X, Fachboden.PositionY + k.Y + schlüssellochYVersatz, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
-								if (k.a405 == 180) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a400 - schlüssellochYVersatz, Fachboden.PositionY + k.a401, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
+								if (k.RotationZ == 180) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.X - schlüssellochYVersatz, Fachboden.PositionY + k.Y, Fachboden.PositionZ + Fachboden.Thickness + kollisionsraum.Z / 2), new Vector3(kollisionsraum.X / 2, kollisionsraum.Y / 2, kollisionsraum.Z / 2)));
 								}
 							}
 						}
 						//Das Kaufteil "k" befindet sich direkt auf der Z-Achse:
 						if (kollisionsraum != null && Fachboden.RotationX == Panel3.SideOrientation.X && Fachboden.RotationY == Panel3.SideOrientation.Y && Fachboden.RotationZ == Panel3.SideOrientation.Z) {
-							if (k.a402 == 0) { //Von der "Vorzeichenrückseitenansicht"
-								if (k.a405 == 0) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.a401, Fachboden.PositionZ + k.a400 + schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+							if (k.Z == 0) { //Von der "Vorzeichenrückseitenansicht"
+								if (k.RotationZ == 0) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.Y, Fachboden.PositionZ + k.X + schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == -90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.a401 - schlüssellochYVersatz, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == -90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.Y - schlüssellochYVersatz, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.a401 + schlüssellochYVersatz, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.Y + schlüssellochYVersatz, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 180) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.a401, Fachboden.PositionZ + k.a400 - schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 180) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + kollisionsraum.Z / 2, Fachboden.PositionY + k.Y, Fachboden.PositionZ + k.X - schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
 							} else { //Von der "Vorzeichenvorderansicht"
-								if (k.a405 == 0) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.a401, Fachboden.PositionZ + k.a400 + schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 0) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.Y, Fachboden.PositionZ + k.X + schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == -90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.a401 - schlüssellochYVersatz, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == -90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.Y - schlüssellochYVersatz, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.a401 + schlüssellochYVersatz, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.Y + schlüssellochYVersatz, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 180) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.a401, Fachboden.PositionZ + k.a400 - schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 180) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX - Fachboden.Thickness - kollisionsraum.Z / 2, Fachboden.PositionY + k.Y, Fachboden.PositionZ + k.X - schlüssellochYVersatz), new Vector3(kollisionsraum.Z / 2, kollisionsraum.Y / 2, kollisionsraum.X / 2)));
 								}
 							}
 						}
 						//Das Kaufteil "k" befindet sich direkt auf der Y-Achse:
 						if (kollisionsraum != null && Fachboden.RotationX == Panel3.FrontOrientation.X && Fachboden.RotationY == Panel3.FrontOrientation.Y && Fachboden.RotationZ == Panel3.FrontOrientation.Z) {
-							if (k.a402 == 0) { //Von der "Vorzeichenrückseitenansicht"
-								if (k.a405 == 0) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400 + schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+							if (k.Z == 0) { //Von der "Vorzeichenrückseitenansicht"
+								if (k.RotationZ == 0) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.X + schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == -90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401 - schlüssellochYVersatz, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == -90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y - schlüssellochYVersatz, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401 + schlüssellochYVersatz, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y + schlüssellochYVersatz, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 180) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400 - schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 180) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y, Fachboden.PositionY - kollisionsraum.Z / 2, Fachboden.PositionZ + k.X - schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
 							} else { //Von der "Vorzeichenvorderansicht"
-								if (k.a405 == 0) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400 + schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 0) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.X + schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == -90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401 - schlüssellochYVersatz, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == -90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y - schlüssellochYVersatz, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 90) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401 + schlüssellochYVersatz, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 90) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y + schlüssellochYVersatz, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.X), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
-								if (k.a405 == 180) {
-									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.a401, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.a400 - schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
+								if (k.RotationZ == 180) {
+									this.Rooms.Add(new KollisionsRaum(null, k, "Exzenterverbinder", new Vector3(Fachboden.PositionX + k.Y, Fachboden.PositionY + Fachboden.Thickness + kollisionsraum.Z / 2, Fachboden.PositionZ + k.X - schlüssellochYVersatz), new Vector3(kollisionsraum.Y / 2, kollisionsraum.Z / 2, kollisionsraum.X / 2)));
 								}
 							}
 						}
@@ -444,8 +444,8 @@ namespace Core {
 							#region Bauteile markieren
 							foreach (Panel3 BT in ProjectController.SelectedArticle.Boards) {
 								if (xPanel3.ContainsKey(BT)) {//Bauteil markieren
-									if (graficInterface.a1242.a1217.ContainsKey(BT)) {
-										Interface.Model.Corpus.Board Panel = graficInterface.a1242.a1217[BT];
+									if (graficInterface.Scene.PanelBoards.ContainsKey(BT)) {
+										Interface.Model.Corpus.Board Panel = graficInterface.Scene.PanelBoards[BT];
 										if (Panel != null) {
 											if (xPanel3[BT] == KollisionsFarbe.rot) {
 												Panel.TopSurf.Mtrl = "transparent_rot";
@@ -465,8 +465,8 @@ namespace Core {
 										}
 									}
 								} else {//Bauteil entmarkieren
-									if (graficInterface.a1242.a1217.ContainsKey(BT)) {
-										Interface.Model.Corpus.Board Panel = graficInterface.a1242.a1217[BT];
+									if (graficInterface.Scene.PanelBoards.ContainsKey(BT)) {
+										Interface.Model.Corpus.Board Panel = graficInterface.Scene.PanelBoards[BT];
 										if (Panel != null) {
 											Panel.TopSurf.Mtrl = "transparent";
 											Panel.BottomSurf.Mtrl = "transparent";
@@ -482,9 +482,9 @@ namespace Core {
 							#region Möbelteile markieren
 							foreach (Piece MT in ProjectController.SelectedArticle.Fittings) {
 								if (xPiece.ContainsKey(MT)) {//Möbelteil markieren
-									if (graficInterface.a1242.a1218.ContainsKey(MT)) {
-										for (int i = 0; i < graficInterface.a1242.a1218[MT].Length; i++) {
-											Interface.Model.Corpus.Board.Fitting Panel = graficInterface.a1242.a1218[MT][i];
+									if (graficInterface.Scene.PieceFittings.ContainsKey(MT)) {
+										for (int i = 0; i < graficInterface.Scene.PieceFittings[MT].Length; i++) {
+											Interface.Model.Corpus.Board.Fitting Panel = graficInterface.Scene.PieceFittings[MT][i];
 											if (Panel != null) {
 												if (xPiece[MT] == KollisionsFarbe.rot) {
 													Panel.Surf.Mtrl = "transparent_rot_kante";
@@ -495,9 +495,9 @@ namespace Core {
 										}
 									}
 								} else {//Möbelteil entmarkieren
-									if (graficInterface.a1242.a1218.ContainsKey(MT)) {
-										for (int i = 0; i < graficInterface.a1242.a1218[MT].Length; i++) {
-											Interface.Model.Corpus.Board.Fitting Panel = graficInterface.a1242.a1218[MT][i];
+									if (graficInterface.Scene.PieceFittings.ContainsKey(MT)) {
+										for (int i = 0; i < graficInterface.Scene.PieceFittings[MT].Length; i++) {
+											Interface.Model.Corpus.Board.Fitting Panel = graficInterface.Scene.PieceFittings[MT][i];
 											if (Panel != null) {
 												Panel.Surf.Mtrl = "transparent";
 											}
@@ -564,7 +564,7 @@ namespace Core {
 				} catch (Exception ex) {
 					MessageBox.Show("Es ist ein Fehler beim testen auf Kollisionen aufgetreten\nFehler in [3] - Kollisionen darstellen\n\n" + ex.Message, "Gekko3D", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				if (graficInterface.a1242.a1219) {//Kollisionsräume im Debug ergänzen
+				if (graficInterface.Scene.ShowCollisionRooms) {//Kollisionsräume im Debug ergänzen
 					f.CollisionSpaces.AddRange(Rooms);
 				}
 				Rooms.Clear();

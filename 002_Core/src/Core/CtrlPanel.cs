@@ -23,7 +23,7 @@ namespace Core
 
         public TextBox txbKommission;
         public ListBox lbAl;
-        public ComboBox x2464;
+        public ComboBox cbVorlagen;
         public OpenFileDialog ofd1;
         public OpenFileDialog ofdXml;
         public SaveFileDialog sfd1;
@@ -42,7 +42,7 @@ namespace Core
         private Timer exportTimer;
 
         /// <summary> Liste, die beim neuen Projekt geleert wird: die Fehlerliste </summary>
-        public ListView x2752 { get { return lvFehler; } }
+        public ListView Fehlerliste { get { return lvFehler; } }
 
         public CtrlPanel()
         {
@@ -83,7 +83,7 @@ namespace Core
         {
             this.txbKommission = new TextBox();
             this.lbAl = new ListBox();
-            this.x2464 = new ComboBox();
+            this.cbVorlagen = new ComboBox();
             this.lvFehler = new ListView();
             this.ofd1 = new OpenFileDialog();
             this.ofdXml = new OpenFileDialog();
@@ -146,13 +146,13 @@ namespace Core
             this.lbAl.Click += (s, e) => ProjectController.Instance.ArticleListSelected(s, e);
             this.lbAl.DoubleClick += (s, e) => ProjectController.Instance.EditArticle(s, e);
             //
-            // x2464: Vorlagen
+            // cbVorlagen: Vorlagen
             //
             this.lblVorlagen.Dock = DockStyle.Bottom;
             this.lblVorlagen.Text = "Vorlagen";
-            this.x2464.Dock = DockStyle.Bottom;
-            this.x2464.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.x2464.SelectionChangeCommitted += (s, e) => ProjectController.Instance.TemplateSelected(s, e);
+            this.cbVorlagen.Dock = DockStyle.Bottom;
+            this.cbVorlagen.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbVorlagen.SelectionChangeCommitted += (s, e) => ProjectController.Instance.TemplateSelected(s, e);
             this.vorlagenLeiste.Dock = DockStyle.Bottom;
             this.vorlagenLeiste.AutoSize = true;
             NeuerKnopf(vorlagenLeiste, "Anzeigen", "Gewählte Vorlage anzeigen", (s, e) => ProjectController.Instance.ShowTemplate(s, e));
@@ -198,7 +198,7 @@ namespace Core
             this.Controls.Add(this.ansichtLeiste);
             this.Controls.Add(this.werkzeugLeiste);
             this.Controls.Add(this.vorlagenLeiste);
-            this.Controls.Add(this.x2464);
+            this.Controls.Add(this.cbVorlagen);
             this.Controls.Add(this.lblVorlagen);
             this.Controls.Add(this.lvFehler);
             this.Controls.Add(this.lblFehler);

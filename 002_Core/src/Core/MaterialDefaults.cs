@@ -195,7 +195,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "DecoBoard" && item.Value.Header.a3161!=0)
+                    if (item.Value.Footer == "DecoBoard" && item.Value.Header.Width!=0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_08er.itemList);
@@ -216,7 +216,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert roh" && item.Value.Header.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert roh" && item.Value.Header.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_08er.itemList);
@@ -237,7 +237,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Header.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Header.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_08er.itemList);
@@ -258,7 +258,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "MDF" && item.Value.Header.a3161 != 0)
+                    if (item.Value.Footer == "MDF" && item.Value.Header.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_08er.itemList);
@@ -279,7 +279,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Sondermaterial" && item.Value.Header.a3161 != 0)
+                    if (item.Value.Footer == "Sondermaterial" && item.Value.Header.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemList = itemListTemp.ToArray();
@@ -384,7 +384,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "DecoBoard" && item.Value.Body.a3161 != 0)
+                    if (item.Value.Footer == "DecoBoard" && item.Value.Body.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_16er.itemList);
@@ -405,7 +405,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert roh" && item.Value.Body.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert roh" && item.Value.Body.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_16er.itemList);
@@ -426,7 +426,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Body.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Body.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_16er.itemList);
@@ -447,7 +447,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "MDF" && item.Value.Body.a3161 != 0)
+                    if (item.Value.Footer == "MDF" && item.Value.Body.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_16er.itemList);
@@ -468,7 +468,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Sondermaterial" && item.Value.Body.a3161 != 0)
+                    if (item.Value.Footer == "Sondermaterial" && item.Value.Body.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemList = itemListTemp.ToArray();
@@ -583,7 +583,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "DecoBoard" && item.Value.Sidebar.a3161 != 0)
+                    if (item.Value.Footer == "DecoBoard" && item.Value.Sidebar.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_19er.itemList);
@@ -604,7 +604,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert roh" && item.Value.Sidebar.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert roh" && item.Value.Sidebar.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_19er.itemList);
@@ -625,7 +625,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Sidebar.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Sidebar.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_19er.itemList);
@@ -646,7 +646,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "MDF" && item.Value.Sidebar.a3161 != 0)
+                    if (item.Value.Footer == "MDF" && item.Value.Sidebar.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_19er.itemList);
@@ -667,7 +667,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Sondermaterial" && item.Value.Sidebar.a3161 != 0)
+                    if (item.Value.Footer == "Sondermaterial" && item.Value.Sidebar.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemList = itemListTemp.ToArray();
@@ -782,7 +782,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "DecoBoard" && item.Value.Summary.a3161 != 0)
+                    if (item.Value.Footer == "DecoBoard" && item.Value.Summary.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_30er.itemList);
@@ -803,7 +803,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert roh" && item.Value.Summary.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert roh" && item.Value.Summary.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_30er.itemList);
@@ -824,7 +824,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Summary.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Summary.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_30er.itemList);
@@ -845,7 +845,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "MDF" && item.Value.Summary.a3161 != 0)
+                    if (item.Value.Footer == "MDF" && item.Value.Summary.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_30er.itemList);
@@ -866,7 +866,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Sondermaterial" && item.Value.Summary.a3161 != 0)
+                    if (item.Value.Footer == "Sondermaterial" && item.Value.Summary.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemList = itemListTemp.ToArray();
@@ -981,7 +981,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "DecoBoard" && item.Value.Notes.a3161 != 0)
+                    if (item.Value.Footer == "DecoBoard" && item.Value.Notes.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_40er.itemList);
@@ -1002,7 +1002,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert roh" && item.Value.Notes.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert roh" && item.Value.Notes.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_40er.itemList);
@@ -1023,7 +1023,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Notes.a3161 != 0)
+                    if (item.Value.Footer == "Span furniert seidenmatt lackiert" && item.Value.Notes.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_40er.itemList);
@@ -1044,7 +1044,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "MDF" && item.Value.Notes.a3161 != 0)
+                    if (item.Value.Footer == "MDF" && item.Value.Notes.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemListTemp.AddRange(Platten_Sondermaterial_40er.itemList);
@@ -1065,7 +1065,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "Sondermaterial" && item.Value.Notes.a3161 != 0)
+                    if (item.Value.Footer == "Sondermaterial" && item.Value.Notes.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemList = itemListTemp.ToArray();
@@ -1178,7 +1178,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "APQuadraProf600" && item.Value.Notes.a3161 != 0)
+                    if (item.Value.Footer == "APQuadraProf600" && item.Value.Notes.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemList = itemListTemp.ToArray();
@@ -1211,7 +1211,7 @@ namespace Core
                 List<string> itemListTemp = new List<string>();
                 foreach (KeyValuePair<string, ReportLayout> item in BoardCatalog.GetBoards())
                 {
-                    if (item.Value.Footer == "APQuadraProf900" && item.Value.Notes.a3161 != 0)
+                    if (item.Value.Footer == "APQuadraProf900" && item.Value.Notes.Width != 0)
                     { itemListTemp.Add(item.Key); }
                 }
                 itemList = itemListTemp.ToArray();

@@ -48,12 +48,12 @@ namespace graficInterface
                 }
                 Model.Corpus.Board brett = new Model.Corpus.Board(korpus, bauteil.Width, bauteil.Height, bauteil.Thickness, bauteil.Material,
                     new Vector3(bauteil.PositionX, bauteil.PositionY, bauteil.PositionZ), Bogenmaß(bauteil.RotationX, bauteil.RotationY, bauteil.RotationZ));
-                brett.TopSurf.Mtrl = bauteil.HasGrain ? bauteil.Sheet.a3163 + "_" : bauteil.Sheet.a3163;
+                brett.TopSurf.Mtrl = bauteil.HasGrain ? bauteil.Sheet.Text + "_" : bauteil.Sheet.Text;
                 brett.BottomSurf.Mtrl = brett.TopSurf.Mtrl;
-                brett.BackSurf.Mtrl = bauteil.TopMitre.a3179;
-                brett.FrontSurf.Mtrl = bauteil.BottomMitre.a3179;
-                brett.LeftSurf.Mtrl = bauteil.LeftMitre.a3179;
-                brett.RightSurf.Mtrl = bauteil.RightMitre.a3179;
+                brett.BackSurf.Mtrl = bauteil.TopMitre.Color;
+                brett.FrontSurf.Mtrl = bauteil.BottomMitre.Color;
+                brett.LeftSurf.Mtrl = bauteil.LeftMitre.Color;
+                brett.RightSurf.Mtrl = bauteil.RightMitre.Color;
                 PanelBoards[bauteil] = brett;
 
                 foreach (Panel3.Machining fräsung in bauteil.Machinings)
@@ -133,16 +133,5 @@ namespace graficInterface
     public static class SceneHost
     {
         public static Model.Entity ActiveEntity;
-    }
-
-    /// <summary> Die Szene unter den Namen, mit denen ProjectController und CollisionChecker sie ansprechen </summary>
-    public static class a1242
-    {
-        public static Dictionary<Panel3, Model.Corpus.Board> a1217 { get { return Scene.PanelBoards; } }
-        public static Dictionary<Piece, Model.Corpus.Board.Fitting[]> a1218 { get { return Scene.PieceFittings; } }
-        public static bool a1219 { get { return Scene.ShowCollisionRooms; } set { Scene.ShowCollisionRooms = value; } }
-        public static void a1224() { Scene.Clear(); }
-        public static void a1225() { Scene.BuildSelectedArticle(); }
-        public static void a1226() { Scene.FocusView(); }
     }
 }

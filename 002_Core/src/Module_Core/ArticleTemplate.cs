@@ -922,7 +922,7 @@ namespace Core
             {
                 nr++;
                 notUnique = false;
-                foreach (IPlacementItem ak in ProjectController.CurrentProject.a3968)
+                foreach (IPlacementItem ak in ProjectController.CurrentProject.ExcludedArticles)
                 {
                     if (ak.Description == "Vorlage " + nr.ToString())
                     {

@@ -131,7 +131,7 @@ namespace Core
                 }
 
                 // Einrückung berechnen und in Item schreiben
-                aw_NB_FachEinrückung_Vorne.Minimum = (int)Math.Round(drehtuer.Schloss.a312 + drehtuer.TürEinrückMass);
+                aw_NB_FachEinrückung_Vorne.Minimum = (int)Math.Round(drehtuer.Schloss.LockOffset + drehtuer.TürEinrückMass);
 
             }
 

@@ -69,7 +69,7 @@ namespace Core
                 VorlageWerteListe.AddRange(drehtuer.VorlageWerteListe);
 
                 // Einrückung berechnen und in Item schreiben
-                fachteiler.aw_NB_RücksprungVorne.Minimum = (int)Math.Round(drehtuer.Schloss.a312 + drehtuer.TürEinrückMass);
+                fachteiler.aw_NB_RücksprungVorne.Minimum = (int)Math.Round(drehtuer.Schloss.LockOffset + drehtuer.TürEinrückMass);
             }
 
 

@@ -24,11 +24,8 @@ namespace Core
         private ItemCode rule;
         // weitere Namen derselben Werte
         public string Value { get { return CurrentValue; } set { CurrentValue = value; } }
-        public string a3118 { get { return CurrentValue; } set { CurrentValue = value; } }
         public string[] Items { get { return Options; } set { Options = value; } }
-        public string[] a3113 { get { return Options; } set { Options = value; } }
         public System.Windows.Forms.ComboBox ComboBox { get { return ValueBox; } }
-        public System.Windows.Forms.ComboBox a3115 { get { return ValueBox; } }
         public bool Refresh() { return Validate(); }
         public FieldKind Kind
         {
@@ -244,9 +241,7 @@ namespace Core
         public float Thickness { get { return Width; } set { Width = value; } }
         public float Stärke { get { return Width; } set { Width = value; } }
         public float Quantity { get { return Width; } set { Width = value; } }
-        public float a3161 { get { return Width; } set { Width = value; } }
         public float Length { get { return Left; } set { Left = value; } }
-        public string a3163 { get { return Text; } set { Text = value; } }
         public string TextureName { get { return Text; } set { Text = value; } }
         public string Name { get { return Key; } set { Key = value; } }
         public bool IsGrained { get { return IsVisible; } set { IsVisible = value; } }
@@ -274,7 +269,6 @@ namespace Core
         // Size ist die Kantenstärke, FontName der Kantencode, Color das Kantendekor
         public float Thickness { get { return Size; } set { Size = value; } }
         public string Label { get { return FontName; } set { FontName = value; } }
-        public string a3179 { get { return Color; } set { Color = value; } }
         public ItemStyle(float size, float spacing, string fontName, string color, bool isBold)
         {
             Size = size;
@@ -301,6 +295,5 @@ namespace Core
         public DisplayItem Platte40er { get { return Notes; } set { Notes = value; } }
         public DisplayItem Board19 { get { return Sidebar; } set { Sidebar = value; } }
         public DisplayItem Material { get { return Sidebar; } set { Sidebar = value; } }
-        public DisplayItem a3191 { get { return Sidebar; } set { Sidebar = value; } }
     }
 }

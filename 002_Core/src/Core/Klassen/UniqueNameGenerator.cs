@@ -26,7 +26,7 @@ namespace Core {
       do {
         ++num;
         flag = false;
-        foreach (IPlacementItem item in ProjectController.CurrentProject.a3967) {
+        foreach (IPlacementItem item in ProjectController.CurrentProject.Articles) {
           if (item.Description == name + " " + num.ToString()) {
             flag = true;
             break;

@@ -385,9 +385,9 @@ namespace Core
                 {
                     if (this.currentView == ZeichnungsAnsichten.Vorne)
                     {
-                        if (board.annotations.a4682.Count != 0)
+                        if (board.annotations.PrimaryLines.Count != 0)
                         {
-                            foreach (Linie frontLine in board.annotations.a4682)
+                            foreach (Linie frontLine in board.annotations.PrimaryLines)
                             {
                                 if (!frontLine.IstBogen)
                                 {
@@ -397,14 +397,14 @@ namespace Core
                                 this.lines.Add(new Linie(board, board.PositionX + frontLine.xStart, board.PositionZ + frontLine.yStart, frontLine.xEnde, frontLine.yEnde, frontLine.StartWinkel, frontLine.EndWinkel, frontLine.Stift));
                             }
                         }
-                        if (board.annotations.a4685.Count != 0)
+                        if (board.annotations.PrimaryPoints.Count != 0)
                         {
-                            foreach (MessPunkt frontPoint in board.annotations.a4685)
+                            foreach (MessPunkt frontPoint in board.annotations.PrimaryPoints)
                             {
                                 this.measurePoints.Add(new MessPunkt(board.PositionX + frontPoint.xPos, board.PositionZ + frontPoint.yPos));
                             }
                         }
-                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.a4679)
+                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.IsPrimaryEnabled)
                         {
                             if (board.RotationX == Panel3.SideRotation.X && board.RotationY == Panel3.SideRotation.Y && board.RotationZ == Panel3.SideRotation.Z)
                             {
@@ -561,9 +561,9 @@ namespace Core
                     }
                     if (this.currentView == ZeichnungsAnsichten.Oben)
                     {
-                        if (board.annotations.a4683.Count != 0)
+                        if (board.annotations.SecondaryLines.Count != 0)
                         {
-                            foreach (Linie topLine in board.annotations.a4683)
+                            foreach (Linie topLine in board.annotations.SecondaryLines)
                             {
                                 if (!topLine.IstBogen)
                                 {
@@ -573,14 +573,14 @@ namespace Core
                                 this.lines.Add(new Linie(board, board.PositionX + topLine.xStart, board.PositionY + topLine.yStart, topLine.xEnde, topLine.yEnde, topLine.StartWinkel, topLine.EndWinkel, topLine.Stift));
                             }
                         }
-                        if (board.annotations.a4686.Count != 0)
+                        if (board.annotations.SecondaryPoints.Count != 0)
                         {
-                            foreach (MessPunkt topPoint in board.annotations.a4686)
+                            foreach (MessPunkt topPoint in board.annotations.SecondaryPoints)
                             {
                                 this.measurePoints.Add(new MessPunkt(board.PositionX + topPoint.xPos, board.PositionY + topPoint.yPos));
                             }
                         }
-                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.a4680)
+                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.IsSecondaryEnabled)
                         {
                             if (board.RotationX == Panel3.SideRotation.X && board.RotationY == Panel3.SideRotation.Y && board.RotationZ == Panel3.SideRotation.Z)
                             {
@@ -708,9 +708,9 @@ namespace Core
                     }
                     if (this.currentView == ZeichnungsAnsichten.Rechts)
                     {
-                        if (board.annotations.a4684.Count != 0)
+                        if (board.annotations.TertiaryLines.Count != 0)
                         {
-                            foreach (Linie rightLine in board.annotations.a4684)
+                            foreach (Linie rightLine in board.annotations.TertiaryLines)
                             {
                                 if (!rightLine.IstBogen)
                                 {
@@ -720,14 +720,14 @@ namespace Core
                                 this.lines.Add(new Linie(board, board.PositionY + rightLine.xStart, board.PositionZ + rightLine.yStart, rightLine.xEnde, rightLine.yEnde, rightLine.StartWinkel, rightLine.EndWinkel, rightLine.Stift));
                             }
                         }
-                        if (board.annotations.a4687.Count != 0)
+                        if (board.annotations.TertiaryPoints.Count != 0)
                         {
-                            foreach (MessPunkt rightPoint in board.annotations.a4687)
+                            foreach (MessPunkt rightPoint in board.annotations.TertiaryPoints)
                             {
                                 this.measurePoints.Add(new MessPunkt(board.PositionY + rightPoint.xPos, board.PositionZ + rightPoint.yPos));
                             }
                         }
-                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.a4681)
+                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.IsTertiaryEnabled)
                         {
                             if (board.RotationX == Panel3.SideRotation.X && board.RotationY == Panel3.SideRotation.Y && board.RotationZ == Panel3.SideRotation.Z)
                             {

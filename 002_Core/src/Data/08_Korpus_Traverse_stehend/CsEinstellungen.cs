@@ -22,8 +22,6 @@ namespace Core
 		public Label firstLabel;		// Einheitenlabel for Value
 		public Label secondLabel;		// Einheitenlabel for Max		
 		public TextBox TextBox { get { return valueTextBox; } }
-		public TextBox a3980 { get { return valueTextBox; } }
-		public float a3993 { get { return Value; } set { Value = value; } }
 		public bool Refresh() { return Validate(); }
 
 		////////////////////////////////////////////////////////////////////////////////////////////////////

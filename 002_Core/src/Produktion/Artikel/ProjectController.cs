@@ -126,13 +126,13 @@ namespace Core
                 }
                 else
                 {
-                    CtrlPanel.GetAktCtrlPanel.x2464.Items.Clear();
-                    CtrlPanel.GetAktCtrlPanel.x2464.Text = "";
+                    CtrlPanel.GetAktCtrlPanel.cbVorlagen.Items.Clear();
+                    CtrlPanel.GetAktCtrlPanel.cbVorlagen.Text = "";
                 }
             }
             if (SelectedTemplate == null && SelectedArticle == null)
             {
-                a1242.a1224();
+                Scene.Clear();
                 return;
             }
             frontsTransparent = false;
@@ -143,7 +143,7 @@ namespace Core
             NormalizePartNames(CurrentProject);
             RebuildErrorList();
             PieceDeduplicator.Run();
-            a1242.a1224();
+            Scene.Clear();
             CurrentProject.Articles.Sort(new ArtikelComparer());
             CtrlPanel.GetAktCtrlPanel.lbAl.Items.Clear();
             foreach (IPlacementItem connection in CurrentProject.Articles)
@@ -152,8 +152,8 @@ namespace Core
             }
             CtrlPanel.GetAktCtrlPanel.lbAl.SelectedIndex = CurrentProject.Articles.IndexOf(SelectedArticle);
             CurrentProject.ExcludedArticles.Sort(new ArtikelComparer());
-            CtrlPanel.GetAktCtrlPanel.x2464.Items.Clear();
-            ComboBox comboBox = CtrlPanel.GetAktCtrlPanel.x2464;
+            CtrlPanel.GetAktCtrlPanel.cbVorlagen.Items.Clear();
+            ComboBox comboBox = CtrlPanel.GetAktCtrlPanel.cbVorlagen;
             foreach (IPlacementItem connection2 in CurrentProject.ExcludedArticles)
             {
                 comboBox.Items.Add(connection2.Description);
@@ -161,8 +161,8 @@ namespace Core
             comboBox.SelectedIndex = CurrentProject.ExcludedArticles.IndexOf(SelectedTemplate);
             if (SelectedArticle != null)
             {
-                a1242.a1225();
-                a1242.a1226();
+                Scene.BuildSelectedArticle();
+                Scene.FocusView();
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -268,11 +268,11 @@ namespace Core
                 int num = 0;
                 foreach (Panel3 bauteil in SelectedArticle.Boards)
                 {
-                    if (!a1242.a1217.ContainsKey(bauteil))
+                    if (!Scene.PanelBoards.ContainsKey(bauteil))
                     {
                         continue;
                     }
-                    Board board = a1242.a1217[bauteil];
+                    Board board = Scene.PanelBoards[bauteil];
                     if (num == 0 && board != null)
                     {
                         makeTransparent = board.TopSurf.Mtrl != "transparent";
@@ -291,12 +291,12 @@ namespace Core
                         }
                         else
                         {
-                            board.TopSurf.Mtrl = (bauteil.HasGrain ? (bauteil.Sheet.a3163 + "_") : bauteil.Sheet.a3163);
-                            board.BottomSurf.Mtrl = (bauteil.HasGrain ? (bauteil.Sheet.a3163 + "_") : bauteil.Sheet.a3163);
-                            board.BackSurf.Mtrl = bauteil.TopMitre.a3179;
-                            board.FrontSurf.Mtrl = bauteil.BottomMitre.a3179;
-                            board.LeftSurf.Mtrl = bauteil.LeftMitre.a3179;
-                            board.RightSurf.Mtrl = bauteil.RightMitre.a3179;
+                            board.TopSurf.Mtrl = (bauteil.HasGrain ? (bauteil.Sheet.Text + "_") : bauteil.Sheet.Text);
+                            board.BottomSurf.Mtrl = (bauteil.HasGrain ? (bauteil.Sheet.Text + "_") : bauteil.Sheet.Text);
+                            board.BackSurf.Mtrl = bauteil.TopMitre.Color;
+                            board.FrontSurf.Mtrl = bauteil.BottomMitre.Color;
+                            board.LeftSurf.Mtrl = bauteil.LeftMitre.Color;
+                            board.RightSurf.Mtrl = bauteil.RightMitre.Color;
                         }
                     }
                 }
@@ -307,11 +307,11 @@ namespace Core
             {
                 foreach (Panel3 bauteil2 in article.Boards)
                 {
-                    if (!a1242.a1217.ContainsKey(bauteil2))
+                    if (!Scene.PanelBoards.ContainsKey(bauteil2))
                     {
                         continue;
                     }
-                    Board board2 = a1242.a1217[bauteil2];
+                    Board board2 = Scene.PanelBoards[bauteil2];
                     if (board2 != null && ((Interface.Model.Entity)board2).IsSelected)
                     {
                         num2++;
@@ -326,12 +326,12 @@ namespace Core
                         }
                         else
                         {
-                            board2.TopSurf.Mtrl = (bauteil2.HasGrain ? (bauteil2.Sheet.a3163 + "_") : bauteil2.Sheet.a3163);
-                            board2.BottomSurf.Mtrl = (bauteil2.HasGrain ? (bauteil2.Sheet.a3163 + "_") : bauteil2.Sheet.a3163);
-                            board2.BackSurf.Mtrl = bauteil2.TopMitre.a3179;
-                            board2.FrontSurf.Mtrl = bauteil2.BottomMitre.a3179;
-                            board2.LeftSurf.Mtrl = bauteil2.LeftMitre.a3179;
-                            board2.RightSurf.Mtrl = bauteil2.RightMitre.a3179;
+                            board2.TopSurf.Mtrl = (bauteil2.HasGrain ? (bauteil2.Sheet.Text + "_") : bauteil2.Sheet.Text);
+                            board2.BottomSurf.Mtrl = (bauteil2.HasGrain ? (bauteil2.Sheet.Text + "_") : bauteil2.Sheet.Text);
+                            board2.BackSurf.Mtrl = bauteil2.TopMitre.Color;
+                            board2.FrontSurf.Mtrl = bauteil2.BottomMitre.Color;
+                            board2.LeftSurf.Mtrl = bauteil2.LeftMitre.Color;
+                            board2.RightSurf.Mtrl = bauteil2.RightMitre.Color;
                         }
                     }
                 }
@@ -350,9 +350,9 @@ namespace Core
                                 {
                                     try
                                     {
-                                        if (a1242.a1217.ContainsKey(bauteil3))
+                                        if (Scene.PanelBoards.ContainsKey(bauteil3))
                                         {
-                                            Board board3 = a1242.a1217[bauteil3];
+                                            Board board3 = Scene.PanelBoards[bauteil3];
                                             board3.TopSurf.Mtrl = "transparent";
                                             board3.BottomSurf.Mtrl = "transparent";
                                             board3.FrontSurf.Mtrl = "transparent_kante";
@@ -371,7 +371,7 @@ namespace Core
                         return;
                     }
                 }
-                foreach (KeyValuePair<Panel3, Board> item in a1242.a1217)
+                foreach (KeyValuePair<Panel3, Board> item in Scene.PanelBoards)
                 {
                     Panel3 key = item.Key;
                     Board value = item.Value;
@@ -379,12 +379,12 @@ namespace Core
                     {
                         try
                         {
-                            value.TopSurf.Mtrl = (key.HasGrain ? (key.Sheet.a3163 + "_") : key.Sheet.a3163);
-                            value.BottomSurf.Mtrl = (key.HasGrain ? (key.Sheet.a3163 + "_") : key.Sheet.a3163);
-                            value.BackSurf.Mtrl = key.TopMitre.a3179;
-                            value.FrontSurf.Mtrl = key.BottomMitre.a3179;
-                            value.LeftSurf.Mtrl = key.LeftMitre.a3179;
-                            value.RightSurf.Mtrl = key.RightMitre.a3179;
+                            value.TopSurf.Mtrl = (key.HasGrain ? (key.Sheet.Text + "_") : key.Sheet.Text);
+                            value.BottomSurf.Mtrl = (key.HasGrain ? (key.Sheet.Text + "_") : key.Sheet.Text);
+                            value.BackSurf.Mtrl = key.TopMitre.Color;
+                            value.FrontSurf.Mtrl = key.BottomMitre.Color;
+                            value.LeftSurf.Mtrl = key.LeftMitre.Color;
+                            value.RightSurf.Mtrl = key.RightMitre.Color;
                             frontsTransparent = false;
                         }
                         catch (Exception)
@@ -404,7 +404,7 @@ namespace Core
             SelectedTemplate = null;
             RefreshView();
             FilePath = "";
-            CtrlPanel.GetAktCtrlPanel.x2752.Items.Clear();
+            CtrlPanel.GetAktCtrlPanel.Fehlerliste.Items.Clear();
             if (UndoRedoManager.IsRestoring)
             {
                 UndoRedoManager.ClearHistory();
@@ -534,7 +534,7 @@ namespace Core
                     RefreshView();
                 }
             }
-            FavoritesForm.a656();
+            FavoritesForm.CollectFavorites();
             new CollisionChecker(CurrentProject.Articles, CollisionChecker.TestModus.Fenster);
             ExportQueue.StartBitmapStep();
         }
@@ -639,7 +639,7 @@ namespace Core
         {
             if (SelectedArticle != null)
             {
-                a1242.a1224();
+                Scene.Clear();
                 new ArticleConfigurator(SelectedArticle, true).ShowDialog();
                 return;
             }

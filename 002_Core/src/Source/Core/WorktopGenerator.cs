@@ -1302,7 +1302,7 @@ namespace Core
 
 
 
-            AP.annotations.a4680 = false;
+            AP.annotations.IsSecondaryEnabled = false;
 
 
 
@@ -1504,13 +1504,13 @@ namespace Core
             ansichtslinien.Add(l3);
             ansichtslinien.Add(l4);
 
-            AP.annotations.a4683.AddRange(ansichtslinien);
+            AP.annotations.SecondaryLines.AddRange(ansichtslinien);
             foreach (DrawingPanel.Linie glorie in ansichtslinien)
             {
                 if (glorie.IstBogen == false)
-                    AP.annotations.a4686.Add(new DrawingPanel.MessPunkt(glorie.xStart, glorie.yStart));
+                    AP.annotations.SecondaryPoints.Add(new DrawingPanel.MessPunkt(glorie.xStart, glorie.yStart));
             }
-            AP.annotations.a4686.AddRange(Messpunkte);
+            AP.annotations.SecondaryPoints.AddRange(Messpunkte);
 
             ElementCopier.CopySectionElements(this);
 

@@ -83,7 +83,7 @@ namespace Core
             if (this.sourceComboBox != null)
             {
                 this.sourceComboBox.Text = button.Name;
-                FavoritesForm.a658(button.Name);
+                FavoritesForm.AddFavorite(button.Name);
             }
 
             this.Close();

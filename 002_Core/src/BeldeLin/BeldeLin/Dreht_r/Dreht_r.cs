@@ -29,16 +29,16 @@ namespace Core
                     float KBHöhe = BtOben1.PositionZ - BtUnten.PositionZ - BtUnten.Thickness;
                     Vector3 KBVorneLinks = new Vector3(BtLinks.PositionX, BtVorne.PositionY + BtVorne.Thickness, BtUnten.PositionZ + BtUnten.Thickness);
 
-                    string KBBandLineareTeilung = aw_PD_BandPosition.a3118 == item_BandPosition_Automatisch ? "#Topfbänder" : aw_LB_BandLineareTeilung.a4659;
+                    string KBBandLineareTeilung = aw_PD_BandPosition.CurrentValue == item_BandPosition_Automatisch ? "#Topfbänder" : aw_LB_BandLineareTeilung.Text2;
 
 
                     // Aufschlagsberechnung
 
-                    bool AufschlagsBerechnung = aw_PD_AufschlagsBerechnung.a3118 == item_AufschlagsBerechnung_Automatisch;
+                    bool AufschlagsBerechnung = aw_PD_AufschlagsBerechnung.CurrentValue == item_AufschlagsBerechnung_Automatisch;
                     bool AufschlagsBerechnung_Manuell = !AufschlagsBerechnung;
 
-                    bool BtLinks_istAnschlag = (aw_PD_AnschlagSeite.a3118 == "links" || aw_PD_AnschlagSeite.a3118 == "Doppeltür" || aw_PD_AnschlagSeite.a3118 == "links mit fester Blende" || aw_PD_AnschlagSeite.a3118 == "Doppeltür links mit fester Blende" || aw_PD_AnschlagSeite.a3118 == "Doppeltür rechts mit fester Blende");
-                    bool BtRechts_istAnschlag = (aw_PD_AnschlagSeite.a3118 == "rechts" || aw_PD_AnschlagSeite.a3118 == "Doppeltür" || aw_PD_AnschlagSeite.a3118 == "rechts mit fester Blende" || aw_PD_AnschlagSeite.a3118 == "Doppeltür links mit fester Blende" || aw_PD_AnschlagSeite.a3118 == "Doppeltür rechts mit fester Blende");
+                    bool BtLinks_istAnschlag = (aw_PD_AnschlagSeite.CurrentValue == "links" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür" || aw_PD_AnschlagSeite.CurrentValue == "links mit fester Blende" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür links mit fester Blende" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür rechts mit fester Blende");
+                    bool BtRechts_istAnschlag = (aw_PD_AnschlagSeite.CurrentValue == "rechts" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür" || aw_PD_AnschlagSeite.CurrentValue == "rechts mit fester Blende" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür links mit fester Blende" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür rechts mit fester Blende");
 
                     bool TürIstAufgeschlagen = !TürIstEinliegend;
 
@@ -73,21 +73,21 @@ namespace Core
 
                     #region Konstruktion Tür Werkstoff
 
-                    if (aw_PD_FrontTyp.a3118 == MaterialDefaults.FrontAusführung.item_PlattenWerkstoff)
+                    if (aw_PD_FrontTyp.CurrentValue == MaterialDefaults.FrontAusführung.item_PlattenWerkstoff)
                     {
-                        PlaSetTür = BoardCatalog.GetBoard(aw_PD_Material.a3118);
-                        Tür_Mat19er = PlaSetTür.a3191;
+                        PlaSetTür = BoardCatalog.GetBoard(aw_PD_Material.CurrentValue);
+                        Tür_Mat19er = PlaSetTür.Sidebar;
 
 
-                        ItemStyle TürLittzenArtOben = BoardCatalog.GetEdgeBanding(aw_PD_Bekantung.a3118, Tür_Mat19er);
+                        ItemStyle TürLittzenArtOben = BoardCatalog.GetEdgeBanding(aw_PD_Bekantung.CurrentValue, Tür_Mat19er);
 
-                        bool TürMaserRichtung = (aw_PD_MaserRichtung.a3118 == item_MaserungVertikal ? false : true);
+                        bool TürMaserRichtung = (aw_PD_MaserRichtung.CurrentValue == item_MaserungVertikal ? false : true);
 
                         // bei einliegender Tür muss die Tür verlängert werden
                         TürEinrückMass = 0;
                         if (TürIstEinliegend)
                             TürEinrückMass = Tür_Mat19er.Width; // Wir müssen die Tür um ihre Stärke in die andere Richtung ziehen
-                        if (TürIstEinliegend && aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_PushToOpen110 && !TürMitFesterBlende) // Wenn Push2Open muss die Tür eigentlich verlängert werden, aber mit 110° ist sind 3mm Abstand ausreichend
+                        if (TürIstEinliegend && aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_PushToOpen110 && !TürMitFesterBlende) // Wenn Push2Open muss die Tür eigentlich verlängert werden, aber mit 110° ist sind 3mm Abstand ausreichend
                         {
                             TürEinrückMass = Tür_Mat19er.Width + 3f;
                         }
@@ -97,7 +97,7 @@ namespace Core
                         float AufschlagOben = 16;
                         float AufschlagUnten = 16;
 
-                        float TürSpalt = Convert.ToSingle(aw_PD_Fuge.a3118);
+                        float TürSpalt = Convert.ToSingle(aw_PD_Fuge.CurrentValue);
 
                         if (AufschlagsBerechnung)
                         {
@@ -120,10 +120,10 @@ namespace Core
 
                         if (AufschlagsBerechnung_Manuell)
                         {
-                            AufschlagLinks = BtLinks_istAnschlag ? Convert.ToSingle(aw_PD_AufschlagLinks.a3118) : Convert.ToSingle(aw_NB_AufschlagLinks.a3993);
-                            AufschlagRechts = BtRechts_istAnschlag ? Convert.ToSingle(aw_PD_AufschlagRechts.a3118) : Convert.ToSingle(aw_NB_AufschlagRechts.a3993);
-                            AufschlagOben = Convert.ToSingle(aw_NB_AufschlagOben.a3993);
-                            AufschlagUnten = Convert.ToSingle(aw_NB_AufschlagUnten.a3993);
+                            AufschlagLinks = BtLinks_istAnschlag ? Convert.ToSingle(aw_PD_AufschlagLinks.CurrentValue) : Convert.ToSingle(aw_NB_AufschlagLinks.Value);
+                            AufschlagRechts = BtRechts_istAnschlag ? Convert.ToSingle(aw_PD_AufschlagRechts.CurrentValue) : Convert.ToSingle(aw_NB_AufschlagRechts.Value);
+                            AufschlagOben = Convert.ToSingle(aw_NB_AufschlagOben.Value);
+                            AufschlagUnten = Convert.ToSingle(aw_NB_AufschlagUnten.Value);
                         }
 
                         float YHöheMechanikOben = TürIstAufgeschlagen ? KBVorneLinks.Y : KBVorneLinks.Y + Tür_Mat19er.Width;
@@ -136,26 +136,26 @@ namespace Core
                                 {
                                     if (AufschlagLinks >= -3.0f) AufschlagLinks = -30 / 10;
                                     else if (AufschlagLinks < -3.0f) AufschlagLinks = -4.0f;
-                                    if (!aw_PD_AufschlagLinks.a3113.Contains(AufschlagLinks.ToString()))
+                                    if (!aw_PD_AufschlagLinks.Options.Contains(AufschlagLinks.ToString()))
                                     {
                                         AufschlagLinks = -30 / 10;
                                     }
                                 }
                             }
 
-                            if (BtLinks_istAnschlag && aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys165)
+                            if (BtLinks_istAnschlag && aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys165)
                             {
                                 MessageBox.Show("Bei einschlagenden Türen kann ein Topfband mit 165° Öffnungswinkel nicht verwendet werden!", "BeldeLin", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                aw_PD_BandBeschlag_PWS.a3115.Text = MaterialDefaults.Topfbänder.item_TB_Sensys110;
-                                aw_PD_BandBeschlag_PWS.a3118 = MaterialDefaults.Topfbänder.item_TB_Sensys110;
+                                aw_PD_BandBeschlag_PWS.ValueBox.Text = MaterialDefaults.Topfbänder.item_TB_Sensys110;
+                                aw_PD_BandBeschlag_PWS.CurrentValue = MaterialDefaults.Topfbänder.item_TB_Sensys110;
                                 aw_PD_BandBeschlag_PWS.Validate();
                             }
 
-                            if (BtLinks_istAnschlag && aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_PushToOpen165)
+                            if (BtLinks_istAnschlag && aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_PushToOpen165)
                             {
                                 MessageBox.Show("Bei einschlagenden Türen kann ein Topfband mit 165° Öffnungswinkel nicht verwendet werden!", "BeldeLin", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                aw_PD_BandBeschlag_PWS.a3115.Text = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
-                                aw_PD_BandBeschlag_PWS.a3118 = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
+                                aw_PD_BandBeschlag_PWS.ValueBox.Text = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
+                                aw_PD_BandBeschlag_PWS.CurrentValue = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
                                 aw_PD_BandBeschlag_PWS.Validate();
                             }
                         }
@@ -170,26 +170,26 @@ namespace Core
                                     if (AufschlagRechts >= -3.0f) AufschlagRechts = -30 / 10;
                                     else if (AufschlagRechts < -3.0f) AufschlagRechts = -4.0f;
 
-                                    if (!aw_PD_AufschlagRechts.a3113.Contains(AufschlagRechts.ToString()))
+                                    if (!aw_PD_AufschlagRechts.Options.Contains(AufschlagRechts.ToString()))
                                     {
                                         AufschlagRechts = -30 / 10;
                                     }
                                 }
                             }
 
-                            if (BtRechts_istAnschlag && aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys165)
+                            if (BtRechts_istAnschlag && aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys165)
                             {
                                 MessageBox.Show("Bei einschlagenden Türen kann ein Topfband mit 165° Öffnungswinkel nicht verwendet werden!", "BeldeLin", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                aw_PD_BandBeschlag_PWS.a3115.Text = MaterialDefaults.Topfbänder.item_TB_Sensys110;
-                                aw_PD_BandBeschlag_PWS.a3118 = MaterialDefaults.Topfbänder.item_TB_Sensys110;
+                                aw_PD_BandBeschlag_PWS.ValueBox.Text = MaterialDefaults.Topfbänder.item_TB_Sensys110;
+                                aw_PD_BandBeschlag_PWS.CurrentValue = MaterialDefaults.Topfbänder.item_TB_Sensys110;
                                 aw_PD_BandBeschlag_PWS.Validate();
                             }
 
-                            if (BtRechts_istAnschlag && aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_PushToOpen165)
+                            if (BtRechts_istAnschlag && aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_PushToOpen165)
                             {
                                 MessageBox.Show("Bei einschlagenden Türen kann ein Topfband mit 165° Öffnungswinkel nicht verwendet werden!", "BeldeLin", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                aw_PD_BandBeschlag_PWS.a3115.Text = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
-                                aw_PD_BandBeschlag_PWS.a3118 = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
+                                aw_PD_BandBeschlag_PWS.ValueBox.Text = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
+                                aw_PD_BandBeschlag_PWS.CurrentValue = MaterialDefaults.Topfbänder.item_TB_PushToOpen110;
                                 aw_PD_BandBeschlag_PWS.Validate();
                             }
                         }
@@ -207,58 +207,58 @@ namespace Core
 
 
                         // Controls updaten!
-                        aw_NB_AufschlagLinks.a3980.Text = AufschlagLinks.ToString();
+                        aw_NB_AufschlagLinks.TextBox.Text = AufschlagLinks.ToString();
                         aw_NB_AufschlagLinks.Validate();
-                        aw_NB_AufschlagRechts.a3980.Text = AufschlagRechts.ToString();
+                        aw_NB_AufschlagRechts.TextBox.Text = AufschlagRechts.ToString();
                         aw_NB_AufschlagRechts.Validate();
-                        aw_NB_AufschlagOben.a3980.Text = AufschlagOben.ToString();
+                        aw_NB_AufschlagOben.TextBox.Text = AufschlagOben.ToString();
                         aw_NB_AufschlagOben.Validate();
-                        aw_NB_AufschlagUnten.a3980.Text = AufschlagUnten.ToString();
+                        aw_NB_AufschlagUnten.TextBox.Text = AufschlagUnten.ToString();
                         aw_NB_AufschlagUnten.Validate();
 
                         if (BtLinks_istAnschlag)
                         {
-                            if (aw_PD_AufschlagLinks.a3113.Contains(AufschlagLinks.ToString()))
+                            if (aw_PD_AufschlagLinks.Options.Contains(AufschlagLinks.ToString()))
                             {
-                                aw_PD_AufschlagLinks.a3115.Text = AufschlagLinks.ToString();
-                                aw_PD_AufschlagLinks.a3118 = AufschlagLinks.ToString();
+                                aw_PD_AufschlagLinks.ValueBox.Text = AufschlagLinks.ToString();
+                                aw_PD_AufschlagLinks.CurrentValue = AufschlagLinks.ToString();
                                 aw_PD_AufschlagLinks.Validate();
                             }
                             else
                             {
-                                aw_PD_AufschlagLinks.a3115.Text = "-3";
-                                aw_PD_AufschlagLinks.a3118 = "-3";
+                                aw_PD_AufschlagLinks.ValueBox.Text = "-3";
+                                aw_PD_AufschlagLinks.CurrentValue = "-3";
                                 aw_PD_AufschlagLinks.Validate();
                             }
                         }
 
                         if (BtRechts_istAnschlag)
                         {
-                            if (aw_PD_AufschlagRechts.a3113.Contains(AufschlagRechts.ToString()))
+                            if (aw_PD_AufschlagRechts.Options.Contains(AufschlagRechts.ToString()))
                             {
-                                aw_PD_AufschlagRechts.a3115.Text = AufschlagRechts.ToString();
-                                aw_PD_AufschlagRechts.a3118 = AufschlagRechts.ToString();
+                                aw_PD_AufschlagRechts.ValueBox.Text = AufschlagRechts.ToString();
+                                aw_PD_AufschlagRechts.CurrentValue = AufschlagRechts.ToString();
                                 aw_PD_AufschlagRechts.Validate();
                             }
                             else
                             {
-                                aw_PD_AufschlagRechts.a3115.Text = "-3";
-                                aw_PD_AufschlagRechts.a3118 = "-3";
+                                aw_PD_AufschlagRechts.ValueBox.Text = "-3";
+                                aw_PD_AufschlagRechts.CurrentValue = "-3";
                                 aw_PD_AufschlagRechts.Validate();
                             }
                         }
 
 
-                        if (aw_PD_Fuge.a3113.Contains(TürSpalt.ToString()))
+                        if (aw_PD_Fuge.Options.Contains(TürSpalt.ToString()))
                         {
-                            aw_PD_Fuge.a3115.Text = TürSpalt.ToString();
-                            aw_PD_Fuge.a3118 = TürSpalt.ToString();
+                            aw_PD_Fuge.ValueBox.Text = TürSpalt.ToString();
+                            aw_PD_Fuge.CurrentValue = TürSpalt.ToString();
                             aw_PD_Fuge.Validate();
                         }
                         else
                         {
-                            aw_PD_Fuge.a3115.Text = item_Fuge_3mm;
-                            aw_PD_Fuge.a3118 = item_Fuge_3mm;
+                            aw_PD_Fuge.ValueBox.Text = item_Fuge_3mm;
+                            aw_PD_Fuge.CurrentValue = item_Fuge_3mm;
                             aw_PD_Fuge.Validate();
                         }
 
@@ -286,7 +286,7 @@ namespace Core
                         Vector3 Vorbohrung1 = new Vector3(2.5f, 21.0f, 50);
                         Vector3 Vorbohrung2 = new Vector3(2.5f, 21.0f, 50);
 
-                        if (aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_Intermat110_ohne_Dämpfung) //("TB110")
+                        if (aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Intermat110_ohne_Dämpfung) //("TB110")
                         {
                             if (AufschlagLinks >= 6.5f && AufschlagLinks < 14.5f)
                             {
@@ -327,7 +327,7 @@ namespace Core
                             }
                         }
 
-                        if (aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
+                        if (aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
                         {
                             if (AufschlagLinks >= 6.5f && AufschlagLinks < 14.5)
                             {
@@ -368,7 +368,7 @@ namespace Core
                             }
                         }
 
-                        if (aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys165) //("TB165 Sensys")
+                        if (aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys165) //("TB165 Sensys")
                         {
                             if (AufschlagLinks >= 6.5f && AufschlagLinks < 14.5f)
                             {
@@ -397,7 +397,7 @@ namespace Core
                             }
                         }
 
-                        if (aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_Objektband_SelektaPro2000) //("Objektband SelektaPro2000")
+                        if (aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Objektband_SelektaPro2000) //("Objektband SelektaPro2000")
                         {
                             if (AufschlagLinks >= 15.8f && AufschlagLinks <= 16.2f)
                             {
@@ -446,7 +446,7 @@ namespace Core
                         }
 
                         PushToOpen = false;
-                        if (aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_PushToOpen110) //("TB110 PushToOpen")
+                        if (aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_PushToOpen110) //("TB110 PushToOpen")
                         {
                             PushToOpen = true;
 
@@ -489,7 +489,7 @@ namespace Core
                             }
                         }
 
-                        if (aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_PushToOpen165) //("TB165 PushToOpen")
+                        if (aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_PushToOpen165) //("TB165 PushToOpen")
                         {
                             PushToOpen = true;
 
@@ -535,7 +535,7 @@ namespace Core
                         bool Anschlag_TB110HalbVoll = false;
                         if (TürMitFesterBlende)
                         {
-                            if (aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
+                            if (aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
                             {
                                 Anschlag_TB110HalbVoll = true;
                             }
@@ -577,12 +577,12 @@ namespace Core
                         Panel3 NeueTür3 = null;
 
                         // Parameter interpretieren und Griff setzen
-                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.a3118 == items_GriffAusrichtung[0] ? HandleOrientation.a485 : HandleOrientation.a486;
-                        bool GriffBearbeitungEinfügen = aw_PD_GriffBearbeitungEinfügen.a3118 == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja ? true : false;
+                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.CurrentValue == items_GriffAusrichtung[0] ? HandleOrientation.a485 : HandleOrientation.a486;
+                        bool GriffBearbeitungEinfügen = aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja ? true : false;
 
 
                         GripPosition GriffAufKorpusOben = GripPosition.a478;
-                        switch (aw_PD_GriffPosition.a3118)
+                        switch (aw_PD_GriffPosition.CurrentValue)
                         {
                             case "Oben": GriffAufKorpusOben = GripPosition.a478; break;
                             case "Mitte": GriffAufKorpusOben = GripPosition.a481; break;
@@ -590,7 +590,7 @@ namespace Core
                         }
 
                         GripPosition GriffAufKorpusRechts = GripPosition.a476;
-                        switch (aw_PD_GriffPosition.a3118)
+                        switch (aw_PD_GriffPosition.CurrentValue)
                         {
                             case "Oben": GriffAufKorpusRechts = GripPosition.a476; break;
                             case "Mitte": GriffAufKorpusRechts = GripPosition.a479; break;
@@ -601,7 +601,7 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "links")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "links")
                         {
                             if (TBArtLinks == "")
                             {
@@ -661,13 +661,13 @@ namespace Core
 
 
                             // Griffbohrung
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Schlossbohrung
                             Schloss.BuildLock(LockPlanner.FrontTypen.Drehtür_Links, NeueTür, null, BtLinks, BtRechts, BtOben1, BtUnten);
 
                             // Puffer einbohren
-                            if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
                             {
                                 BufferCatalog.CreateBufferFront(NeueTür, BufferCatalog.PufferFrontTyp.TürDinLinks, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
                             }
@@ -676,21 +676,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -706,7 +706,7 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "rechts")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "rechts")
                         {
                             if (TBArtRechts == "")
                                 TBArtRechts_fehlt = true;
@@ -763,13 +763,13 @@ namespace Core
 
 
                             // Griffbohrung
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Schlossbohrung
                             Schloss.BuildLock(LockPlanner.FrontTypen.Drehtür_Rechts, NeueTür, null, BtLinks, BtRechts, BtOben1, BtUnten);
 
                             // Puffer einbohren
-                            if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
                             {
                                 BufferCatalog.CreateBufferFront(NeueTür, BufferCatalog.PufferFrontTyp.TürDinRechts, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
                             }
@@ -778,21 +778,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -807,7 +807,7 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "Doppeltür")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "Doppeltür")
                         {
                             if (TBArtLinks == "")
                                 TBArtLinks_fehlt = true;
@@ -817,14 +817,14 @@ namespace Core
                             float LinksAnschlagsBreite = ((KBBreite - TürSpalt) / 2) + AufschlagLinks;
                             float RechtsAnschlagsBreite = ((KBBreite - TürSpalt) / 2) + AufschlagRechts;
 
-                            if (aw_PD_DoppelTürTeilung.a3118 == item_DoppelTürTeilung_GleichBreit)
+                            if (aw_PD_DoppelTürTeilung.CurrentValue == item_DoppelTürTeilung_GleichBreit)
                             {
                                 LinksAnschlagsBreite = (KBBreite + AufschlagLinks + AufschlagRechts - TürSpalt) / 2;
                                 RechtsAnschlagsBreite = LinksAnschlagsBreite;
                             }
-                            if (aw_PD_DoppelTürTeilung.a3118 == item_DoppelTürTeilung_Festlegen)
+                            if (aw_PD_DoppelTürTeilung.CurrentValue == item_DoppelTürTeilung_Festlegen)
                             {
-                                LinksAnschlagsBreite = aw_NB_DoppelTürBreiteLinks.a3993;
+                                LinksAnschlagsBreite = aw_NB_DoppelTürBreiteLinks.Value;
                                 RechtsAnschlagsBreite = KBBreite + AufschlagLinks + AufschlagRechts - TürSpalt - LinksAnschlagsBreite;
                             }
 
@@ -928,14 +928,14 @@ namespace Core
 
 
                             // Griffbohrung
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür2, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür2, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Schlossbohrung
                             Schloss.BuildLock(LockPlanner.FrontTypen.Drehtür_Doppel, NeueTür2, NeueTür, BtLinks, BtRechts, BtOben1, BtUnten);
 
                             // Puffer einbohren
-                            if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
                             {
                                 BufferCatalog.CreateBufferFront(NeueTür, BufferCatalog.PufferFrontTyp.TürDinLinks, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
                                 BufferCatalog.CreateBufferFront(NeueTür2, BufferCatalog.PufferFrontTyp.TürDinRechts, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
@@ -945,23 +945,23 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                                 BufferCatalog.AddPushToOpenFitting(NeueTür2, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -981,7 +981,7 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "links mit fester Blende")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "links mit fester Blende")
                         {
                             if (TBArtLinks == "")
                                 TBArtLinks_fehlt = true;
@@ -990,7 +990,7 @@ namespace Core
                                 "feste Blende links",
                                 Gruppe + "FeBlLi",
                                 KBHöhe + AufschlagUnten + AufschlagOben,
-                                aw_NB_BreiteFesteBlende.a3993,
+                                aw_NB_BreiteFesteBlende.Value,
                                 Tür_Mat19er,
                                 TürMaserRichtung,
                                 TürLittzenArtOben,
@@ -1061,7 +1061,7 @@ namespace Core
 
                             if (PushToOpen && TürIstEinliegend == false) NeueTür2.PositionY -= 3f;
 
-                            string SortStr = aw_NB_BreiteFesteBlende.a3993 < 500 ? "1:25mm" : "1:1:25mm";
+                            string SortStr = aw_NB_BreiteFesteBlende.Value < 500 ? "1:25mm" : "1:1:25mm";
                             if (AufschlagOben >= -5)
                             {
                                 if (TürIstAufgeschlagen)
@@ -1086,13 +1086,13 @@ namespace Core
                             }
 
                             // Griffbohrung
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür2, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür2, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Schlossbohrung
                             Schloss.BuildLock(LockPlanner.FrontTypen.Drehtür_Links, NeueTür2, null, BtLinks, BtRechts, BtOben1, BtUnten);
 
                             // Puffer einbohren
-                            if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
                             {
                                 BufferCatalog.CreateBufferFront(NeueTür2, BufferCatalog.PufferFrontTyp.TürDinLinks, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
                             }
@@ -1101,21 +1101,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür2, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -1132,12 +1132,12 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "rechts mit fester Blende")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "rechts mit fester Blende")
                         {
                             if (TBArtRechts == "")
                                 TBArtRechts_fehlt = true;
 
-                            float BreiteNeueTür = KBBreite + AufschlagLinks + AufschlagRechts - TürSpalt - aw_NB_BreiteFesteBlende.a3993;
+                            float BreiteNeueTür = KBBreite + AufschlagLinks + AufschlagRechts - TürSpalt - aw_NB_BreiteFesteBlende.Value;
 
                             NeueTür = Panel3.GetOrCreate(KBPlaSet,
                                 "Tür rechts",
@@ -1159,7 +1159,7 @@ namespace Core
                                 "feste Blende rechts",
                                 Gruppe + "FeBlRe",
                                 KBHöhe + AufschlagUnten + AufschlagOben,
-                                aw_NB_BreiteFesteBlende.a3993,
+                                aw_NB_BreiteFesteBlende.Value,
                                 Tür_Mat19er,
                                 TürMaserRichtung,
                                 TürLittzenArtOben,
@@ -1220,7 +1220,7 @@ namespace Core
 
 
 
-                            string SortStr = aw_NB_BreiteFesteBlende.a3993 < 500 ? "25mm:1" : "25mm:1:1";
+                            string SortStr = aw_NB_BreiteFesteBlende.Value < 500 ? "25mm:1" : "25mm:1:1";
                             if (AufschlagOben >= -5)
                             {
                                 if (TürIstAufgeschlagen)
@@ -1246,13 +1246,13 @@ namespace Core
 
 
                             // Griffbohrung
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Schlossbohrung
                             Schloss.BuildLock(LockPlanner.FrontTypen.Drehtür_Rechts, NeueTür, null, BtLinks, BtRechts, BtOben1, BtUnten);
 
                             // Puffer einbohren
-                            if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
                             {
                                 BufferCatalog.CreateBufferFront(NeueTür, BufferCatalog.PufferFrontTyp.TürDinRechts, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
                             }
@@ -1261,21 +1261,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -1291,19 +1291,19 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == item_AnschlagSeite_DoppeltürLinksMitFesterBlende)
+                        if (aw_PD_AnschlagSeite.CurrentValue == item_AnschlagSeite_DoppeltürLinksMitFesterBlende)
                         {
                             if (TBArtLinks == "")
                                 TBArtLinks_fehlt = true;
 
-                            float BreiteFB = aw_NB_BreiteFesteBlende.a3993;
+                            float BreiteFB = aw_NB_BreiteFesteBlende.Value;
                             float HöheFB = KBHöhe + AufschlagUnten + AufschlagOben;
                             float LinksTürBreite = 0f;
                             float RechtsTürBreite = 0f;
 
-                            if (aw_PD_DoppelTürTeilung.a3118 == item_DoppelTürTeilung_Festlegen)
+                            if (aw_PD_DoppelTürTeilung.CurrentValue == item_DoppelTürTeilung_Festlegen)
                             {
-                                LinksTürBreite = aw_NB_DoppelTürBreiteLinks.a3993;
+                                LinksTürBreite = aw_NB_DoppelTürBreiteLinks.Value;
                                 RechtsTürBreite = KBBreite + AufschlagLinks + AufschlagRechts - BreiteFB - LinksTürBreite - 2f * TürSpalt;
                             }
                             else
@@ -1421,7 +1421,7 @@ namespace Core
                             }
 
 
-                            string SortStr = aw_NB_BreiteFesteBlende.a3993 < 500 ? "1:25mm" : "1:1:25mm";
+                            string SortStr = aw_NB_BreiteFesteBlende.Value < 500 ? "1:25mm" : "1:1:25mm";
                             if (AufschlagOben >= -5)
                             {
                                 if (TürIstAufgeschlagen)
@@ -1446,14 +1446,14 @@ namespace Core
                             }
 
                             // Griffbohrung
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür2, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür3, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür2, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür3, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Schlossbohrung
                             Schloss.BuildLock(LockPlanner.FrontTypen.Drehtür_Doppel, NeueTür3, NeueTür2, BtLinks, BtRechts, BtOben1, BtUnten);
 
                             // Puffer einbohren
-                            if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
                             {
                                 BufferCatalog.CreateBufferFront(NeueTür2, BufferCatalog.PufferFrontTyp.TürDinLinks, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
                                 BufferCatalog.CreateBufferFront(NeueTür3, BufferCatalog.PufferFrontTyp.TürDinRechts, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
@@ -1463,23 +1463,23 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür2, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                                 BufferCatalog.AddPushToOpenFitting(NeueTür3, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -1499,18 +1499,18 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == item_AnschlagSeite_DoppeltürRechtsMitFesterBlende)
+                        if (aw_PD_AnschlagSeite.CurrentValue == item_AnschlagSeite_DoppeltürRechtsMitFesterBlende)
                         {
                             if (TBArtRechts == "")
                                 TBArtRechts_fehlt = true;
 
-                            float BreiteFB = aw_NB_BreiteFesteBlende.a3993;
+                            float BreiteFB = aw_NB_BreiteFesteBlende.Value;
                             float LinksTürBreite = 0f;
                             float RechtsTürBreite = 0f;
 
-                            if (aw_PD_DoppelTürTeilung.a3118 == item_DoppelTürTeilung_Festlegen)
+                            if (aw_PD_DoppelTürTeilung.CurrentValue == item_DoppelTürTeilung_Festlegen)
                             {
-                                LinksTürBreite = aw_NB_DoppelTürBreiteLinks.a3993;
+                                LinksTürBreite = aw_NB_DoppelTürBreiteLinks.Value;
                                 RechtsTürBreite = KBBreite + AufschlagLinks + AufschlagRechts - BreiteFB - LinksTürBreite - 2f * TürSpalt;
                             }
                             else
@@ -1558,7 +1558,7 @@ namespace Core
                                 "feste Blende rechts",
                                 Gruppe + "FeBlRe",
                                 KBHöhe + AufschlagUnten + AufschlagOben,
-                                aw_NB_BreiteFesteBlende.a3993,
+                                aw_NB_BreiteFesteBlende.Value,
                                 Tür_Mat19er,
                                 TürMaserRichtung,
                                 TürLittzenArtOben,
@@ -1633,7 +1633,7 @@ namespace Core
                                 NeueTür2.PositionY -= 3f;
                             }
 
-                            string SortStr = aw_NB_BreiteFesteBlende.a3993 < 500 ? "25mm:1" : "25mm:1:1";
+                            string SortStr = aw_NB_BreiteFesteBlende.Value < 500 ? "25mm:1" : "25mm:1:1";
                             if (AufschlagOben >= -5)
                             {
                                 if (TürIstAufgeschlagen)
@@ -1659,14 +1659,14 @@ namespace Core
 
 
                             // Griffbohrung
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
-                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, NeueTür2, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993, aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, NeueTür2, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value, aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Schlossbohrung
                             Schloss.BuildLock(LockPlanner.FrontTypen.Drehtür_Doppel, NeueTür2, NeueTür, BtLinks, BtRechts, BtOben1, BtUnten);
 
                             // Puffer einbohren
-                            if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+                            if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
                             {
                                 BufferCatalog.CreateBufferFront(NeueTür, BufferCatalog.PufferFrontTyp.TürDinLinks, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
                                 BufferCatalog.CreateBufferFront(NeueTür2, BufferCatalog.PufferFrontTyp.TürDinRechts, AufschlagOben, AufschlagUnten, AufschlagLinks, AufschlagRechts);
@@ -1676,23 +1676,23 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                                 BufferCatalog.AddPushToOpenFitting(NeueTür2, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -1713,7 +1713,7 @@ namespace Core
                         if (TBArtLinks_fehlt)
                         {
                             PartInfo meldung = new PartInfo("Topfbänder können nicht gesetzt werden!",
-                            "Topfbandtyp: " + aw_PD_BandBeschlag_PWS.a3118 + "(Links)\n" +
+                            "Topfbandtyp: " + aw_PD_BandBeschlag_PWS.CurrentValue + "(Links)\n" +
                                 "Kein passendes Topfband für diese Anschlagssituation!",
                             new Vector3(NeueTür.PositionX, NeueTür.PositionY, NeueTür.PositionZ),
                             NeueTür.Width, NeueTür.Height, NeueTür.Thickness,
@@ -1728,7 +1728,7 @@ namespace Core
                             if (NeueTür3 != null) FehlerTür = NeueTür3;
 
                             PartInfo meldung = new PartInfo("Topfbänder können nicht gesetzt werden!",
-                                "Topfbandtyp: " + aw_PD_BandBeschlag_PWS.a3118 + "(Rechts)\n" +
+                                "Topfbandtyp: " + aw_PD_BandBeschlag_PWS.CurrentValue + "(Rechts)\n" +
                                     "Kein passendes Topfband für diese Anschlagssituation!",
                                 new Vector3(FehlerTür.PositionX, FehlerTür.PositionY, FehlerTür.PositionZ),
                                 FehlerTür.Width, FehlerTür.Height, FehlerTür.Thickness,
@@ -1739,13 +1739,13 @@ namespace Core
 
 
                         #region Anschlag Berechnung wenn Manuell
-                        if (aw_PD_AufschlagsBerechnung.a3118 == item_AufschlagsBerechnung_Manuell)
+                        if (aw_PD_AufschlagsBerechnung.CurrentValue == item_AufschlagsBerechnung_Manuell)
                         {
                             if (AufschlagLinks == -TürSpalt)
                             {
                                 if (WerteListe.Contains(aw_PD_AufschlagLinks))
                                 {
-                                    aw_PD_AufschlagLinks.a3115.Text = "-" + TürSpalt.ToString();
+                                    aw_PD_AufschlagLinks.ValueBox.Text = "-" + TürSpalt.ToString();
                                     aw_PD_AufschlagLinks.Validate();
                                 }
                             }
@@ -1753,7 +1753,7 @@ namespace Core
                             {
                                 if (WerteListe.Contains(aw_NB_AufschlagLinks))
                                 {
-                                    aw_NB_AufschlagLinks.a3980.Text = "-" + TürSpalt.ToString();
+                                    aw_NB_AufschlagLinks.TextBox.Text = "-" + TürSpalt.ToString();
                                     aw_NB_AufschlagLinks.Validate();
                                 }
                             }
@@ -1762,7 +1762,7 @@ namespace Core
                             {
                                 if (WerteListe.Contains(aw_PD_AufschlagRechts))
                                 {
-                                    aw_PD_AufschlagRechts.a3115.Text = "-" + TürSpalt.ToString();
+                                    aw_PD_AufschlagRechts.ValueBox.Text = "-" + TürSpalt.ToString();
                                     aw_PD_AufschlagRechts.Validate();
                                 }
                             }
@@ -1771,7 +1771,7 @@ namespace Core
                             {
                                 if (WerteListe.Contains(aw_NB_AufschlagRechts))
                                 {
-                                    aw_NB_AufschlagRechts.a3980.Text = "-" + TürSpalt.ToString();
+                                    aw_NB_AufschlagRechts.TextBox.Text = "-" + TürSpalt.ToString();
                                     aw_NB_AufschlagRechts.Validate();
                                 }
                             }
@@ -1780,7 +1780,7 @@ namespace Core
                             {
                                 if (WerteListe.Contains(aw_NB_AufschlagOben))
                                 {
-                                    aw_NB_AufschlagOben.a3980.Text = "-" + TürSpalt.ToString();
+                                    aw_NB_AufschlagOben.TextBox.Text = "-" + TürSpalt.ToString();
                                     aw_NB_AufschlagOben.Validate();
                                 }
                             }
@@ -1789,7 +1789,7 @@ namespace Core
                             {
                                 if (WerteListe.Contains(aw_NB_AufschlagUnten))
                                 {
-                                    aw_NB_AufschlagUnten.a3980.Text = "-" + TürSpalt.ToString();
+                                    aw_NB_AufschlagUnten.TextBox.Text = "-" + TürSpalt.ToString();
                                     aw_NB_AufschlagUnten.Validate();
                                 }
                             }
@@ -1849,34 +1849,34 @@ namespace Core
 
                     #region Konstruktion Tür Alurahmen
 
-                    if (aw_PD_FrontTyp.a3118 == MaterialDefaults.FrontAusführung.item_AluRahmen)
+                    if (aw_PD_FrontTyp.CurrentValue == MaterialDefaults.FrontAusführung.item_AluRahmen)
                     {
                         #region Parameter interpretieren
 
                         AluProfile Profil = AluProfile.a5497;
-                        if (aw_PD_AluRahmen_Profil.a3118 == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
+                        if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
                             Profil = AluProfile.a5497;
-                        else if (aw_PD_AluRahmen_Profil.a3118 == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_mitDichtung)
+                        else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_mitDichtung)
                             Profil = AluProfile.a5498;
-                        else if (aw_PD_AluRahmen_Profil.a3118 == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg)
+                        else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg)
                             Profil = AluProfile.a5499;
 
                         AluColor Farbe = AluColor.a5501;
-                        if (aw_PD_AluRahmen_ProfilFarbe.a3118 == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.SilberEloxiert)
+                        if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.SilberEloxiert)
                             Farbe = AluColor.a5501;
-                        else if (aw_PD_AluRahmen_ProfilFarbe.a3118 == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.EdelstahlOptik)
+                        else if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.EdelstahlOptik)
                             Farbe = AluColor.a5502;
 
-                        FüllungAluFront Füllung = FillingMapper.GetFilling(aw_PD_AluRahmen_Füllung.a3118);
+                        FüllungAluFront Füllung = FillingMapper.GetFilling(aw_PD_AluRahmen_Füllung.CurrentValue);
 
-                        PlaSetTür = BoardCatalog.GetBoard(aw_PD_Material.a3118);
-                        Tür_Mat19er = PlaSetTür.a3191;
+                        PlaSetTür = BoardCatalog.GetBoard(aw_PD_Material.CurrentValue);
+                        Tür_Mat19er = PlaSetTür.Sidebar;
 
-                        ItemStyle TürLittzenArtOben = BoardCatalog.GetEdgeBanding(aw_PD_Bekantung.a3118, Tür_Mat19er);
+                        ItemStyle TürLittzenArtOben = BoardCatalog.GetEdgeBanding(aw_PD_Bekantung.CurrentValue, Tür_Mat19er);
 
                         ItemStyle TürLittzenArtUnten = new ItemStyle(0f, 0f, "keine", "keine", true);
 
-                        bool TürMaserRichtung = (aw_PD_MaserRichtung.a3118 == item_MaserungVertikal ? false : true);
+                        bool TürMaserRichtung = (aw_PD_MaserRichtung.CurrentValue == item_MaserungVertikal ? false : true);
 
                         DisplayItem TürSchrankInfo = new DisplayItem(3000f, 1500f, AluProfileShapes.GetProfileDepth(Profil), "", "", false, TürLittzenArtUnten);
 
@@ -1884,7 +1884,7 @@ namespace Core
                         TürEinrückMass = 0f;
                         if (TürIstEinliegend)
                             TürEinrückMass = 21f; // Wir müssen die Tür um ihre Stärke in die andere Richtung ziehen
-                        if (TürIstEinliegend && aw_PD_BandBeschlag_PWS.a3118 == MaterialDefaults.Topfbänder.item_TB_PushToOpen110 && !TürMitFesterBlende) // Wenn Push2Open muss die Tür eigentlich verlängert werden, aber mit 110° ist sind 3mm Abstand ausreichend
+                        if (TürIstEinliegend && aw_PD_BandBeschlag_PWS.CurrentValue == MaterialDefaults.Topfbänder.item_TB_PushToOpen110 && !TürMitFesterBlende) // Wenn Push2Open muss die Tür eigentlich verlängert werden, aber mit 110° ist sind 3mm Abstand ausreichend
                         {
                             TürEinrückMass = 24f;
                         }
@@ -1903,14 +1903,14 @@ namespace Core
                         }
                         if (TürIstEinliegend == false && AufschlagsBerechnung != true)
                         {
-                            if (aw_PD_AnschlagSeite.a3118 == "links" || aw_PD_AnschlagSeite.a3118 == "Doppeltür" || aw_PD_AnschlagSeite.a3118 == "links mit fester Blende") { AufschlagLinks = Convert.ToSingle(aw_PD_AufschlagLinks.a3118); }
-                            else { AufschlagLinks = Convert.ToSingle(aw_NB_AufschlagLinks.a3993); }
+                            if (aw_PD_AnschlagSeite.CurrentValue == "links" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür" || aw_PD_AnschlagSeite.CurrentValue == "links mit fester Blende") { AufschlagLinks = Convert.ToSingle(aw_PD_AufschlagLinks.CurrentValue); }
+                            else { AufschlagLinks = Convert.ToSingle(aw_NB_AufschlagLinks.Value); }
 
-                            if (aw_PD_AnschlagSeite.a3118 == "rechts" || aw_PD_AnschlagSeite.a3118 == "Doppeltür" || aw_PD_AnschlagSeite.a3118 == "rechts mit fester Blende") { AufschlagRechts = Convert.ToSingle(aw_PD_AufschlagRechts.a3118); }
-                            else { AufschlagRechts = Convert.ToSingle(aw_NB_AufschlagRechts.a3993); }
+                            if (aw_PD_AnschlagSeite.CurrentValue == "rechts" || aw_PD_AnschlagSeite.CurrentValue == "Doppeltür" || aw_PD_AnschlagSeite.CurrentValue == "rechts mit fester Blende") { AufschlagRechts = Convert.ToSingle(aw_PD_AufschlagRechts.CurrentValue); }
+                            else { AufschlagRechts = Convert.ToSingle(aw_NB_AufschlagRechts.Value); }
 
-                            AufschlagOben = Convert.ToSingle(aw_NB_AufschlagOben.a3993);
-                            AufschlagUnten = Convert.ToSingle(aw_NB_AufschlagUnten.a3993);
+                            AufschlagOben = Convert.ToSingle(aw_NB_AufschlagOben.Value);
+                            AufschlagUnten = Convert.ToSingle(aw_NB_AufschlagUnten.Value);
                         }
                         if (BtLinks.PositionY < KBVorneLinks.Y)
                         { AufschlagLinks = -30 / 10; }
@@ -1928,9 +1928,9 @@ namespace Core
                         float TBTRechtsÖffnungsWinkel = 35f;
 
 
-                        if (aw_PD_AluRahmen_Profil.a3118 == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
+                        if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
                         {
-                            if (aw_PD_BandBeschlag_ALU.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
+                            if (aw_PD_BandBeschlag_ALU.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
                             {
                                 if (AufschlagLinks >= 8 && AufschlagLinks <= 15)
                                 {
@@ -1967,7 +1967,7 @@ namespace Core
                         }
                         else
                         {
-                            if (aw_PD_BandBeschlag_ALU.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
+                            if (aw_PD_BandBeschlag_ALU.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
                             {
                                 if (AufschlagLinks >= 8 && AufschlagLinks <= 15)
                                 {
@@ -2002,7 +2002,7 @@ namespace Core
                                 }
                             }
 
-                            if (aw_PD_BandBeschlag_ALU.a3118 == MaterialDefaults.Topfbänder.item_TB_PushToOpen110)//("TB110 PushToOpen")
+                            if (aw_PD_BandBeschlag_ALU.CurrentValue == MaterialDefaults.Topfbänder.item_TB_PushToOpen110)//("TB110 PushToOpen")
                             {
                                 if (AufschlagLinks >= 8 && AufschlagLinks <= 15)
                                 {
@@ -2045,7 +2045,7 @@ namespace Core
                         bool TTTätiererlaubt = false;
                         if (TürMitFesterBlende)
                         {
-                            if (aw_PD_BandBeschlag_ALU.a3118 == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
+                            if (aw_PD_BandBeschlag_ALU.CurrentValue == MaterialDefaults.Topfbänder.item_TB_Sensys110) //("TB110 Sensys")
                             {
                                 TTTätiererlaubt = true;
                             }
@@ -2081,12 +2081,12 @@ namespace Core
                         Panel3 NeueTür = null;
                         Panel3 NeueTür2 = null;
 
-                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.a3118 == items_GriffAusrichtung[0] ? HandleOrientation.a485 : HandleOrientation.a486;
-                        bool GriffBearbeitungEinfügen = aw_PD_GriffBearbeitungEinfügen.a3118 == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja ? true : false;
+                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.CurrentValue == items_GriffAusrichtung[0] ? HandleOrientation.a485 : HandleOrientation.a486;
+                        bool GriffBearbeitungEinfügen = aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja ? true : false;
 
 
                         GripPosition GriffAufKorpusOben = GripPosition.a478;
-                        switch (aw_PD_GriffPosition.a3118)
+                        switch (aw_PD_GriffPosition.CurrentValue)
                         {
                             case "Oben": GriffAufKorpusOben = GripPosition.a478; break;
                             case "Mitte": GriffAufKorpusOben = GripPosition.a481; break;
@@ -2094,7 +2094,7 @@ namespace Core
                         }
 
                         GripPosition GriffAufKorpusRechts = GripPosition.a476;
-                        switch (aw_PD_GriffPosition.a3118)
+                        switch (aw_PD_GriffPosition.CurrentValue)
                         {
                             case "Oben": GriffAufKorpusRechts = GripPosition.a476; break;
                             case "Mitte": GriffAufKorpusRechts = GripPosition.a479; break;
@@ -2105,7 +2105,7 @@ namespace Core
 
                         #endregion
 
-                        if (aw_PD_AnschlagSeite.a3118 == "links")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "links")
                         {
                             NeueTür = Panel3.GetOrCreate(
                                 KBPlaSet,
@@ -2159,8 +2159,8 @@ namespace Core
                             }
 
                             // Griffbohrung
-                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.a3118, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993,
-                                      aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value,
+                                      aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Alu Rahmen mit Auftei setzen
                             DoorFrontPanel TürenItem1 = new DoorFrontPanel(NeueTür, Profil, Farbe, Füllung,
@@ -2171,21 +2171,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -2200,7 +2200,7 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "rechts")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "rechts")
                         {
                             NeueTür = Panel3.GetOrCreate(
                                 KBPlaSet,
@@ -2255,8 +2255,8 @@ namespace Core
                             }
 
                             // Griffbohrung
-                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.a3118, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993,
-                                      aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value,
+                                      aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Alu Rahmen mit Auftei setzen
                             DoorFrontPanel TürenItem1 = new DoorFrontPanel(NeueTür, Profil, Farbe, Füllung,
@@ -2267,21 +2267,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -2296,19 +2296,19 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "Doppeltür")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "Doppeltür")
                         {
                             float LinksAnschlagsBreite = ((KBBreite - 3f) / 2) + AufschlagLinks;
                             float RechtsAnschlagsBreite = ((KBBreite - 3f) / 2) + AufschlagRechts;
 
-                            if (aw_PD_DoppelTürTeilung.a3118 == item_DoppelTürTeilung_GleichBreit)
+                            if (aw_PD_DoppelTürTeilung.CurrentValue == item_DoppelTürTeilung_GleichBreit)
                             {
                                 LinksAnschlagsBreite = (KBBreite + AufschlagLinks + AufschlagRechts - 3f) / 2;
                                 RechtsAnschlagsBreite = LinksAnschlagsBreite;
                             }
-                            if (aw_PD_DoppelTürTeilung.a3118 == item_DoppelTürTeilung_Festlegen)
+                            if (aw_PD_DoppelTürTeilung.CurrentValue == item_DoppelTürTeilung_Festlegen)
                             {
-                                LinksAnschlagsBreite = aw_NB_DoppelTürBreiteLinks.a3993;
+                                LinksAnschlagsBreite = aw_NB_DoppelTürBreiteLinks.Value;
                                 RechtsAnschlagsBreite = KBBreite + AufschlagLinks + AufschlagRechts - 3f - LinksAnschlagsBreite;
                             }
 
@@ -2417,10 +2417,10 @@ namespace Core
                             }
 
                             // Griffbohrung
-                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.a3118, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993,
-                                      aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
-                            HandleCatalog.GriffInfo MeineGriffInfo2Flg = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.a3118, NeueTür2, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993,
-                                      aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, NeueTür, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value,
+                                      aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.GriffInfo MeineGriffInfo2Flg = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, NeueTür2, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value,
+                                      aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Alu Rahmen mit Auftei setzen
                             DoorFrontPanel TürenItem1 = new DoorFrontPanel(NeueTür, Profil, Farbe, Füllung,
@@ -2434,23 +2434,23 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                                 BufferCatalog.AddPushToOpenFitting(NeueTür2, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -2469,14 +2469,14 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "links mit fester Blende")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "links mit fester Blende")
                         {
                             NeueTür = Panel3.GetOrCreate(
                                 KBPlaSet,
                                 "feste Blende links",
                                 Gruppe + "FeBlLi",
                                 KBHöhe + AufschlagUnten + AufschlagOben,
-                                aw_NB_BreiteFesteBlende.a3993,
+                                aw_NB_BreiteFesteBlende.Value,
                                 Tür_Mat19er,
                                 TürMaserRichtung,
                                 TürLittzenArtOben,
@@ -2555,7 +2555,7 @@ namespace Core
 
                             if (PushToOpen && TürIstEinliegend == false) NeueTür2.PositionY -= 3f;
 
-                            string SortStr = aw_NB_BreiteFesteBlende.a3993 < 500 ? "1:25mm" : "1:1:25mm";
+                            string SortStr = aw_NB_BreiteFesteBlende.Value < 500 ? "1:25mm" : "1:1:25mm";
                             if (AufschlagOben >= -5)
                             {
                                 if (TürIstAufgeschlagen)
@@ -2580,8 +2580,8 @@ namespace Core
                             }
 
                             // Griffbohrung
-                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.a3118, NeueTür2, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.a3993,
-                                      aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, NeueTür2, GriffAufKorpusOben, Side.Standard, aw_NB_GriffAbstandInX.Value,
+                                      aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Alu Rahmen mit Auftei setzen
                             DoorFrontPanel TürenItem2 = new DoorFrontPanel(NeueTür2, Profil, Farbe, Füllung,
@@ -2592,21 +2592,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür2, BufferCatalog.PushToOpenAnschlagsSeite.links, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -2622,9 +2622,9 @@ namespace Core
 
 
 
-                        if (aw_PD_AnschlagSeite.a3118 == "rechts mit fester Blende")
+                        if (aw_PD_AnschlagSeite.CurrentValue == "rechts mit fester Blende")
                         {
-                            float BreiteNeueTür = KBBreite + AufschlagLinks + AufschlagRechts - 3f - aw_NB_BreiteFesteBlende.a3993;
+                            float BreiteNeueTür = KBBreite + AufschlagLinks + AufschlagRechts - 3f - aw_NB_BreiteFesteBlende.Value;
 
                             NeueTür = Panel3.GetOrCreate(
                                 KBPlaSet,
@@ -2649,7 +2649,7 @@ namespace Core
                                 "feste Blende rechts",
                                 Gruppe + "FeBlRe",
                                 KBHöhe + AufschlagUnten + AufschlagOben,
-                                aw_NB_BreiteFesteBlende.a3993,
+                                aw_NB_BreiteFesteBlende.Value,
                                 Tür_Mat19er,
                                 TürMaserRichtung,
                                 TürLittzenArtOben,
@@ -2710,7 +2710,7 @@ namespace Core
                                 NeueTür.PositionY -= 3f;
                             }
 
-                            string SortStr = aw_NB_BreiteFesteBlende.a3993 < 500 ? "25mm:1" : "25mm:1:1";
+                            string SortStr = aw_NB_BreiteFesteBlende.Value < 500 ? "25mm:1" : "25mm:1:1";
                             if (AufschlagOben >= -5)
                             {
                                 if (TürIstAufgeschlagen)
@@ -2735,8 +2735,8 @@ namespace Core
                             }
 
                             // Griffbohrung
-                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.a3118, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.a3993,
-                                      aw_NB_GriffAbstandInY.a3993, GriffAusrichtung, GriffBearbeitungEinfügen);
+                            HandleCatalog.GriffInfo MeineGriffInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, NeueTür, GriffAufKorpusRechts, Side.Standard, aw_NB_GriffAbstandInX.Value,
+                                      aw_NB_GriffAbstandInY.Value, GriffAusrichtung, GriffBearbeitungEinfügen);
 
                             // Alu Rahmen mit Auftei setzen
                             DoorFrontPanel TürenItem2 = new DoorFrontPanel(NeueTür, Profil, Farbe, Füllung,
@@ -2747,21 +2747,21 @@ namespace Core
                             if (PushToOpen)
                             {
                                 BufferCatalog.PushToOpenÖffnungsSysteme VBIPTOÖffnungsSysteme = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Lichtgrau;
-                                if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
+                                if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_weiss) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Weiss;
-                                else if (aw_PD_P2oÖs_Typ.a3118 == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
+                                else if (aw_PD_P2oÖs_Typ.CurrentValue == item_P2oÖs_Typ_PinStrong_anthrazit) VBIPTOÖffnungsSysteme
                                         = BufferCatalog.PushToOpenÖffnungsSysteme.PinStrong_Anthrazit;
 
                                 BufferCatalog.PushToOpenPosition VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.nicht_vorgebohrt;
-                                if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnOberboden)
+                                if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnOberboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Oberboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnUnterboden)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnUnterboden)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Unterboden;
-                                else if (aw_PD_P2oÖs_Position.a3118 == item_P2oÖs_Position_AnSeite)
+                                else if (aw_PD_P2oÖs_Position.CurrentValue == item_P2oÖs_Position_AnSeite)
                                     VBIPTOÖffnungsPosition = BufferCatalog.PushToOpenPosition.an_Seite;
 
                                 BufferCatalog.AddPushToOpenFitting(NeueTür, BufferCatalog.PushToOpenAnschlagsSeite.rechts, VBIPTOÖffnungsPosition, BtLinks, BtRechts, BtOben, BtUnten,
-                                        aw_NB_P2oÖs_AbstVonUkTür.a3993, VBIPTOÖffnungsSysteme);
+                                        aw_NB_P2oÖs_AbstVonUkTür.Value, VBIPTOÖffnungsSysteme);
                             }
 
                             // fehlendes Aufmaßkante soll Puffer überschreiben
@@ -2777,36 +2777,36 @@ namespace Core
 
 
                         #region Anschlag Berechnung wenn Manuell
-                        if (aw_PD_AufschlagsBerechnung.a3118 == item_AufschlagsBerechnung_Manuell)
+                        if (aw_PD_AufschlagsBerechnung.CurrentValue == item_AufschlagsBerechnung_Manuell)
                         {
                             if (AufschlagLinks == -30 / 10 && WerteListe.Contains(aw_PD_AufschlagLinks))
                             {
-                                aw_PD_AufschlagLinks.a3115.Text = "-3";
+                                aw_PD_AufschlagLinks.ValueBox.Text = "-3";
                                 aw_PD_AufschlagLinks.Validate();
                             }
                             if (AufschlagLinks == -30 / 10 && WerteListe.Contains(aw_NB_AufschlagLinks))
                             {
-                                aw_NB_AufschlagLinks.a3980.Text = "-3";
+                                aw_NB_AufschlagLinks.TextBox.Text = "-3";
                                 aw_NB_AufschlagLinks.Validate();
                             }
                             if (AufschlagRechts == -30 / 10 && WerteListe.Contains(aw_PD_AufschlagRechts))
                             {
-                                aw_PD_AufschlagRechts.a3115.Text = "-3";
+                                aw_PD_AufschlagRechts.ValueBox.Text = "-3";
                                 aw_PD_AufschlagRechts.Validate();
                             }
                             if (AufschlagRechts == -30 / 10 && WerteListe.Contains(aw_NB_AufschlagRechts))
                             {
-                                aw_NB_AufschlagRechts.a3980.Text = "-3";
+                                aw_NB_AufschlagRechts.TextBox.Text = "-3";
                                 aw_NB_AufschlagRechts.Validate();
                             }
                             if (AufschlagOben == -30 / 10 && WerteListe.Contains(aw_NB_AufschlagOben))
                             {
-                                aw_NB_AufschlagOben.a3980.Text = "-3";
+                                aw_NB_AufschlagOben.TextBox.Text = "-3";
                                 aw_NB_AufschlagOben.Validate();
                             }
                             if (AufschlagUnten == -30 / 10 && WerteListe.Contains(aw_NB_AufschlagUnten))
                             {
-                                aw_NB_AufschlagUnten.a3980.Text = "-3";
+                                aw_NB_AufschlagUnten.TextBox.Text = "-3";
                                 aw_NB_AufschlagUnten.Validate();
                             }
                         }
@@ -2815,7 +2815,7 @@ namespace Core
 
                     #endregion
 
-                    if (aw_LB_BandLineareTeilung.a4651 != null && !aw_LB_BandLineareTeilung.a4651.a14)
+                    if (aw_LB_BandLineareTeilung.Formatter != null && !aw_LB_BandLineareTeilung.Formatter.a14)
                     {
                         KBPlaSet.Segments.Add(new PartInfo("Fehler in der Bandaufteilung", "Die Teilung der Topfbänder ist größer als die zu teilende Länge.", KBVorneLinks, Höhe, Breite, Tiefe, KBPlaSet.Description));
                     }

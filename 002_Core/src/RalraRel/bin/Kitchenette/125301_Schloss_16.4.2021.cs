@@ -91,7 +91,6 @@ namespace Core
         /// für Schloss
         /// </summary>
         public int LockOffset;
-        public int a312 { get { return LockOffset; } }
 
         /// <summary>
         /// maximaler Abstand der Drehstangenführungen

@@ -173,9 +173,7 @@ namespace Core
             return false;
         }
 
-        public static void a656() { CollectFavorites(); }
         public static void SaveFavorites() { CollectFavorites(); }
-        public static bool a658(string value) { return AddFavorite(value); }
         public static bool RememberValue(string value) { return AddFavorite(value); }
 
         private void FavoritesList_MouseMove(object sender, MouseEventArgs e)

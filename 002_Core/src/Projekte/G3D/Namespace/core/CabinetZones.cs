@@ -34,25 +34,25 @@ namespace Core
 					ArticleConfigurator.ViewAngleY = clearDepth;
 					ArticleConfigurator.ViewAngleZ = Höhe;
 				}
-				if (aw_PD_FrontTyp.a3118 == MaterialDefaults.FrontAusführung.item_PlattenWerkstoff)
+				if (aw_PD_FrontTyp.CurrentValue == MaterialDefaults.FrontAusführung.item_PlattenWerkstoff)
 				{
 					float overlapLeft = BtLinks.Material.Contains("Mittel") ? 8 : 16;
 					float overlapRight = BtRechts.Material.Contains("Mittel") ? 8 : 16;
 					float overlapTop = topBoard.Material.Contains("Mittel") ? 8 : 16;
 					float overlapBottom = BtUnten.Material.Contains("Mittel") ? 8 : 16;
-					if (aw_PD_AufschlagsBerechnung.a3118 != items_AufschlagsBerechnung[0])
+					if (aw_PD_AufschlagsBerechnung.CurrentValue != items_AufschlagsBerechnung[0])
 					{
-						overlapLeft = aw_NB_AufschlagLinks.a3993;
-						overlapRight = aw_NB_AufschlagRechts.a3993;
-						overlapTop = Convert.ToSingle(aw_PD_AufschlagOben.a3118);
-						overlapBottom = aw_NB_AufschlagUnten.a3993;
+						overlapLeft = aw_NB_AufschlagLinks.Value;
+						overlapRight = aw_NB_AufschlagRechts.Value;
+						overlapTop = Convert.ToSingle(aw_PD_AufschlagOben.CurrentValue);
+						overlapBottom = aw_NB_AufschlagUnten.Value;
 					}
 					if (BtLinks.PositionY < pos.Y)
 					{
 						overlapLeft = -3f;
 						if (WerteListe.Contains(aw_NB_AufschlagLinks))
 						{
-							aw_NB_AufschlagLinks.a3980.Text = "-3";
+							aw_NB_AufschlagLinks.TextBox.Text = "-3";
 							aw_NB_AufschlagLinks.Validate();
 						}
 					}
@@ -61,7 +61,7 @@ namespace Core
 						overlapRight = -3f;
 						if (WerteListe.Contains(aw_NB_AufschlagRechts))
 						{
-							aw_NB_AufschlagRechts.a3980.Text = "-3";
+							aw_NB_AufschlagRechts.TextBox.Text = "-3";
 							aw_NB_AufschlagRechts.Validate();
 						}
 					}
@@ -70,7 +70,7 @@ namespace Core
 						overlapTop = -3f;
 						if (WerteListe.Contains(aw_PD_AufschlagOben))
 						{
-							aw_PD_AufschlagOben.a3115.Text = "-3";
+							aw_PD_AufschlagOben.ValueBox.Text = "-3";
 							aw_PD_AufschlagOben.Validate();
 						}
 					}
@@ -79,15 +79,15 @@ namespace Core
 						overlapBottom = -3f;
 						if (WerteListe.Contains(aw_NB_AufschlagUnten))
 						{
-							aw_NB_AufschlagUnten.a3980.Text = "-3";
+							aw_NB_AufschlagUnten.TextBox.Text = "-3";
 							aw_NB_AufschlagUnten.Validate();
 						}
 					}
-					PlaSetKlappe = BoardCatalog.GetBoard(aw_PD_KlappenMaterial.a3118);
-					Klappe_Mat19er = PlaSetKlappe.a3191;
-					ItemStyle material = BoardCatalog.GetEdgeBanding(aw_PD_KlappenBekantung.a3118, Klappe_Mat19er);
-					bool flip = aw_PD_MaserRichtung.a3118 == items_MaserRichtung[0];
-					if (aw_PD_KlappenTyp.a3118 == MaterialDefaults.KlappenTyp.item_LiftAdvancedHK)
+					PlaSetKlappe = BoardCatalog.GetBoard(aw_PD_KlappenMaterial.CurrentValue);
+					Klappe_Mat19er = PlaSetKlappe.Sidebar;
+					ItemStyle material = BoardCatalog.GetEdgeBanding(aw_PD_KlappenBekantung.CurrentValue, Klappe_Mat19er);
+					bool flip = aw_PD_MaserRichtung.CurrentValue == items_MaserRichtung[0];
+					if (aw_PD_KlappenTyp.CurrentValue == MaterialDefaults.KlappenTyp.item_LiftAdvancedHK)
 					{
 						BtKlappe = Panel3.GetOrCreate(board, "Klappe", Gruppe + "KL1", overlapBottom + clearHeight + overlapTop, overlapLeft + clearWidth + overlapRight, Klappe_Mat19er, flip, material, material, material, material, new Vector3(pos.X - overlapLeft, pos.Y - Klappe_Mat19er.Width, pos.Z - overlapBottom), Panel3.FrontOrientation);
 						string errors = "";
@@ -384,7 +384,7 @@ namespace Core
 						sideBuffer = new BufferPanel(BtRechts, offsetZ - 85f, offsetY + 75f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
 						sideBuffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
 					}
-					if (aw_PD_KlappenTyp.a3118 == MaterialDefaults.KlappenTyp.item_Lift)
+					if (aw_PD_KlappenTyp.CurrentValue == MaterialDefaults.KlappenTyp.item_Lift)
 					{
 						BtKlappe = Panel3.GetOrCreate(board, "Klappe", Gruppe + "KL1", overlapBottom + clearHeight + overlapTop, overlapLeft + clearWidth + overlapRight, Klappe_Mat19er, flip, material, material, material, material, new Vector3(pos.X - overlapLeft, pos.Y - Klappe_Mat19er.Width, pos.Z - overlapBottom), Panel3.FrontOrientation);
 						string errors = "";
@@ -439,63 +439,63 @@ namespace Core
 						sideBuffer = new BufferPanel(BtRechts, offsetZ - 120f, offsetY + 37f, 12f, 5f, 2f, 32f, 0f, Side.a6173);
 						sideBuffer = new BufferPanel(BtRechts, offsetZ - 24f, offsetY + 37f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
 					}
-					if (aw_PD_KlappenTyp.a3118 == MaterialDefaults.KlappenTyp.item_KlappeOhneBeschlag)
+					if (aw_PD_KlappenTyp.CurrentValue == MaterialDefaults.KlappenTyp.item_KlappeOhneBeschlag)
 					{
 						BtKlappe = Panel3.GetOrCreate(board, "Klappe", Gruppe + "KL1", overlapBottom + clearHeight + overlapTop, overlapLeft + clearWidth + overlapRight, Klappe_Mat19er, flip, material, material, material, material, new Vector3(pos.X - overlapLeft, pos.Y - Klappe_Mat19er.Width, pos.Z - overlapBottom), Panel3.FrontOrientation);
 					}
 					if (BtKlappe != null)
 					{
 						GripPosition gripPosition = GripPosition.a477;
-						if (aw_PD_GriffPosition.a3118 == items_GriffPosition[1])
+						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[1])
 						{
 							gripPosition = GripPosition.a480;
 						}
-						if (aw_PD_GriffPosition.a3118 == items_GriffPosition[2])
+						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[2])
 						{
 							gripPosition = GripPosition.a483;
 						}
-						HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.a3118, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.a3993), 0f, HandleOrientation.a487, aw_PD_GriffBearbeitungEinfügen.a3118 == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
+						HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.Value), 0f, HandleOrientation.a487, aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
 					}
-					if (aw_PD_FrontAnschlagPuffer.a3118 == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
+					if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
 					{
 						BufferCatalog.CreateBufferFront(BtKlappe, BufferCatalog.PufferFrontTyp.KlappeDinOben, overlapTop, overlapBottom, overlapLeft, overlapRight);
 					}
 				}
-				if (aw_PD_FrontTyp.a3118 == MaterialDefaults.FrontAusführung.item_AluRahmen)
+				if (aw_PD_FrontTyp.CurrentValue == MaterialDefaults.FrontAusführung.item_AluRahmen)
 				{
 					AluProfile profile = AluProfile.a5497;
-					if (aw_PD_AluRahmen_Profil.a3118 == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
+					if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
 					{
 						profile = AluProfile.a5497;
 					}
-					else if (aw_PD_AluRahmen_Profil.a3118 == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_mitDichtung)
+					else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_mitDichtung)
 					{
 						profile = AluProfile.a5498;
 					}
-					else if (aw_PD_AluRahmen_Profil.a3118 == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg)
+					else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg)
 					{
 						profile = AluProfile.a5499;
 					}
 					AluColor profileColor = AluColor.a5501;
-					if (aw_PD_AluRahmen_ProfilFarbe.a3118 == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.SilberEloxiert)
+					if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.SilberEloxiert)
 					{
 						profileColor = AluColor.a5501;
 					}
-					else if (aw_PD_AluRahmen_ProfilFarbe.a3118 == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.EdelstahlOptik)
+					else if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.EdelstahlOptik)
 					{
 						profileColor = AluColor.a5502;
 					}
-					FüllungAluFront filling = FillingMapper.GetFilling(aw_PD_AluRahmen_Füllung.a3118);
+					FüllungAluFront filling = FillingMapper.GetFilling(aw_PD_AluRahmen_Füllung.CurrentValue);
 					float overlapLeft = BtLinks.Material.Contains("Mittel") ? 8 : 16;
 					float overlapRight = BtRechts.Material.Contains("Mittel") ? 8 : 16;
 					float overlapTop = topBoard.Material.Contains("Mittel") ? 8 : 16;
 					float overlapBottom = BtUnten.Material.Contains("Mittel") ? 8 : 16;
-					if (aw_PD_AufschlagsBerechnung.a3118 != items_AufschlagsBerechnung[0])
+					if (aw_PD_AufschlagsBerechnung.CurrentValue != items_AufschlagsBerechnung[0])
 					{
-						overlapLeft = aw_NB_AufschlagLinks.a3993;
-						overlapRight = aw_NB_AufschlagRechts.a3993;
-						overlapTop = Convert.ToSingle(aw_PD_AufschlagOben.a3118);
-						overlapBottom = aw_NB_AufschlagUnten.a3993;
+						overlapLeft = aw_NB_AufschlagLinks.Value;
+						overlapRight = aw_NB_AufschlagRechts.Value;
+						overlapTop = Convert.ToSingle(aw_PD_AufschlagOben.CurrentValue);
+						overlapBottom = aw_NB_AufschlagUnten.Value;
 						bool clamped = false;
 						if (overlapLeft > 25f)
 						{
@@ -527,7 +527,7 @@ namespace Core
 						overlapLeft = -3f;
 						if (WerteListe.Contains(aw_NB_AufschlagLinks))
 						{
-							aw_NB_AufschlagLinks.a3980.Text = "-3";
+							aw_NB_AufschlagLinks.TextBox.Text = "-3";
 							aw_NB_AufschlagLinks.Validate();
 						}
 					}
@@ -536,7 +536,7 @@ namespace Core
 						overlapRight = -3f;
 						if (WerteListe.Contains(aw_NB_AufschlagRechts))
 						{
-							aw_NB_AufschlagRechts.a3980.Text = "-3";
+							aw_NB_AufschlagRechts.TextBox.Text = "-3";
 							aw_NB_AufschlagRechts.Validate();
 						}
 					}
@@ -545,7 +545,7 @@ namespace Core
 						overlapTop = -3f;
 						if (WerteListe.Contains(aw_PD_AufschlagOben))
 						{
-							aw_PD_AufschlagOben.a3115.Text = "-3";
+							aw_PD_AufschlagOben.ValueBox.Text = "-3";
 							aw_PD_AufschlagOben.Validate();
 						}
 					}
@@ -554,17 +554,17 @@ namespace Core
 						overlapBottom = -3f;
 						if (WerteListe.Contains(aw_NB_AufschlagUnten))
 						{
-							aw_NB_AufschlagUnten.a3980.Text = "-3";
+							aw_NB_AufschlagUnten.TextBox.Text = "-3";
 							aw_NB_AufschlagUnten.Validate();
 						}
 					}
-					PlaSetKlappe = BoardCatalog.GetBoard(aw_PD_KlappenMaterial.a3118);
-					Klappe_Mat19er = PlaSetKlappe.a3191;
-					ItemStyle material = BoardCatalog.GetEdgeBanding(aw_PD_KlappenBekantung.a3118, Klappe_Mat19er);
-					bool flip = aw_PD_MaserRichtung.a3118 == items_MaserRichtung[0];
+					PlaSetKlappe = BoardCatalog.GetBoard(aw_PD_KlappenMaterial.CurrentValue);
+					Klappe_Mat19er = PlaSetKlappe.Sidebar;
+					ItemStyle material = BoardCatalog.GetEdgeBanding(aw_PD_KlappenBekantung.CurrentValue, Klappe_Mat19er);
+					bool flip = aw_PD_MaserRichtung.CurrentValue == items_MaserRichtung[0];
 					ItemStyle noEdge = new ItemStyle(0f, 0f, "keine", "keine", true);
 					DisplayItem gefachTeil = new DisplayItem(3000f, 1500f, AluProfileShapes.GetProfileDepth(profile), "", "", false, noEdge);
-					if (aw_PD_KlappenTyp.a3118 == MaterialDefaults.KlappenTyp.item_LiftAdvancedHK)
+					if (aw_PD_KlappenTyp.CurrentValue == MaterialDefaults.KlappenTyp.item_LiftAdvancedHK)
 					{
 						BtKlappe = Panel3.GetOrCreate(board, "Klappe", Gruppe + "KL1", overlapBottom + clearHeight + overlapTop, overlapLeft + clearWidth + overlapRight, gefachTeil, flip, material, material, material, material, new Vector3(pos.X - overlapLeft, pos.Y - gefachTeil.Width, pos.Z - overlapBottom), Panel3.FrontOrientation);
 						BtKlappe.Joint = SurfaceKind.a6182;
@@ -833,15 +833,15 @@ namespace Core
 						}
 						BtKlappe.Note = BtKlappe.Note + springModel + " verwenden";
 						GripPosition gripPosition = GripPosition.a477;
-						if (aw_PD_GriffPosition.a3118 == items_GriffPosition[1])
+						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[1])
 						{
 							gripPosition = GripPosition.a480;
 						}
-						if (aw_PD_GriffPosition.a3118 == items_GriffPosition[2])
+						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[2])
 						{
 							gripPosition = GripPosition.a483;
 						}
-						HandleCatalog.GriffInfo tueInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.a3118, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.a3993), 0f, HandleOrientation.a487, aw_PD_GriffBearbeitungEinfügen.a3118 == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
+						HandleCatalog.GriffInfo tueInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.Value), 0f, HandleOrientation.a487, aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
 						Piece fitting = new Piece(BtKlappe, sModellAdv, sModellLiAdv, "silber", new Vector3(overlapBottom + clearHeight, overlapLeft, BtKlappe.Thickness), new Vector3(0f, 0f, 0f));
 						fitting = new Piece(BtKlappe, "AluKlappenSchraube", "", "", new Vector3(), new Vector3());
 						fitting = new Piece(BtKlappe, "AluKlappenSchraube", "", "", new Vector3(), new Vector3());
@@ -886,8 +886,8 @@ namespace Core
 						buffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
 					}
 				}
-				BtKlappe.annotations.a4682.Add(new DrawingPanel.Linie(BtKlappe, 0f, BtKlappe.Width, BtKlappe.Height / 2f, 0f));
-				BtKlappe.annotations.a4682.Add(new DrawingPanel.Linie(BtKlappe, BtKlappe.Height / 2f, 0f, BtKlappe.Height, BtKlappe.Width));
+				BtKlappe.annotations.PrimaryLines.Add(new DrawingPanel.Linie(BtKlappe, 0f, BtKlappe.Width, BtKlappe.Height / 2f, 0f));
+				BtKlappe.annotations.PrimaryLines.Add(new DrawingPanel.Linie(BtKlappe, BtKlappe.Height / 2f, 0f, BtKlappe.Height, BtKlappe.Width));
 			}
 		}
 	}

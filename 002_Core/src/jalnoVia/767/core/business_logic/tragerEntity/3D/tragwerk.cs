@@ -117,15 +117,9 @@ namespace Core {
         }
 
         // weitere Namen derselben Werte
-        public Panel3 a395 { get { return Panel; } }
-        public string a397 { get { return Name; } }
         public string ArticleNumber { get { return Name; } set { Name = value; } }
         public string ArticleCode { get { return Name; } set { Name = value; } }
         public string Designation { get { return Name; } }
-        public float a400 { get { return X; } }
-        public float a401 { get { return Y; } }
-        public float a402 { get { return Z; } }
-        public float a405 { get { return RotationZ; } }
         public float PositionX { get { return X; } set { X = value; } }
         public float PositionY { get { return Y; } set { Y = value; } }
         public float PositionZ { get { return Z; } set { Z = value; } }
