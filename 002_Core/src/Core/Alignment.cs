@@ -7,6 +7,6 @@ namespace Core
 		AlignBottom,
 		AlignLeft,
 		AlignRight,
-		BufferPanel = AlignNone, a97 = AlignNone
+		BufferPanel = AlignNone
 	}
 }

@@ -94,7 +94,7 @@ namespace Core {
 				try {
 					foreach (Panel3 b in f.Boards) {
 						#region Bauteile hinzufügen
-						if (b.IsHidden == false && (b.Joint != SurfaceKind.a6181 || b.collisionRooms != null) && b.Joint != SurfaceKind.a6183) {
+						if (b.IsHidden == false && (b.Joint != SurfaceKind.Virtual || b.collisionRooms != null) && b.Joint != SurfaceKind.HolePattern) {
 							//Das Bauteil "b" befindet sich direkt auf der X-Achse:
 							if (b.RotationX == Panel3.ZeroOrientation.X && b.RotationY == Panel3.ZeroOrientation.Y && b.RotationZ == Panel3.ZeroOrientation.Z) {
 								this.Rooms.Add(new KollisionsRaum(b, null, "", new Vector3(b.PositionX + b.Width / 2, b.PositionY + b.Height / 2, b.PositionZ + b.Thickness / 2), new Vector3(b.Width / 2, b.Height / 2, +b.Thickness / 2)));

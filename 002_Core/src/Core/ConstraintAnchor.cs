@@ -5,6 +5,6 @@ namespace Core
 		Anchor0,
 		Anchor1,
 		Anchor2,
-		Center = Anchor0, a5064 = Anchor0, Left = Anchor1, Start = Anchor1, Upper = Anchor1, a5065 = Anchor1, Right = Anchor2, End = Anchor2, Lower = Anchor2, a5066 = Anchor2
+		Center = Anchor0, Left = Anchor1, Start = Anchor1, Upper = Anchor1, Right = Anchor2, End = Anchor2, Lower = Anchor2
 	}
 }

@@ -5,6 +5,6 @@ namespace Core
 		Severity0,
 		Severity1,
 		Severity2,
-		None = Severity0, Warning = Severity1, a3197 = Severity1, Error = Severity2
+		None = Severity0, Warning = Severity1, Error = Severity2
 	}
 }

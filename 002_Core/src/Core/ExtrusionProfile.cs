@@ -11,6 +11,6 @@ namespace Core
 		Profile6,
 		Profile7,
 		Profile8,
-		Default = Profile0, a356 = Profile0, a357 = Profile1, a358 = Profile2, a359 = Profile3, a360 = Profile4, a361 = Profile5, a362 = Profile6, a363 = Profile7, a364 = Profile8
+		Default = Profile0, Dowel = Profile1, ShortDowel = Profile2, Twister = Profile3, Rastex1516 = Profile4, Rastex1519 = Profile5, Rastex1522 = Profile6, Rastex1529 = Profile7, Duplo = Profile8
 	}
 }

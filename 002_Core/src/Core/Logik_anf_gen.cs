@@ -22,7 +22,7 @@ namespace Core
                 }
                 if (connectorName == "Duplo")
                 {
-                    items.Add(new Item_StkKaufteil(BtAssignment.EinschlBt, 0, 0, 0, 0, 0, 0, "Duplo", "", "silber", ExtrusionProfile.a364));
+                    items.Add(new Item_StkKaufteil(BtAssignment.EinschlBt, 0, 0, 0, 0, 0, 0, "Duplo", "", "silber", ExtrusionProfile.Duplo));
                     return items;
                 }
                 if (connectorName == "VB35")
@@ -34,11 +34,11 @@ namespace Core
                 }
                 if (connectorName == "Dübel")
                 {
-                    ExtrusionProfile dowelProfile = ExtrusionProfile.a357, shortDowelProfile = ExtrusionProfile.a358;
+                    ExtrusionProfile dowelProfile = ExtrusionProfile.Dowel, shortDowelProfile = ExtrusionProfile.ShortDowel;
                     if (!Piece.IsSelectionEnabled)
                     {
-                        dowelProfile = ExtrusionProfile.a356;
-                        shortDowelProfile = ExtrusionProfile.a356;
+                        dowelProfile = ExtrusionProfile.Default;
+                        shortDowelProfile = ExtrusionProfile.Default;
                     }
                     if (secondThickness >= 18)
                     {
@@ -384,15 +384,15 @@ namespace Core
                 if (connectorName == "Rastex15")
                 {
                     string housingName = "Rastex1519";
-                    ExtrusionProfile housingProfile = ExtrusionProfile.a361;
+                    ExtrusionProfile housingProfile = ExtrusionProfile.Rastex1519;
                     float housingDiameter = 15, housingDepth = 15, housingPosX = 34;
                     string boltName = "Twister";
-                    ExtrusionProfile boltProfile = ExtrusionProfile.a359;
+                    ExtrusionProfile boltProfile = ExtrusionProfile.Twister;
                     float boltDiameter = 8, pilotDiameter = 5, boltDepth = 30, pilotDepth = 13, boltPosZ = 9.5f;
                     if (firstThickness < 18)
                     {
                         housingName = "Rastex1516";
-                        housingProfile = ExtrusionProfile.a360;
+                        housingProfile = ExtrusionProfile.Rastex1516;
                         housingDiameter = 15; housingDepth = 13; housingPosX = 34;
                         boltName = "Twister"; boltDiameter = 8; pilotDiameter = 5; boltDepth = 30;
                         pilotDepth = 12; boltPosZ = 8;
@@ -400,7 +400,7 @@ namespace Core
                     if (firstThickness >= 18 && firstThickness < 21)
                     {
                         housingName = "Rastex1519";
-                        housingProfile = ExtrusionProfile.a361;
+                        housingProfile = ExtrusionProfile.Rastex1519;
                         housingDiameter = 15; housingDepth = 15; housingPosX = 34;
                         boltName = "Twister"; boltDiameter = 8; pilotDiameter = 5; boltDepth = 30;
                         pilotDepth = (secondThickness >= 18.5f && secondThickness <= 19.5f) ? 13.001f : 13; boltPosZ = 9.5f;
@@ -408,7 +408,7 @@ namespace Core
                     if (firstThickness >= 21 && firstThickness < 28)
                     {
                         housingName = "Rastex1522";
-                        housingProfile = ExtrusionProfile.a362;
+                        housingProfile = ExtrusionProfile.Rastex1522;
                         housingDiameter = 15; housingDepth = 16.5f; housingPosX = 34;
                         boltName = "Twister"; boltDiameter = 8; pilotDiameter = 5; boltDepth = 30;
                         pilotDepth = 13; boltPosZ = 11;
@@ -416,15 +416,15 @@ namespace Core
                     if (firstThickness >= 28)
                     {
                         housingName = "Rastex1529";
-                        housingProfile = ExtrusionProfile.a363;
+                        housingProfile = ExtrusionProfile.Rastex1529;
                         housingDiameter = 15; housingDepth = 20; housingPosX = 34;
                         boltName = "Twister"; boltDiameter = 8; pilotDiameter = 5; boltDepth = 30;
                         pilotDepth = 13; boltPosZ = 14.5f;
                     }
                     if (!Piece.IsSelectionEnabled)
                     {
-                        housingProfile = ExtrusionProfile.a356;
-                        boltProfile = ExtrusionProfile.a356;
+                        housingProfile = ExtrusionProfile.Default;
+                        boltProfile = ExtrusionProfile.Default;
                     }
                     if (firstThickness > 15.5f && secondThickness > 15.5f)
                     {
@@ -531,7 +531,7 @@ namespace Core
                 this.KatalogWert = KatalogWert;
                 this.Zeichnung = Zeichnung;
                 this.Textur = Textur;
-                this.ExtrusionsZeichnung = ExtrusionProfile.a356;
+                this.ExtrusionsZeichnung = ExtrusionProfile.Default;
             }
             public Item_StkKaufteil(BtAssignment BtZuordnung, float PosX, float PosY, float PosZ, float RotX, float RotY, float RotZ, string KatalogWert, string Zeichnung, string Textur, ExtrusionProfile extrusionsZeichnung) : this(BtZuordnung, PosX, PosY, PosZ, RotX, RotY, RotZ, KatalogWert, Zeichnung, Textur) { this.ExtrusionsZeichnung = extrusionsZeichnung; }
         }

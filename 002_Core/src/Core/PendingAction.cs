@@ -5,6 +5,6 @@ namespace Core
 		Action0,
 		Action1,
 		Action2,
-		a4179 = Action0, External = Action1
+		Internal = Action0, External = Action1
 	}
 }

@@ -5,7 +5,7 @@ namespace Core
 		Links,
 		Rechts,
 		Standard = Links, Innen = Links, oben = Links,
-		Opposite = Rechts, Mirrored = Rechts, Reverse = Rechts, a6173 = Rechts, Front = Rechts, Bottom = Rechts, Inverted = Rechts, Top = Rechts, Inside = Rechts,
+		Opposite = Rechts, Mirrored = Rechts, Reverse = Rechts, Front = Rechts, Bottom = Rechts, Inverted = Rechts, Top = Rechts, Inside = Rechts,
 		FIX_DUEBEL = Rechts, Alternate = Rechts, Surface = Rechts, Aussen = Rechts, unten = Rechts
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using a6045 = Core.Alignment;
 
 namespace Core
 {
@@ -404,7 +403,7 @@ namespace Core
                                 this.measurePoints.Add(new MessPunkt(board.PositionX + frontPoint.xPos, board.PositionZ + frontPoint.yPos));
                             }
                         }
-                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.IsPrimaryEnabled)
+                        if (!board.IsHidden && board.Joint != SurfaceKind.Virtual && board.Joint != SurfaceKind.HolePattern && board.annotations.IsPrimaryEnabled)
                         {
                             if (board.RotationX == Panel3.SideRotation.X && board.RotationY == Panel3.SideRotation.Y && board.RotationZ == Panel3.SideRotation.Z)
                             {
@@ -580,7 +579,7 @@ namespace Core
                                 this.measurePoints.Add(new MessPunkt(board.PositionX + topPoint.xPos, board.PositionY + topPoint.yPos));
                             }
                         }
-                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.IsSecondaryEnabled)
+                        if (!board.IsHidden && board.Joint != SurfaceKind.Virtual && board.Joint != SurfaceKind.HolePattern && board.annotations.IsSecondaryEnabled)
                         {
                             if (board.RotationX == Panel3.SideRotation.X && board.RotationY == Panel3.SideRotation.Y && board.RotationZ == Panel3.SideRotation.Z)
                             {
@@ -727,7 +726,7 @@ namespace Core
                                 this.measurePoints.Add(new MessPunkt(board.PositionY + rightPoint.xPos, board.PositionZ + rightPoint.yPos));
                             }
                         }
-                        if (!board.IsHidden && board.Joint != SurfaceKind.a6181 && board.Joint != SurfaceKind.a6183 && board.annotations.IsTertiaryEnabled)
+                        if (!board.IsHidden && board.Joint != SurfaceKind.Virtual && board.Joint != SurfaceKind.HolePattern && board.annotations.IsTertiaryEnabled)
                         {
                             if (board.RotationX == Panel3.SideRotation.X && board.RotationY == Panel3.SideRotation.Y && board.RotationZ == Panel3.SideRotation.Z)
                             {
@@ -1176,7 +1175,7 @@ namespace Core
         {
             foreach (IBoardPart parameter in Bauteil.Drillings)
             {
-                if (parameter.Orientation == a6045.a97)
+                if (parameter.Orientation == Alignment.AlignNone)
                 {
                     BufferPanel bufferPanel = (BufferPanel)parameter;
                     if (bufferPanel.Depth == 10)

@@ -25,7 +25,7 @@ namespace Core
 
         public static List<IPlacementItem> ArticleBuffer = new List<IPlacementItem>();
 
-        public static PendingAction CurrentViewMode = PendingAction.a4179;
+        public static PendingAction CurrentViewMode = PendingAction.Internal;
 
         private static float dpi;
 
@@ -581,7 +581,7 @@ namespace Core
                 {
                     ElementBinding binding = (ElementBinding)listView.SelectedItems[0].Tag;
                     Panel3 panel = binding.Circuit;
-                    if (binding.Priority == ErrorSeverity.a3197)
+                    if (binding.Priority == ErrorSeverity.Warning)
                     {
                         MessageBox.Show("Bauteil: [" + panel.Material + "]\nFehler:\n" + binding.Label + "\n\nBitte beachten Sie das mit Warnungen belegte Leistungen von der Firma Quaviren nicht erbracht werden.", "Warnung! eingeschränkte Produzierbarkeit", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }

@@ -79,7 +79,7 @@ namespace Core
                     {
                         new BufferPanel(panel, x + 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Standard);
                     }
-                    if (counterSide == Side.a6173)
+                    if (counterSide == Side.Reverse)
                     {
                         new BufferPanel(panel, x + counterPanel.Thickness - 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Standard);
                     }
@@ -90,34 +90,34 @@ namespace Core
                     {
                         new BufferPanel(panel, x + counterPanel.Thickness - 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Standard);
                     }
-                    if (counterSide == Side.a6173)
+                    if (counterSide == Side.Reverse)
                     {
                         new BufferPanel(panel, x + 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Standard);
                     }
                 }
             }
-            if (side == Side.a6173)
+            if (side == Side.Reverse)
             {
                 if (flipped)
                 {
                     if (counterSide == Side.Standard)
                     {
-                        new BufferPanel(panel, x + 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.a6173);
+                        new BufferPanel(panel, x + 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Reverse);
                     }
-                    if (counterSide == Side.a6173)
+                    if (counterSide == Side.Reverse)
                     {
-                        new BufferPanel(panel, x + counterPanel.Thickness - 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.a6173);
+                        new BufferPanel(panel, x + counterPanel.Thickness - 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Reverse);
                     }
                 }
                 else
                 {
                     if (counterSide == Side.Standard)
                     {
-                        new BufferPanel(panel, x + counterPanel.Thickness - 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.a6173);
+                        new BufferPanel(panel, x + counterPanel.Thickness - 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Reverse);
                     }
-                    if (counterSide == Side.a6173)
+                    if (counterSide == Side.Reverse)
                     {
-                        new BufferPanel(panel, x + 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.a6173);
+                        new BufferPanel(panel, x + 9.5f, y + offset, 15f, 8f, count, spacing, 90f, Side.Reverse);
                     }
                 }
             }

@@ -602,10 +602,10 @@ namespace Core
 
                 if (rearEdgeSelection.CurrentValue != MaterialDefaults.NoneEntry)
                 {
-                    new CabinetPart(AP, prax5, prax4, false, Arrowhead.a5060, Arrowhead.a5062, ConstraintAnchor.a5066, 0, -2, 4, "130", Side.Standard, kanteKeine);
+                    new CabinetPart(AP, prax5, prax4, false, Arrowhead.None, Arrowhead.Open, ConstraintAnchor.Lower, 0, -2, 4, "130", Side.Standard, kanteKeine);
                 }
 
-                new CabinetPart(AP, prax1, prax5, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5065, 0, -2, 4, "129", Side.Standard, kanteKeine);
+                new CabinetPart(AP, prax1, prax5, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Upper, 0, -2, 4, "129", Side.Standard, kanteKeine);
 
 
 
@@ -667,7 +667,7 @@ namespace Core
                         anschlAP.Items.Add(bax13);
 
                         CabinetPart fraesung = new CabinetPart(AP, bax1, bax13,                               //Fräsung
-                            false, Arrowhead.a5062, Arrowhead.a5062, ConstraintAnchor.a5064, 0, 18, 5, "129", Side.Standard, kanteKeine);
+                            false, Arrowhead.Open, Arrowhead.Open, ConstraintAnchor.Center, 0, 18, 5, "129", Side.Standard, kanteKeine);
                         fraesung.IsVisible = false;
 
                         Sprite bschablone1 = new Sprite(AP, 82, startup, 45, 35, 17, 0, 20, false, Side.Standard);
@@ -699,7 +699,7 @@ namespace Core
                 aussttzl.Items.Add(baxa3);
                 aussttzl.Items.Add(baxa4);
 
-                CabinetPart fraesAussttzl = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5065, 0, 20, 10, "150", Side.Standard, kanteKeine);
+                CabinetPart fraesAussttzl = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Upper, 0, 20, 10, "150", Side.Standard, kanteKeine);
 
                 fraesAussttzl.IsVisible = false;
             }
@@ -725,7 +725,7 @@ namespace Core
                 schraegLinks.Items.Add(cax4);
                 schraegLinks.Items.Add(cax5);
 
-                new CabinetPart(AP, cax1, cax5, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5065, 0, -2, 4, "129", Side.Standard, kanteKeine);
+                new CabinetPart(AP, cax1, cax5, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Upper, 0, -2, 4, "129", Side.Standard, kanteKeine);
 
 
 
@@ -788,7 +788,7 @@ namespace Core
                         anschlAP.Items.Add(bax12);
                         anschlAP.Items.Add(bax13);
 
-                        CabinetPart fraesung = new CabinetPart(AP, bax1, bax13, false, Arrowhead.a5062, Arrowhead.a5062, ConstraintAnchor.a5064, 0, 18, 5, "129", Side.Standard, kanteKeine);
+                        CabinetPart fraesung = new CabinetPart(AP, bax1, bax13, false, Arrowhead.Open, Arrowhead.Open, ConstraintAnchor.Center, 0, 18, 5, "129", Side.Standard, kanteKeine);
 
                         fraesung.IsVisible = false;
 
@@ -815,7 +815,7 @@ namespace Core
                 aussttzl.Items.Add(baxa3);
                 aussttzl.Items.Add(baxa4);
 
-                CabinetPart fraesAussttzl = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5066, 0, 20, 10, "150", Side.Standard, kanteKeine);
+                CabinetPart fraesAussttzl = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Lower, 0, 20, 10, "150", Side.Standard, kanteKeine);
 
                 fraesAussttzl.IsVisible = false;
             }
@@ -838,9 +838,9 @@ namespace Core
 
                 if (leftHeadEdgeSelection.CurrentValue != MaterialDefaults.NoneEntry)
                 {
-                    new CabinetPart(AP, dax1, dax2, false, Arrowhead.a5060, Arrowhead.a5062, ConstraintAnchor.a5066, 0, -2, 4, "130", Side.Standard, kantekanteLi);
+                    new CabinetPart(AP, dax1, dax2, false, Arrowhead.None, Arrowhead.Open, ConstraintAnchor.Lower, 0, -2, 4, "130", Side.Standard, kantekanteLi);
                 }
-                new CabinetPart(AP, dax3, dax1, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5065, 0, -2, 4, "129", Side.Standard, kantekanteLi);
+                new CabinetPart(AP, dax3, dax1, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Upper, 0, -2, 4, "129", Side.Standard, kantekanteLi);
 
 
 
@@ -865,10 +865,10 @@ namespace Core
 
                 if (rearEdgeSelection.CurrentValue != MaterialDefaults.NoneEntry)
                 {
-                    new CabinetPart(AP, eax5, eax4, false, Arrowhead.a5060, Arrowhead.a5062, ConstraintAnchor.a5065, 0, -2, 4, "129", Side.Standard, kanteKeine);
+                    new CabinetPart(AP, eax5, eax4, false, Arrowhead.None, Arrowhead.Open, ConstraintAnchor.Upper, 0, -2, 4, "129", Side.Standard, kanteKeine);
                 }
 
-                new CabinetPart(AP, eax1, eax5, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5066, 0, -2, 4, "130", Side.Standard, kanteKeine);
+                new CabinetPart(AP, eax1, eax5, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Lower, 0, -2, 4, "130", Side.Standard, kanteKeine);
 
 
 
@@ -929,7 +929,7 @@ namespace Core
                         anschlAP.Items.Add(bax12);
                         anschlAP.Items.Add(bax13);
 
-                        CabinetPart fraesung = new CabinetPart(AP, bax1, bax13, false, Arrowhead.a5062, Arrowhead.a5062, ConstraintAnchor.a5064, 0, 18, 5, "130", Side.Standard, kanteKeine);
+                        CabinetPart fraesung = new CabinetPart(AP, bax1, bax13, false, Arrowhead.Open, Arrowhead.Open, ConstraintAnchor.Center, 0, 18, 5, "130", Side.Standard, kanteKeine);
 
                         fraesung.IsVisible = false;
 
@@ -963,7 +963,7 @@ namespace Core
                 schraegAussttzr.Items.Add(baxa3);
                 schraegAussttzr.Items.Add(baxa4);
 
-                CabinetPart fraesungAussttzr = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5066, 0, 20, 10, "150", Side.Standard, kanteKeine);
+                CabinetPart fraesungAussttzr = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Lower, 0, 20, 10, "150", Side.Standard, kanteKeine);
 
                 fraesungAussttzr.IsVisible = false;
             }
@@ -988,7 +988,7 @@ namespace Core
                 schraegRechts.Items.Add(fax4);
                 schraegRechts.Items.Add(fax5);
 
-                new CabinetPart(AP, fax1, fax5, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5066, 0, -2, 4, "130", Side.Standard, kanteKeine);
+                new CabinetPart(AP, fax1, fax5, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Lower, 0, -2, 4, "130", Side.Standard, kanteKeine);
 
 
 
@@ -1051,7 +1051,7 @@ namespace Core
                         anschlAP.Items.Add(bax12);
                         anschlAP.Items.Add(bax13);
 
-                        CabinetPart fraesung = new CabinetPart(AP, bax1, bax13, false, Arrowhead.a5062, Arrowhead.a5062, ConstraintAnchor.a5064, 0, 18, 5, "130", Side.Standard, kanteKeine);
+                        CabinetPart fraesung = new CabinetPart(AP, bax1, bax13, false, Arrowhead.Open, Arrowhead.Open, ConstraintAnchor.Center, 0, 18, 5, "130", Side.Standard, kanteKeine);
                         fraesung.IsVisible = false;
 
                         Sprite bschablone1 = new Sprite(AP, startup, 90, 45, 35, 17, 90, 20, false, Side.Standard);
@@ -1076,7 +1076,7 @@ namespace Core
                 schraegAussttzr.Items.Add(baxa3);
                 schraegAussttzr.Items.Add(baxa4);
 
-                CabinetPart fraesungAussttzr = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5066, 0, 20, 10, "150", Side.Standard, kanteKeine);
+                CabinetPart fraesungAussttzr = new CabinetPart(AP, baxa1, baxa4, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Lower, 0, 20, 10, "150", Side.Standard, kanteKeine);
 
                 fraesungAussttzr.IsVisible = false;
             }
@@ -1100,10 +1100,10 @@ namespace Core
 
                 if (rightHeadEdgeSelection.CurrentValue != MaterialDefaults.NoneEntry)
                 {
-                    new CabinetPart(AP, gax1, gax2, false, Arrowhead.a5060, Arrowhead.a5062, ConstraintAnchor.a5065, 0, -2, 4, "129", Side.Standard, kantekanteRe);
+                    new CabinetPart(AP, gax1, gax2, false, Arrowhead.None, Arrowhead.Open, ConstraintAnchor.Upper, 0, -2, 4, "129", Side.Standard, kantekanteRe);
                 }
 
-                new CabinetPart(AP, gax3, gax1, false, Arrowhead.a5060, Arrowhead.a5060, ConstraintAnchor.a5066, 0, -2, 4, "130", Side.Standard, kantekanteRe);
+                new CabinetPart(AP, gax3, gax1, false, Arrowhead.None, Arrowhead.None, ConstraintAnchor.Lower, 0, -2, 4, "130", Side.Standard, kantekanteRe);
 
             }
 

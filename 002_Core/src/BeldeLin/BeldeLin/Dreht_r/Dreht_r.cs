@@ -577,24 +577,24 @@ namespace Core
                         Panel3 NeueTür3 = null;
 
                         // Parameter interpretieren und Griff setzen
-                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.CurrentValue == items_GriffAusrichtung[0] ? HandleOrientation.a485 : HandleOrientation.a486;
+                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.CurrentValue == items_GriffAusrichtung[0] ? HandleOrientation.Vertical : HandleOrientation.Horizontal;
                         bool GriffBearbeitungEinfügen = aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja ? true : false;
 
 
-                        GripPosition GriffAufKorpusOben = GripPosition.a478;
+                        GripPosition GriffAufKorpusOben = GripPosition.TopRight;
                         switch (aw_PD_GriffPosition.CurrentValue)
                         {
-                            case "Oben": GriffAufKorpusOben = GripPosition.a478; break;
-                            case "Mitte": GriffAufKorpusOben = GripPosition.a481; break;
-                            case "Unten": GriffAufKorpusOben = GripPosition.a484; break;
+                            case "Oben": GriffAufKorpusOben = GripPosition.TopRight; break;
+                            case "Mitte": GriffAufKorpusOben = GripPosition.MiddleRight; break;
+                            case "Unten": GriffAufKorpusOben = GripPosition.BottomRight; break;
                         }
 
-                        GripPosition GriffAufKorpusRechts = GripPosition.a476;
+                        GripPosition GriffAufKorpusRechts = GripPosition.TopLeft;
                         switch (aw_PD_GriffPosition.CurrentValue)
                         {
-                            case "Oben": GriffAufKorpusRechts = GripPosition.a476; break;
-                            case "Mitte": GriffAufKorpusRechts = GripPosition.a479; break;
-                            case "Unten": GriffAufKorpusRechts = GripPosition.a482; break;
+                            case "Oben": GriffAufKorpusRechts = GripPosition.TopLeft; break;
+                            case "Mitte": GriffAufKorpusRechts = GripPosition.MiddleLeft; break;
+                            case "Unten": GriffAufKorpusRechts = GripPosition.BottomLeft; break;
                         }
 
 
@@ -643,7 +643,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
                             if (BtLinks.PositionY > (NeueTür.PositionY + NeueTür.Thickness))
@@ -742,11 +742,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
                             if (BtRechts.PositionY > (NeueTür.PositionY + NeueTür.Thickness))
@@ -878,7 +878,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
                             if (BtLinks.PositionY > (NeueTür.PositionY + NeueTür.Thickness))
@@ -907,11 +907,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
                             if (BtRechts.PositionY > (NeueTür2.PositionY + NeueTür2.Thickness))
@@ -1038,7 +1038,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
                             if (BtLinks.PositionY > (NeueTür.PositionY + NeueTür.Thickness))
@@ -1057,7 +1057,7 @@ namespace Core
                                         = NeueTür.PositionZ + NeueTür.Width - (KBVorneLinks.Z + Höhe);
                             if (LinksDobenTB < 0) LinksDobenTB = 0;
 
-                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür, Side.a6173, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
+                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür, Side.Reverse, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
 
                             if (PushToOpen && TürIstEinliegend == false) NeueTür2.PositionY -= 3f;
 
@@ -1070,18 +1070,18 @@ namespace Core
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtOben1, NeueTür, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+                                    PartConnector.Connect(BtOben1, NeueTür, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
                                 }
                             }
                             if (AufschlagUnten >= -5)
                             {
                                 if (TürIstAufgeschlagen)
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür, Side.a6173, "RV7D", SortStr);
+                                    PartConnector.Connect(BtUnten, NeueTür, Side.Reverse, "RV7D", SortStr);
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
+                                    PartConnector.Connect(BtUnten, NeueTür, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
                                 }
                             }
 
@@ -1180,7 +1180,7 @@ namespace Core
                                         = NeueTür2.PositionZ + NeueTür2.Width - (KBVorneLinks.Z + Höhe);
                             if (LinksDobenTB < 0) LinksDobenTB = 0;
 
-                            BufferCatalog.AddDoorHingeStraps(NeueTür, NeueTür2, Side.a6173, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
+                            BufferCatalog.AddDoorHingeStraps(NeueTür, NeueTür2, Side.Reverse, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
 
 
                             LinksDrobenTB = AufschlagUnten;
@@ -1199,11 +1199,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
                             if (BtRechts.PositionY > (NeueTür2.PositionY + NeueTür2.Thickness))
@@ -1229,18 +1229,18 @@ namespace Core
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtOben1, NeueTür2, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+                                    PartConnector.Connect(BtOben1, NeueTür2, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
                                 }
                             }
                             if (AufschlagUnten >= -5)
                             {
                                 if (TürIstAufgeschlagen)
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür2, Side.a6173, "RV7D", SortStr);
+                                    PartConnector.Connect(BtUnten, NeueTür2, Side.Reverse, "RV7D", SortStr);
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür2, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
+                                    PartConnector.Connect(BtUnten, NeueTür2, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
                                 }
                             }
 
@@ -1379,7 +1379,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBArtLinksFesteBlende, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBArtLinksFesteBlende, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
                             if (BtLinks.PositionY > (NeueTür.PositionY + NeueTür.Thickness))
@@ -1391,11 +1391,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür3, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür3, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür3, Side.a6173, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür3, Side.Reverse, TBArtRechts, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
                             if (BtRechts.PositionY > (NeueTür3.PositionY + NeueTür3.Thickness))
@@ -1412,7 +1412,7 @@ namespace Core
                             if (NeueTür.PositionZ + NeueTür.Width - (KBVorneLinks.Z + Höhe) < LinksDobenTB) LinksDobenTB
                                         = NeueTür.PositionZ + NeueTür.Width - (KBVorneLinks.Z + Höhe);
                             if (LinksDobenTB < 0) LinksDobenTB = 0;
-                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür, Side.a6173, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
+                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür, Side.Reverse, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
 
                             if (PushToOpen && TürIstEinliegend == false)
                             {
@@ -1430,18 +1430,18 @@ namespace Core
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtOben1, NeueTür, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+                                    PartConnector.Connect(BtOben1, NeueTür, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
                                 }
                             }
                             if (AufschlagUnten >= -5)
                             {
                                 if (TürIstAufgeschlagen)
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür, Side.a6173, "RV7D", SortStr);
+                                    PartConnector.Connect(BtUnten, NeueTür, Side.Reverse, "RV7D", SortStr);
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
+                                    PartConnector.Connect(BtUnten, NeueTür, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
                                 }
                             }
 
@@ -1579,7 +1579,7 @@ namespace Core
                                         = NeueTür3.PositionZ + NeueTür3.Width - (KBVorneLinks.Z + Höhe);
                             if (LinksDobenTB < 0) LinksDobenTB = 0;
 
-                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür3, Side.a6173, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
+                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür3, Side.Reverse, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, Anschlag_TB110HalbVoll, PushToOpen, false);
 
                             LinksDrobenTB = AufschlagUnten;
                             if (KBVorneLinks.Z - BtRechts.PositionZ < LinksDrobenTB) LinksDrobenTB = KBVorneLinks.Z - BtRechts.PositionZ;
@@ -1598,11 +1598,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür3, Side.a6173, TBArtRechtsFesteBlende, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür3, Side.Reverse, TBArtRechtsFesteBlende, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür3, Side.a6173, TBArtRechtsFesteBlende, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür3, Side.Reverse, TBArtRechtsFesteBlende, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
                             if (BtRechts.PositionY > (NeueTür3.PositionY + NeueTür3.Thickness))
@@ -1618,7 +1618,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBArtLinks, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
                             if (BtLinks.PositionY > (NeueTür.PositionY + NeueTür.Thickness))
@@ -1642,18 +1642,18 @@ namespace Core
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtOben1, NeueTür3, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+                                    PartConnector.Connect(BtOben1, NeueTür3, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
                                 }
                             }
                             if (AufschlagUnten >= -5)
                             {
                                 if (TürIstAufgeschlagen)
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür3, Side.a6173, "RV7D", SortStr);
+                                    PartConnector.Connect(BtUnten, NeueTür3, Side.Reverse, "RV7D", SortStr);
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür3, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
+                                    PartConnector.Connect(BtUnten, NeueTür3, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
                                 }
                             }
 
@@ -1853,19 +1853,19 @@ namespace Core
                     {
                         #region Parameter interpretieren
 
-                        AluProfile Profil = AluProfile.a5497;
+                        AluProfile Profil = AluProfile.Narrow;
                         if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
-                            Profil = AluProfile.a5497;
+                            Profil = AluProfile.Narrow;
                         else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_mitDichtung)
-                            Profil = AluProfile.a5498;
+                            Profil = AluProfile.Wide;
                         else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg)
-                            Profil = AluProfile.a5499;
+                            Profil = AluProfile.WideFlat;
 
-                        AluColor Farbe = AluColor.a5501;
+                        AluColor Farbe = AluColor.Silver;
                         if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.SilberEloxiert)
-                            Farbe = AluColor.a5501;
+                            Farbe = AluColor.Silver;
                         else if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.EdelstahlOptik)
-                            Farbe = AluColor.a5502;
+                            Farbe = AluColor.StainlessLook;
 
                         FüllungAluFront Füllung = FillingMapper.GetFilling(aw_PD_AluRahmen_Füllung.CurrentValue);
 
@@ -2081,24 +2081,24 @@ namespace Core
                         Panel3 NeueTür = null;
                         Panel3 NeueTür2 = null;
 
-                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.CurrentValue == items_GriffAusrichtung[0] ? HandleOrientation.a485 : HandleOrientation.a486;
+                        HandleOrientation GriffAusrichtung = aw_PD_GriffAusrichtung.CurrentValue == items_GriffAusrichtung[0] ? HandleOrientation.Vertical : HandleOrientation.Horizontal;
                         bool GriffBearbeitungEinfügen = aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja ? true : false;
 
 
-                        GripPosition GriffAufKorpusOben = GripPosition.a478;
+                        GripPosition GriffAufKorpusOben = GripPosition.TopRight;
                         switch (aw_PD_GriffPosition.CurrentValue)
                         {
-                            case "Oben": GriffAufKorpusOben = GripPosition.a478; break;
-                            case "Mitte": GriffAufKorpusOben = GripPosition.a481; break;
-                            case "Unten": GriffAufKorpusOben = GripPosition.a484; break;
+                            case "Oben": GriffAufKorpusOben = GripPosition.TopRight; break;
+                            case "Mitte": GriffAufKorpusOben = GripPosition.MiddleRight; break;
+                            case "Unten": GriffAufKorpusOben = GripPosition.BottomRight; break;
                         }
 
-                        GripPosition GriffAufKorpusRechts = GripPosition.a476;
+                        GripPosition GriffAufKorpusRechts = GripPosition.TopLeft;
                         switch (aw_PD_GriffPosition.CurrentValue)
                         {
-                            case "Oben": GriffAufKorpusRechts = GripPosition.a476; break;
-                            case "Mitte": GriffAufKorpusRechts = GripPosition.a479; break;
-                            case "Unten": GriffAufKorpusRechts = GripPosition.a482; break;
+                            case "Oben": GriffAufKorpusRechts = GripPosition.TopLeft; break;
+                            case "Mitte": GriffAufKorpusRechts = GripPosition.MiddleLeft; break;
+                            case "Unten": GriffAufKorpusRechts = GripPosition.BottomLeft; break;
                         }
 
 
@@ -2123,7 +2123,7 @@ namespace Core
                                             KBVorneLinks.Y - TürSchrankInfo.Width + TürEinrückMass,
                                             KBVorneLinks.Z - AufschlagUnten),
                                 Panel3.FrontOrientation);
-                            NeueTür.Joint = SurfaceKind.a6182;
+                            NeueTür.Joint = SurfaceKind.Aluminium;
                             NeueTür.IsSelectable = false;
 
 
@@ -2150,7 +2150,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBTLinksArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBTLinksArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
                             if (PushToOpen)
@@ -2218,7 +2218,7 @@ namespace Core
                                             KBVorneLinks.Y - TürSchrankInfo.Width + TürEinrückMass,
                                             KBVorneLinks.Z - AufschlagUnten),
                                 Panel3.FrontOrientation);
-                            NeueTür.Joint = SurfaceKind.a6182;
+                            NeueTür.Joint = SurfaceKind.Aluminium;
                             NeueTür.IsSelectable = false;
 
                             float LinksDrobenTB = AufschlagUnten;
@@ -2241,11 +2241,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür, Side.a6173, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür, Side.Reverse, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür, Side.a6173, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür, Side.Reverse, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
 
@@ -2328,7 +2328,7 @@ namespace Core
                                             KBVorneLinks.Y - TürSchrankInfo.Width + TürEinrückMass,
                                             KBVorneLinks.Z - AufschlagUnten),
                                 Panel3.FrontOrientation);
-                            NeueTür.Joint = SurfaceKind.a6182;
+                            NeueTür.Joint = SurfaceKind.Aluminium;
                             NeueTür.IsSelectable = false;
 
                             NeueTür2 = Panel3.GetOrCreate(
@@ -2347,7 +2347,7 @@ namespace Core
                                             KBVorneLinks.Y - TürSchrankInfo.Width + TürEinrückMass,
                                             KBVorneLinks.Z - AufschlagUnten),
                                 Panel3.FrontOrientation);
-                            NeueTür2.Joint = SurfaceKind.a6182;
+                            NeueTür2.Joint = SurfaceKind.Aluminium;
                             NeueTür2.IsSelectable = false;
 
 
@@ -2368,7 +2368,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBTLinksArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBTLinksArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
                             if (PushToOpen)
@@ -2403,11 +2403,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
 
@@ -2506,7 +2506,7 @@ namespace Core
                                             KBVorneLinks.Y - TürSchrankInfo.Width + TürEinrückMass,
                                             KBVorneLinks.Z - AufschlagUnten),
                                 Panel3.FrontOrientation);
-                            NeueTür2.Joint = SurfaceKind.a6182;
+                            NeueTür2.Joint = SurfaceKind.Aluminium;
                             NeueTür2.IsSelectable = false;
 
 
@@ -2536,7 +2536,7 @@ namespace Core
                             }
                             else
                             {
-                                PartConnector.Connect(BtLinks, NeueTür, Side.a6173, TBTLinksArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
+                                PartConnector.Connect(BtLinks, NeueTür, Side.Reverse, TBTLinksArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.SeiteLinks_FrontRechts);
                             }
 
 
@@ -2550,7 +2550,7 @@ namespace Core
                                         = NeueTür.PositionZ + NeueTür.Width - (KBVorneLinks.Z + Höhe);
                             if (LinksDobenTB < 0) LinksDobenTB = 0;
 
-                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür, Side.a6173, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, TTTätiererlaubt, PushToOpen, true);
+                            BufferCatalog.AddDoorHingeStraps(NeueTür2, NeueTür, Side.Reverse, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, TTTätiererlaubt, PushToOpen, true);
 
 
                             if (PushToOpen && TürIstEinliegend == false) NeueTür2.PositionY -= 3f;
@@ -2564,18 +2564,18 @@ namespace Core
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtOben1, NeueTür, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+                                    PartConnector.Connect(BtOben1, NeueTür, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
                                 }
                             }
                             if (AufschlagUnten >= -5)
                             {
                                 if (TürIstAufgeschlagen)
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür, Side.a6173, "RV7D", SortStr);
+                                    PartConnector.Connect(BtUnten, NeueTür, Side.Reverse, "RV7D", SortStr);
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
+                                    PartConnector.Connect(BtUnten, NeueTür, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
                                 }
                             }
 
@@ -2642,7 +2642,7 @@ namespace Core
                                             KBVorneLinks.Y - TürSchrankInfo.Width + TürEinrückMass,
                                             KBVorneLinks.Z - AufschlagUnten),
                                 Panel3.FrontOrientation);
-                            NeueTür.Joint = SurfaceKind.a6182;
+                            NeueTür.Joint = SurfaceKind.Aluminium;
                             NeueTür.IsSelectable = false;
 
                             NeueTür2 = Panel3.GetOrCreate(KBPlaSet,
@@ -2671,7 +2671,7 @@ namespace Core
                                         = NeueTür2.PositionZ + NeueTür2.Width - (KBVorneLinks.Z + Höhe);
                             if (LinksDobenTB < 0) LinksDobenTB = 0;
 
-                            BufferCatalog.AddDoorHingeStraps(NeueTür, NeueTür2, Side.a6173, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, TTTätiererlaubt, PushToOpen, true);
+                            BufferCatalog.AddDoorHingeStraps(NeueTür, NeueTür2, Side.Reverse, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, TTTätiererlaubt, PushToOpen, true);
 
 
                             LinksDrobenTB = AufschlagUnten;
@@ -2698,11 +2698,11 @@ namespace Core
 
                             if (AufschlagRechts > 0)
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB);
                             }
                             else
                             {
-                                PartConnector.Connect(BtRechts, NeueTür2, Side.a6173, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
+                                PartConnector.Connect(BtRechts, NeueTür2, Side.Reverse, TBTRechtsArtikelnummer, KBBandLineareTeilung, LinksDrobenTB, LinksDobenTB, PartConnector.BauteilPositionZueinander.FrontLinks_SeiteRechts);
                             }
 
                             if (PushToOpen && TürIstEinliegend == false)
@@ -2719,18 +2719,18 @@ namespace Core
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtOben1, NeueTür2, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+                                    PartConnector.Connect(BtOben1, NeueTür2, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
                                 }
                             }
                             if (AufschlagUnten >= -5)
                             {
                                 if (TürIstAufgeschlagen)
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür2, Side.a6173, "RV7D", SortStr);
+                                    PartConnector.Connect(BtUnten, NeueTür2, Side.Reverse, "RV7D", SortStr);
                                 }
                                 else
                                 {
-                                    PartConnector.Connect(BtUnten, NeueTür2, Side.a6173, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
+                                    PartConnector.Connect(BtUnten, NeueTür2, Side.Reverse, "RV7D_2", SortStr, 0, 0, PartConnector.BauteilPositionZueinander.FrontOben_BodenUnten);
                                 }
                             }
 

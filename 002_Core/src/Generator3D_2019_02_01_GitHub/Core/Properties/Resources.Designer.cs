@@ -29,7 +29,7 @@ namespace Core.Properties
                 if (object.ReferenceEquals(resourceMan, null))
                 {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(
-                        "Core.Properties.a6794", typeof(Resources2).Assembly);
+                        "Core.Properties.Resources", typeof(Resources2).Assembly);
                     resourceMan = temp;
                 }
 

@@ -363,7 +363,7 @@ namespace Core
 						}
 						else if (overlapTop < 0f)
 						{
-							PartConnector.Connect(topBoard, BtKlappe, Side.a6173, "TB110K16", "#Topfbänder", 40f, 40f, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+							PartConnector.Connect(topBoard, BtKlappe, Side.Reverse, "TB110K16", "#Topfbänder", 40f, 40f, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
 							BtKlappe.Note += "[TBK16] ";
 						}
 						if (overlapLeft < 0f && overlapRight < 0f && overlapBottom < 0f)
@@ -371,8 +371,8 @@ namespace Core
 							Piece stop = new Piece(BtKlappe, "FRONTANSCHLAG", "", "", new Vector3(), new Vector3());
 							stop = new Piece(BtKlappe, "FRONTANSCHLAG", "", "", new Vector3(), new Vector3());
 						}
-						BufferPanel flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + 15.5f, 12f, 10f, 2f, 32f, 0f, Side.a6173);
-						flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + clearWidth - 15.5f, 12f, 10f, 2f, 32f, 0f, Side.a6173);
+						BufferPanel flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + 15.5f, 12f, 10f, 2f, 32f, 0f, Side.Reverse);
+						flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + clearWidth - 15.5f, 12f, 10f, 2f, 32f, 0f, Side.Reverse);
 						float offsetZ = BtKlappe.PositionZ + (overlapBottom + clearHeight) - BtLinks.PositionZ;
 						float offsetY = pos.Y - BtLinks.PositionY;
 						BufferPanel sideBuffer = new BufferPanel(BtLinks, offsetZ - 41f, offsetY + 22f, 12f, 5f, 1f, 0f, 0f, Side.Standard);
@@ -380,9 +380,9 @@ namespace Core
 						sideBuffer = new BufferPanel(BtLinks, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.Standard);
 						offsetZ = BtKlappe.PositionZ + (overlapBottom + clearHeight) - BtRechts.PositionZ;
 						offsetY = pos.Y - BtRechts.PositionY;
-						sideBuffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 22f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
-						sideBuffer = new BufferPanel(BtRechts, offsetZ - 85f, offsetY + 75f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
-						sideBuffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
+						sideBuffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 22f, 12f, 5f, 1f, 0f, 0f, Side.Reverse);
+						sideBuffer = new BufferPanel(BtRechts, offsetZ - 85f, offsetY + 75f, 12f, 5f, 1f, 0f, 0f, Side.Reverse);
+						sideBuffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.Reverse);
 					}
 					if (aw_PD_KlappenTyp.CurrentValue == MaterialDefaults.KlappenTyp.item_Lift)
 					{
@@ -428,16 +428,16 @@ namespace Core
 							Piece stop = new Piece(BtKlappe, "FRONTANSCHLAG", "", "", new Vector3(), new Vector3());
 							stop = new Piece(BtKlappe, "FRONTANSCHLAG", "", "", new Vector3(), new Vector3());
 						}
-						BufferPanel flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 33f - 64f, overlapLeft + 26.5f, 3f, 3f, 2f, 64f, 0f, Side.a6173);
-						flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 33f - 64f, overlapLeft + clearWidth - 26.5f, 3f, 3f, 2f, 64f, 0f, Side.a6173);
+						BufferPanel flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 33f - 64f, overlapLeft + 26.5f, 3f, 3f, 2f, 64f, 0f, Side.Reverse);
+						flapBuffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 33f - 64f, overlapLeft + clearWidth - 26.5f, 3f, 3f, 2f, 64f, 0f, Side.Reverse);
 						float offsetZ = BtKlappe.PositionZ + (overlapBottom + clearHeight) - BtLinks.PositionZ;
 						float offsetY = 0f;
 						BufferPanel sideBuffer = new BufferPanel(BtLinks, offsetZ - 120f, offsetY + 37f, 12f, 5f, 2f, 32f, 0f, Side.Standard);
 						sideBuffer = new BufferPanel(BtLinks, offsetZ - 24f, offsetY + 37f, 12f, 5f, 1f, 0f, 0f, Side.Standard);
 						offsetZ = BtKlappe.PositionZ + (overlapBottom + clearHeight) - BtRechts.PositionZ;
 						offsetY = BtRechts.PositionY - BtLinks.PositionY;
-						sideBuffer = new BufferPanel(BtRechts, offsetZ - 120f, offsetY + 37f, 12f, 5f, 2f, 32f, 0f, Side.a6173);
-						sideBuffer = new BufferPanel(BtRechts, offsetZ - 24f, offsetY + 37f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
+						sideBuffer = new BufferPanel(BtRechts, offsetZ - 120f, offsetY + 37f, 12f, 5f, 2f, 32f, 0f, Side.Reverse);
+						sideBuffer = new BufferPanel(BtRechts, offsetZ - 24f, offsetY + 37f, 12f, 5f, 1f, 0f, 0f, Side.Reverse);
 					}
 					if (aw_PD_KlappenTyp.CurrentValue == MaterialDefaults.KlappenTyp.item_KlappeOhneBeschlag)
 					{
@@ -445,16 +445,16 @@ namespace Core
 					}
 					if (BtKlappe != null)
 					{
-						GripPosition gripPosition = GripPosition.a477;
+						GripPosition gripPosition = GripPosition.TopCenter;
 						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[1])
 						{
-							gripPosition = GripPosition.a480;
+							gripPosition = GripPosition.Center;
 						}
 						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[2])
 						{
-							gripPosition = GripPosition.a483;
+							gripPosition = GripPosition.BottomCenter;
 						}
-						HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.Value), 0f, HandleOrientation.a487, aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
+						HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_PWS.CurrentValue, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.Value), 0f, HandleOrientation.Default, aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
 					}
 					if (aw_PD_FrontAnschlagPuffer.CurrentValue == MaterialDefaults.AnschlagPufferEingebohrt.item_mit)
 					{
@@ -463,27 +463,27 @@ namespace Core
 				}
 				if (aw_PD_FrontTyp.CurrentValue == MaterialDefaults.FrontAusführung.item_AluRahmen)
 				{
-					AluProfile profile = AluProfile.a5497;
+					AluProfile profile = AluProfile.Narrow;
 					if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P20)
 					{
-						profile = AluProfile.a5497;
+						profile = AluProfile.Narrow;
 					}
 					else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_mitDichtung)
 					{
-						profile = AluProfile.a5498;
+						profile = AluProfile.Wide;
 					}
 					else if (aw_PD_AluRahmen_Profil.CurrentValue == MaterialDefaults.AluRahmen_Profile_Möbelfronten.Profil_P50_Steg)
 					{
-						profile = AluProfile.a5499;
+						profile = AluProfile.WideFlat;
 					}
-					AluColor profileColor = AluColor.a5501;
+					AluColor profileColor = AluColor.Silver;
 					if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.SilberEloxiert)
 					{
-						profileColor = AluColor.a5501;
+						profileColor = AluColor.Silver;
 					}
 					else if (aw_PD_AluRahmen_ProfilFarbe.CurrentValue == MaterialDefaults.AluRahmen_ProfilFarbe_Möbelfronten.EdelstahlOptik)
 					{
-						profileColor = AluColor.a5502;
+						profileColor = AluColor.StainlessLook;
 					}
 					FüllungAluFront filling = FillingMapper.GetFilling(aw_PD_AluRahmen_Füllung.CurrentValue);
 					float overlapLeft = BtLinks.Material.Contains("Mittel") ? 8 : 16;
@@ -567,7 +567,7 @@ namespace Core
 					if (aw_PD_KlappenTyp.CurrentValue == MaterialDefaults.KlappenTyp.item_LiftAdvancedHK)
 					{
 						BtKlappe = Panel3.GetOrCreate(board, "Klappe", Gruppe + "KL1", overlapBottom + clearHeight + overlapTop, overlapLeft + clearWidth + overlapRight, gefachTeil, flip, material, material, material, material, new Vector3(pos.X - overlapLeft, pos.Y - gefachTeil.Width, pos.Z - overlapBottom), Panel3.FrontOrientation);
-						BtKlappe.Joint = SurfaceKind.a6182;
+						BtKlappe.Joint = SurfaceKind.Aluminium;
 						BtKlappe.IsSelectable = false;
 						string errors = "";
 						if (clearHeight < 276f)
@@ -832,16 +832,16 @@ namespace Core
 							}
 						}
 						BtKlappe.Note = BtKlappe.Note + springModel + " verwenden";
-						GripPosition gripPosition = GripPosition.a477;
+						GripPosition gripPosition = GripPosition.TopCenter;
 						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[1])
 						{
-							gripPosition = GripPosition.a480;
+							gripPosition = GripPosition.Center;
 						}
 						if (aw_PD_GriffPosition.CurrentValue == items_GriffPosition[2])
 						{
-							gripPosition = GripPosition.a483;
+							gripPosition = GripPosition.BottomCenter;
 						}
-						HandleCatalog.GriffInfo tueInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.Value), 0f, HandleOrientation.a487, aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
+						HandleCatalog.GriffInfo tueInfo = HandleCatalog.BuildHandleLayout(aw_PD_GriffTyp_ALU.CurrentValue, BtKlappe, gripPosition, Side.Standard, Convert.ToSingle(aw_NB_GriffAbstandInX.Value), 0f, HandleOrientation.Default, aw_PD_GriffBearbeitungEinfügen.CurrentValue == MaterialDefaults.Griffbearbeitung_Einfügen.item_Ja);
 						Piece fitting = new Piece(BtKlappe, sModellAdv, sModellLiAdv, "silber", new Vector3(overlapBottom + clearHeight, overlapLeft, BtKlappe.Thickness), new Vector3(0f, 0f, 0f));
 						fitting = new Piece(BtKlappe, "AluKlappenSchraube", "", "", new Vector3(), new Vector3());
 						fitting = new Piece(BtKlappe, "AluKlappenSchraube", "", "", new Vector3(), new Vector3());
@@ -862,7 +862,7 @@ namespace Core
 						}
 						else if (overlapTop < 0f)
 						{
-							PartConnector.Connect(topBoard, BtKlappe, Side.a6173, "TBALU50K16", "#Topfbänder", 40f, 40f, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
+							PartConnector.Connect(topBoard, BtKlappe, Side.Reverse, "TBALU50K16", "#Topfbänder", 40f, 40f, PartConnector.BauteilPositionZueinander.BodenOben_FrontUnten);
 							BtKlappe.Note += "[TBK16] ";
 						}
 						if (overlapLeft < 0f && overlapRight < 0f && overlapBottom < 0f)
@@ -872,8 +872,8 @@ namespace Core
 						}
 						AluFrameFlapDoor aluFrame = new AluFrameFlapDoor(BtKlappe, profile, profileColor, filling, tueInfo);
 						BufferCatalog.InsertAluFrame(aluFrame, Gruppe + "KLA1");
-						BufferPanel buffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + 15.5f, 12f, 10f, 2f, 32f, 0f, Side.a6173);
-						buffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + clearWidth - 15.5f, 12f, 10f, 2f, 32f, 0f, Side.a6173);
+						BufferPanel buffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + 15.5f, 12f, 10f, 2f, 32f, 0f, Side.Reverse);
+						buffer = new BufferPanel(BtKlappe, overlapBottom + clearHeight - 158f - 32f, overlapLeft + clearWidth - 15.5f, 12f, 10f, 2f, 32f, 0f, Side.Reverse);
 						float offsetZ = BtKlappe.PositionZ + (overlapBottom + clearHeight) - BtLinks.PositionZ;
 						float offsetY = pos.Y - BtLinks.PositionY;
 						buffer = new BufferPanel(BtLinks, offsetZ - 41f, offsetY + 22f, 12f, 5f, 1f, 0f, 0f, Side.Standard);
@@ -881,9 +881,9 @@ namespace Core
 						buffer = new BufferPanel(BtLinks, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.Standard);
 						offsetZ = BtKlappe.PositionZ + (overlapBottom + clearHeight) - BtRechts.PositionZ;
 						offsetY = pos.Y - BtRechts.PositionY;
-						buffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 22f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
-						buffer = new BufferPanel(BtRechts, offsetZ - 85f, offsetY + 75f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
-						buffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.a6173);
+						buffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 22f, 12f, 5f, 1f, 0f, 0f, Side.Reverse);
+						buffer = new BufferPanel(BtRechts, offsetZ - 85f, offsetY + 75f, 12f, 5f, 1f, 0f, 0f, Side.Reverse);
+						buffer = new BufferPanel(BtRechts, offsetZ - 41f, offsetY + 118f, 12f, 5f, 1f, 0f, 0f, Side.Reverse);
 					}
 				}
 				BtKlappe.annotations.PrimaryLines.Add(new DrawingPanel.Linie(BtKlappe, 0f, BtKlappe.Width, BtKlappe.Height / 2f, 0f));
