@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Interface_Artikel = Core;
-
 namespace Core
 {
     class ArticleTemplate : IPlacementItem
@@ -808,7 +806,7 @@ namespace Core
         /// ArtikelWert anpassen, wenn abhängige Werte sich geändert haben
         /// </summary>
         /// <param name="zone"></param>
-        public static void ApplySelections(Interface_Artikel.IArtikelZone zone)
+        public static void ApplySelections(IArtikelZone zone)
         {
             if (ProjectController.SelectedTemplate != null && zone != null)
             {
@@ -840,7 +838,7 @@ namespace Core
                 }
             }
         }
-        public static void ApplySelections(Interface_Artikel.IArtikelZone_DSH zone)
+        public static void ApplySelections(IArtikelZone_DSH zone)
         {
             if (ProjectController.SelectedTemplate != null && zone != null)
             {
