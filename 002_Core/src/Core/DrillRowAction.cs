@@ -1,6 +1,5 @@
 using System;
 using Core;
-using FixingSide = Core.Fixing;
 
 namespace Core
 {
@@ -23,7 +22,7 @@ namespace Core
                 {
                     foreach (Panel3 other in this.placement.Panel.Board.Boards)
                     {
-                        float positionX = (this.placement.Fixing == FixingSide.Left)
+                        float positionX = (this.placement.Fixing == Fixing.Left)
                             ? other.PositionX
                             : (other.PositionX - other.Thickness);
                         if (!other.IsHidden && other.Orientation == Panel3.Ausrichtung.wieSeite &&

@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using graficInterface;
 using Core.Properties;
-using TemplateRule = Core.ItemCode;
 
 namespace Core
 {
@@ -1135,7 +1134,7 @@ namespace Core
                         {
                             PulldownControl pulldown = (PulldownControl)wert;
 
-                            if (!chkBoxAnsichtVorlageWerte.Checked && articleArtikel.Code != "AWD" && pulldown.Rule != TemplateRule.None && ArticleTemplate.IsValueDefault(wert))
+                            if (!chkBoxAnsichtVorlageWerte.Checked && articleArtikel.Code != "AWD" && pulldown.Rule != ItemCode.None && ArticleTemplate.IsValueDefault(wert))
                             {
                                 EntferneAlteWerteControlsAusWerteDarstellung(wert);
                                 yPosition -= 27;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using graficInterface;
 using Core;
-using PartKind = Core.Alignment;
 
 namespace Core
 {
@@ -2831,7 +2830,7 @@ namespace Core
                 }
                 foreach (IBoardPart part in door.Drillings)
                 {
-                    if ((part.Orientation == PartKind.BufferPanel))
+                    if ((part.Orientation == Alignment.BufferPanel))
                     {
                         BufferPanel buffer = ((BufferPanel)(part));
                         if ((buffer.Depth == (float)10))
