@@ -1221,8 +1221,8 @@ namespace Core
                 return;
             }
             this.thickBackWall = (this.backWallPanel.Width > 13f);
-            float leftInset = (float)4.5;
-            float rightInset = (float)4.5;
+            float leftInset = 4.5f;
+            float rightInset = 4.5f;
             float bottomInset = 9;
             float topInset = 9;
             float leftHeight = 100;
@@ -1367,8 +1367,8 @@ namespace Core
                 {
 
 
-                    leftInset = (leftSide.Material.StartsWith("Seite") ? 9 : (float)4.5);
-                    rightInset = rightSide.Material.StartsWith("Seite") ? 9 : (float)4.5;
+                    leftInset = (leftSide.Material.StartsWith("Seite") ? 9 : 4.5f);
+                    rightInset = rightSide.Material.StartsWith("Seite") ? 9 : 4.5f;
                     bottomInset = 9;
                     topInset = 9;
                     origin.X = leftSide.PositionX - leftInset;
@@ -1600,24 +1600,24 @@ namespace Core
                 backWall.children = new List<Panel3>();
                 if ((leftSide != null))
                 {
-                    new Unit(leftSide, -60, backWall.PositionY - leftSide.PositionY, leftSide.Width + 60, backWall.PositionY - leftSide.PositionY, leftInset + (float)0.5, grooveDepth, PanelSide.Back, Side.Standard);
+                    new Unit(leftSide, -60, backWall.PositionY - leftSide.PositionY, leftSide.Width + 60, backWall.PositionY - leftSide.PositionY, leftInset + 0.5f, grooveDepth, PanelSide.Back, Side.Standard);
                     backWall.children.Add(leftSide);
                 }
                 if ((rightSide != null))
                 {
-                    new Unit(rightSide, -60, backWall.PositionY - rightSide.PositionY, rightSide.Width + 60, backWall.PositionY - rightSide.PositionY, rightInset + (float)0.5, grooveDepth, PanelSide.Back, Side.Opposite);
+                    new Unit(rightSide, -60, backWall.PositionY - rightSide.PositionY, rightSide.Width + 60, backWall.PositionY - rightSide.PositionY, rightInset + 0.5f, grooveDepth, PanelSide.Back, Side.Opposite);
                     backWall.children.Add(rightSide);
                 }
                 if ((bottomPanel != null))
                 {
-                    new Unit(bottomPanel, -60, backWall.PositionY - bottomPanel.PositionY, bottomPanel.Width + 60, backWall.PositionY - bottomPanel.PositionY, bottomInset + (float)0.5, grooveDepth, PanelSide.Back, Side.Opposite);
+                    new Unit(bottomPanel, -60, backWall.PositionY - bottomPanel.PositionY, bottomPanel.Width + 60, backWall.PositionY - bottomPanel.PositionY, bottomInset + 0.5f, grooveDepth, PanelSide.Back, Side.Opposite);
                     backWall.children.Add(bottomPanel);
                 }
                 if (topPanels.Length > 0)
                 {
                     if (topPanels[0] != null)
                     {
-                        new Unit(topPanels[0], -60, backWall.PositionY - topPanels[0].PositionY, topPanels[0].Width + 60, backWall.PositionY - topPanels[0].PositionY, topInset + (float)0.5, grooveDepth, PanelSide.Back, Side.Standard);
+                        new Unit(topPanels[0], -60, backWall.PositionY - topPanels[0].PositionY, topPanels[0].Width + 60, backWall.PositionY - topPanels[0].PositionY, topInset + 0.5f, grooveDepth, PanelSide.Back, Side.Standard);
                         backWall.children.Add(topPanels[0]);
                     }
                 }
@@ -1625,7 +1625,7 @@ namespace Core
                 {
                     if (topPanels[1] != null)
                     {
-                        new Unit(topPanels[1], -60, backWall.PositionY - topPanels[1].PositionY, topPanels[1].Width + 60, backWall.PositionY - topPanels[1].PositionY, topInset + (float)0.5, grooveDepth, PanelSide.Back, Side.Standard);
+                        new Unit(topPanels[1], -60, backWall.PositionY - topPanels[1].PositionY, topPanels[1].Width + 60, backWall.PositionY - topPanels[1].PositionY, topInset + 0.5f, grooveDepth, PanelSide.Back, Side.Standard);
                         backWall.children.Add(topPanels[1]);
                     }
                 }
@@ -2094,7 +2094,7 @@ namespace Core
                     {
                         topPanel.Board.CollisionSpaces.Add(new CollisionChecker.KollisionsRaum(topPanel, null, topPanel.Material, new Vector3(origin.X + innerWidth - tB00_safeArea / 2, 50, this.roof.GetHeightAt(origin.X + innerWidth) - carcassBoard.Width / (float)Math.Cos(this.roof.Angle / 180f * Math.PI) - tB00_safeArea * (float)Math.Tan(this.roof.Angle / 180f * Math.PI) + 50), new Vector3(tB00_safeArea / 2, 50, 50)));
                     }
-                    else if ((origin.X + innerWidth - (float)0.5 <= this.roof.WallWidth - this.roof.RightWallHeight))
+                    else if ((origin.X + innerWidth - 0.5f <= this.roof.WallWidth - this.roof.RightWallHeight))
                     {
                         topPanel.Board.CollisionSpaces.Add(new CollisionChecker.KollisionsRaum(topPanel, null, topPanel.Material, new Vector3(origin.X + 50, 50, this.roof.GetHeightAt(origin.X) - carcassBoard.Width / (float)Math.Cos(this.roof.Angle / 180f * Math.PI) + 50), new Vector3(50, 50, 50)));
                         topPanel.Board.CollisionSpaces.Add(new CollisionChecker.KollisionsRaum(topPanel, null, topPanel.Material, new Vector3(origin.X + innerWidth - tB00_safeArea / 2, 50, this.roof.GetHeightAt(origin.X + innerWidth) - carcassBoard.Width / (float)Math.Cos(this.roof.Angle / 180f * Math.PI) - tB00_safeArea * (float)Math.Tan(this.roof.Angle / 180f * Math.PI) + 50), new Vector3(tB00_safeArea / 2, 50, 50)));
@@ -2110,7 +2110,7 @@ namespace Core
                     {
                         topPanel.Board.CollisionSpaces.Add(new CollisionChecker.KollisionsRaum(topPanel, null, topPanel.Material, new Vector3(origin.X + tB95_safeArea / 2, 50, this.roof.GetHeightAt(origin.X) - carcassBoard.Width / (float)Math.Cos(this.roof.Angle / 180f * Math.PI) - tB95_safeArea * (float)Math.Tan(this.roof.Angle / 180f * Math.PI) + 50), new Vector3(tB95_safeArea / 2, 50, 50)));
                     }
-                    else if ((origin.X + (float)0.5 >= this.roof.RightWallHeight))
+                    else if ((origin.X + 0.5f >= this.roof.RightWallHeight))
                     {
                         topPanel.Board.CollisionSpaces.Add(new CollisionChecker.KollisionsRaum(topPanel, null, topPanel.Material, new Vector3(origin.X + tB95_safeArea / 2, 50, this.roof.GetHeightAt(origin.X) - carcassBoard.Width / (float)Math.Cos(this.roof.Angle / 180f * Math.PI) - tB95_safeArea * (float)Math.Tan(this.roof.Angle / 180f * Math.PI) + 50), new Vector3(tB95_safeArea / 2, 50, 50)));
                         topPanel.Board.CollisionSpaces.Add(new CollisionChecker.KollisionsRaum(topPanel, null, topPanel.Material, new Vector3(origin.X + innerWidth - 50, 50, this.roof.GetHeightAt(origin.X + innerWidth) - carcassBoard.Width / (float)Math.Cos(this.roof.Angle / 180f * Math.PI) + 50), new Vector3(50, 50, 50)));
@@ -2833,12 +2833,12 @@ namespace Core
                     if ((part.Orientation == Alignment.BufferPanel))
                     {
                         BufferPanel buffer = ((BufferPanel)(part));
-                        if ((buffer.Depth == (float)10))
+                        if ((buffer.Depth == 10f))
                         {
-                            door.annotations.Lines.Add(new DrawingPanel.Linie(door, buffer.PositionY - (float)5, buffer.PositionX - (float)5, (float)10, (float)10, 0, 360));
-                        } else if ((buffer.Depth == (float)35))
+                            door.annotations.Lines.Add(new DrawingPanel.Linie(door, buffer.PositionY - 5f, buffer.PositionX - 5f, 10f, 10f, 0, 360));
+                        } else if ((buffer.Depth == 35f))
                         {
-                            door.annotations.Lines.Add(new DrawingPanel.Linie(door, buffer.PositionY - (float)17.5, buffer.PositionX - (float)17.5, (float)35, (float)35, 0, 360));
+                            door.annotations.Lines.Add(new DrawingPanel.Linie(door, buffer.PositionY - 17.5f, buffer.PositionX - 17.5f, 35f, 35f, 0, 360));
                             door.annotations.MeasurePoints.Add(new DrawingPanel.MessPunkt(buffer.PositionY, buffer.PositionX));
                         }
                     }
@@ -2864,7 +2864,7 @@ namespace Core
                         if ((leftSide == null))
                         {
                             markStart = new Vector2(outline[3].Y, outline[3].X);
-                            markMiddle = new Vector2((outline[3].Y - outline[0].Y) / (float)2 + outline[0].Y, (outline[3].X - outline[0].X) / (float)2 + outline[0].X);
+                            markMiddle = new Vector2((outline[3].Y - outline[0].Y) / 2f + outline[0].Y, (outline[3].X - outline[0].X) / 2f + outline[0].X);
                             markEnd = new Vector2(outline[0].Y, outline[0].X);
                         }
                         else if ((outline[2].Y == outline[3].Y))
@@ -2882,14 +2882,14 @@ namespace Core
                     else if ((count == 5))
                     {
                         markStart = new Vector2(outline[3].Y, outline[3].X);
-                        markMiddle = new Vector2((outline[3].Y - outline[4].Y) / (float)2 + outline[4].Y, (outline[3].X - outline[4].X) / (float)2 + outline[4].X);
+                        markMiddle = new Vector2((outline[3].Y - outline[4].Y) / 2f + outline[4].Y, (outline[3].X - outline[4].X) / 2f + outline[4].X);
                         markEnd = new Vector2(outline[4].Y, outline[4].X);
                     }
                 }
                 else if ((count == 3))
                 {
                     markStart = new Vector2(outline[1].Y, outline[1].X);
-                    markMiddle = new Vector2((outline[2].Y - outline[1].Y) / (float)2 + outline[1].Y, (outline[1].X - outline[2].X) / (float)2 + outline[2].X);
+                    markMiddle = new Vector2((outline[2].Y - outline[1].Y) / 2f + outline[1].Y, (outline[1].X - outline[2].X) / 2f + outline[2].X);
                     markEnd = new Vector2(outline[2].Y, outline[2].X);
                     door.BottomMitre = rawEdge;
                     door.RightMitre = rawEdge;
@@ -2899,7 +2899,7 @@ namespace Core
                     if ((rightSide == null))
                     {
                         markStart = new Vector2(outline[1].Y, outline[1].X);
-                        markMiddle = new Vector2((outline[1].Y - outline[2].Y) / (float)2 + outline[2].Y, (outline[1].X - outline[2].X) / (float)2 + outline[2].X);
+                        markMiddle = new Vector2((outline[1].Y - outline[2].Y) / 2f + outline[2].Y, (outline[1].X - outline[2].X) / 2f + outline[2].X);
                         markEnd = new Vector2(outline[2].Y, outline[2].X);
                     }
                     else if ((outline[2].Y == outline[3].Y))
@@ -2909,7 +2909,7 @@ namespace Core
                     else
                     {
                         markStart = new Vector2(outline[2].Y, outline[2].X);
-                        markMiddle = new Vector2((outline[3].Y - outline[2].Y) / (float)2 + outline[2].Y, (outline[2].X - outline[3].X) / (float)2 + outline[3].X);
+                        markMiddle = new Vector2((outline[3].Y - outline[2].Y) / 2f + outline[2].Y, (outline[2].X - outline[3].X) / 2f + outline[3].X);
                         markEnd = new Vector2(outline[3].Y, outline[3].X);
                         door.RightMitre = rawEdge;
                     }
@@ -2917,7 +2917,7 @@ namespace Core
                 else if ((count == 5))
                 {
                     markStart = new Vector2(outline[2].Y, outline[2].X);
-                    markMiddle = new Vector2((outline[3].Y - outline[2].Y) / (float)2 + outline[2].Y, (outline[2].X - outline[3].X) / (float)2 + outline[3].X);
+                    markMiddle = new Vector2((outline[3].Y - outline[2].Y) / 2f + outline[2].Y, (outline[2].X - outline[3].X) / 2f + outline[3].X);
                     markEnd = new Vector2(outline[3].Y, outline[3].X);
                 }
                 if ((hasMark))

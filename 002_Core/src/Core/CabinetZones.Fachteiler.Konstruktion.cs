@@ -167,7 +167,7 @@ namespace Core
                         float Offset = 0;
                         if (aw_PD_Bodenträger[0].CurrentValue == "Duplo")
                         {
-                            Offset = (float)2.5;
+                            Offset = 2.5f;
                         }
                         if (aw_PD_Bodenträger[0].CurrentValue == "Sekura6")
                         {
@@ -175,7 +175,7 @@ namespace Core
                         }
                         if (aw_PD_Bodenträger[0].CurrentValue == "VB35")
                         {
-                            Offset = -(float)9.5;
+                            Offset = -9.5f;
                         }
 
                         float spezOffset = 0;
@@ -235,7 +235,7 @@ namespace Core
                         float Offset = 0;
                         if (aw_PD_Bodenträger[0].CurrentValue == "Duplo")
                         {
-                            Offset = (float)2.5;
+                            Offset = 2.5f;
                         }
                         if (aw_PD_Bodenträger[0].CurrentValue == "Sekura6")
                         {
@@ -243,7 +243,7 @@ namespace Core
                         }
                         if (aw_PD_Bodenträger[0].CurrentValue == "VB35")
                         {
-                            Offset = -(float)9.5;
+                            Offset = -9.5f;
                         }
 
                         float spezOffset = 0;
@@ -334,7 +334,7 @@ namespace Core
                                 float Offset = 0;
                                 if (aw_PD_Bodenträger[i].CurrentValue == "Duplo")
                                 {
-                                    Offset = (float)2.5;
+                                    Offset = 2.5f;
                                 }
                                 if (aw_PD_Bodenträger[i].CurrentValue == "Sekura6")
                                 {
@@ -342,7 +342,7 @@ namespace Core
                                 }
                                 if (aw_PD_Bodenträger[i].CurrentValue == "VB35")
                                 {
-                                    Offset = -(float)9.5;
+                                    Offset = -9.5f;
                                 }
                                 if (aw_PD_TeilerTyp[i].CurrentValue == item_TeilerTyp_KleiderStange)
                                 {

@@ -109,16 +109,16 @@ namespace Core
                     if (IstFrontAuf_PlattenWerkstoff)
                     {
                         // Standardmesser
-                        FachAufschlagLinks = BtLinks.Material.Contains("Mittel") ? (float)8 : (float)16;      // Mittelwand=8 sonst=16
+                        FachAufschlagLinks = BtLinks.Material.Contains("Mittel") ? 8f : 16f;      // Mittelwand=8 sonst=16
                         aw_NB_AufschlagLinks.valueTextBox.Text = FachAufschlagLinks.ToString();
                         aw_NB_AufschlagLinks.Validate();
-                        FachAufschlagRechts = BtRechts.Material.Contains("Mittel") ? (float)8 : (float)16;     // Mittelwand=8 sonst=16
+                        FachAufschlagRechts = BtRechts.Material.Contains("Mittel") ? 8f : 16f;     // Mittelwand=8 sonst=16
                         aw_NB_AufschlagRechts.valueTextBox.Text = FachAufschlagRechts.ToString();
                         aw_NB_AufschlagRechts.Validate();
-                        FachAufschlagOben = BodenOben.Material.Contains("Mittel") ? (float)8 : (float)16;             // Mittelwand=8 sonst=16
+                        FachAufschlagOben = BodenOben.Material.Contains("Mittel") ? 8f : 16f;             // Mittelwand=8 sonst=16
                         aw_NB_AufschlagOben.valueTextBox.Text = FachAufschlagOben.ToString();
                         aw_NB_AufschlagOben.Validate();
-                        FachAufschlagUnten = BtUnten.Material.Contains("Mittel") ? (float)8 : (float)16;  // Mittelwand=8 sonst=16
+                        FachAufschlagUnten = BtUnten.Material.Contains("Mittel") ? 8f : 16f;  // Mittelwand=8 sonst=16
                         aw_NB_AufschlagUnten.valueTextBox.Text = FachAufschlagUnten.ToString();
                         aw_NB_AufschlagUnten.Validate();
                         Fuge = 3;

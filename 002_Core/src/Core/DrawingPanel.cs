@@ -443,42 +443,42 @@ namespace Core
                                     angle += 360;
                                 }
                                 float leftCutNeg = 0;
-                                if (board.LeftMitreAngle < (double)0)
+                                if (board.LeftMitreAngle < 0.0)
                                 {
                                     leftCutNeg = (float)(board.Thickness * Math.Tan((double)(-board.LeftMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
                                 float rightCutNeg = 0;
-                                if (board.RightMitreAngle < (double)0)
+                                if (board.RightMitreAngle < 0.0)
                                 {
                                     rightCutNeg = (float)(board.Thickness * Math.Tan((double)(-board.RightMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
                                 float leftCutPos = 0;
-                                if (board.LeftMitreAngle > (double)0)
+                                if (board.LeftMitreAngle > 0.0)
                                 {
                                     leftCutPos = (float)(board.Thickness * Math.Tan((double)board.LeftMitreAngle * 3.1415926535897931 / 180.0));
                                 }
                                 float rightCutPos = 0;
-                                if (board.RightMitreAngle > (double)0)
+                                if (board.RightMitreAngle > 0.0)
                                 {
                                     rightCutPos = (float)(board.Thickness * Math.Tan((double)board.RightMitreAngle * 3.1415926535897931 / 180.0));
                                 }
                                 float outerLength = board.Width - leftCutPos - rightCutPos;
                                 float innerLength = board.Width - leftCutNeg - rightCutNeg;
                                 float leftEdge = board.Thickness;
-                                if (board.LeftMitreAngle > (double)0)
+                                if (board.LeftMitreAngle > 0.0)
                                 {
                                     leftEdge = (float)(board.Thickness / Math.Cos((double)board.LeftMitreAngle * 3.1415926535897931 / 180.0));
                                 }
-                                if (board.LeftMitreAngle < (double)0)
+                                if (board.LeftMitreAngle < 0.0)
                                 {
                                     leftEdge = (float)((double)board.Thickness / Math.Cos((double)(-board.LeftMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
                                 float rightEdge = board.Thickness;
-                                if (board.RightMitreAngle > (double)0)
+                                if (board.RightMitreAngle > 0.0)
                                 {
                                     rightEdge = (float)(board.Thickness / Math.Cos((double)board.RightMitreAngle * 3.1415926535897931 / 180.0));
                                 }
-                                if (board.RightMitreAngle < (double)0)
+                                if (board.RightMitreAngle < 0.0)
                                 {
                                     rightEdge = (float)((double)board.Thickness / Math.Cos((double)(-board.RightMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
@@ -489,7 +489,7 @@ namespace Core
                                 stepY = 0;
                                 cornerX = board.PositionX;
                                 cornerY = board.PositionZ;
-                                if (leftCutPos > (double)0)
+                                if (leftCutPos > 0.0)
                                 {
                                     cornerX += (float)((double)leftCutPos * Math.Cos((double)angle * 3.1415926535897931 / 180.0));
                                     cornerY += -(float)((double)leftCutPos * Math.Sin((double)angle * 3.1415926535897931 / 180.0));
@@ -630,42 +630,42 @@ namespace Core
                                     angle += 360f;
                                 }
                                 float topCutNeg = 0f;
-                                if (board.TopMitreAngle < (double)0)
+                                if (board.TopMitreAngle < 0.0)
                                 {
                                     topCutNeg = (float)(board.Thickness * Math.Tan((double)(-board.TopMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
                                 float bottomCutNeg = 0f;
-                                if (board.BottomMitreAngle < (double)0)
+                                if (board.BottomMitreAngle < 0.0)
                                 {
                                     bottomCutNeg = (float)(board.Thickness * Math.Tan((double)(-board.BottomMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
                                 float topCutPos = 0f;
-                                if (board.TopMitreAngle > (double)0)
+                                if (board.TopMitreAngle > 0.0)
                                 {
                                     topCutPos = (float)(board.Thickness * Math.Tan((double)board.TopMitreAngle * 3.1415926535897931 / 180.0));
                                 }
                                 float bottomCutPos = 0f;
-                                if (board.BottomMitreAngle > (double)0)
+                                if (board.BottomMitreAngle > 0.0)
                                 {
                                     bottomCutPos = (float)(board.Thickness * Math.Tan((double)board.BottomMitreAngle * 3.1415926535897931 / 180.0));
                                 }
                                 float outerLength = board.Height - topCutPos - bottomCutPos;
                                 float innerLength = board.Height - topCutNeg - bottomCutNeg;
                                 float topEdge = board.Thickness;
-                                if (board.TopMitreAngle > (double)0)
+                                if (board.TopMitreAngle > 0.0)
                                 {
                                     topEdge = (float)(board.Thickness / Math.Cos((double)board.TopMitreAngle * 3.1415926535897931 / 180.0));
                                 }
-                                if (board.TopMitreAngle < (double)0)
+                                if (board.TopMitreAngle < 0.0)
                                 {
                                     topEdge = (float)((double)board.Thickness / Math.Cos((double)(-board.TopMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
                                 float bottomEdge = board.Thickness;
-                                if (board.BottomMitreAngle > (double)0)
+                                if (board.BottomMitreAngle > 0.0)
                                 {
                                     bottomEdge = (float)(board.Thickness / Math.Cos((double)board.BottomMitreAngle * 3.1415926535897931 / 180.0));
                                 }
-                                if (board.BottomMitreAngle < (double)0)
+                                if (board.BottomMitreAngle < 0.0)
                                 {
                                     bottomEdge = (float)((double)board.Thickness / Math.Cos((double)(-board.BottomMitreAngle) * 3.1415926535897931 / 180.0));
                                 }
@@ -675,7 +675,7 @@ namespace Core
                                 stepY = 0;
                                 cornerX = board.PositionX;
                                 cornerY = board.PositionY;
-                                if (topCutPos > (double)0)
+                                if (topCutPos > 0.0)
                                 {
                                     cornerX += (float)((double)topCutPos * Math.Cos((double)angle * 3.1415926535897931 / 180.0));
                                     cornerY += -(float)((double)topCutPos * Math.Sin((double)angle * 3.1415926535897931 / 180.0));

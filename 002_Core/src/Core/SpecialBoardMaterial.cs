@@ -423,7 +423,7 @@ namespace Core{
                 ReportLayout mat = new ReportLayout();
                 mat.Heading = mType;
                 mat.Footer = "Sondermaterial";
-                mat.Header = new DisplayItem((float)2800, (float)2070, (float)8, mType+"-08", DefaultSurface, false, new ItemStyle(0, 0, "keine", "keine", true));
+                mat.Header = new DisplayItem(2800f, 2070f, 8f, mType+"-08", DefaultSurface, false, new ItemStyle(0, 0, "keine", "keine", true));
                 mat.Body = new DisplayItem(2800, 2070, 16, mType+"-16", DefaultSurface, false, new ItemStyle(2, 23, "2x23-"+mType,DefaultSurface, true));
                 mat.Sidebar = new DisplayItem(2800, 2070, 19, mType + "-19", DefaultSurface, false, new ItemStyle(2, 23, "2x23-" + mType, DefaultSurface, true));
                 mat.Summary = new DisplayItem(2800, 2070, 25, mType + "-25", DefaultSurface, false, new ItemStyle(2, 33, "2x33-" + mType, DefaultSurface, true));
