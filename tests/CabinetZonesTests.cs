@@ -75,6 +75,16 @@ namespace Tests
             container.Initialize();
             container.Finish();
             Assert.Equal(new[] { "VERRIEGELSTANGE_75_1" }, container.Fittings.Select(f => f.Name).Where(n => n.StartsWith("VERRIEGELSTANGE")));
+            // Alurahmentür rechts der festen Blende: die Schrauben des Alu-Stollenbands sitzen an der Tür
+            IPlacementItem aluTür = CabinetFactory.CreateCabinet("KBW");
+            aluTür.Values.OfType<PulldownControl>().First(p => p.Text == "ArtikelZone0").CurrentValue = "Drehtür";
+            aluTür.Initialize();
+            aluTür.Values.OfType<PulldownControl>().First(p => p.Text == G + "FrontTyp").CurrentValue = "Alurahmen";
+            aluTür.Initialize();
+            aluTür.Values.OfType<PulldownControl>().First(p => p.Text == G + "DrehtürAnschlagSeite").CurrentValue = "links mit fester Blende";
+            aluTür.Initialize();
+            aluTür.Finish();
+            Assert.Equal(new[] { G + "TL" }, aluTür.Fittings.Where(f => f.Name == "TBALU_Schraube").Select(f => f.Panel.Name).Distinct());
         }
 
         // die 15 Namen des Pulldowns "Fachausstattung" und die 4 nur intern gebrauchten

@@ -371,9 +371,9 @@ namespace Core
                     //TB-ALU 50x20 Einfügen
                     if (aluProfile)
                     {
-                        new Piece(leftPanel, "TBALU_Schraube", "", "", new Vector3(),
+                        new Piece(rightPanel, "TBALU_Schraube", "", "", new Vector3(),
                                                                             new Vector3());
-                        new Piece(leftPanel, "TBALU_Schraube", "", "", new Vector3(),
+                        new Piece(rightPanel, "TBALU_Schraube", "", "", new Vector3(),
                                                                             new Vector3());
                     }
                 }
