@@ -64,6 +64,17 @@ namespace Tests
         }
 
         [Fact]
+        public void DachschraegeHinten_MittelboedenInDerGewaehltenMaterialstaerke()
+        {
+            IPlacementItem item = CabinetFactory.CreateCabinet("DSHINTEN");
+            item.Initialize();
+            Set(item, "ArtikelZone0", "Mittelböden");
+            Assert.Equal(19f, Board(item, "Korpusaufteilung#Fach_1MB0").Thickness);
+            Set(item, "Korpusaufteilung#Fach_1MaterialStärke", "ca. 38mm");
+            Assert.Equal(38f, Board(item, "Korpusaufteilung#Fach_1MB0").Thickness);
+        }
+
+        [Fact]
         public void SchraegeFront_TiefenBestimmenSeitenUndBoeden()
         {
             IPlacementItem item = CabinetFactory.CreateCabinet("SCHRAEGFRONT");

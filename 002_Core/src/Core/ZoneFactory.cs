@@ -1755,6 +1755,14 @@ namespace Core
             private PulldownControl aw_PD_BekantungRechts_30er;
             
 
+            private PulldownControl aw_PD_MittelbödenMaterialTyp_40er;
+            private PulldownControl aw_PD_MittelbödenMaterial_40er;
+            private PulldownControl aw_PD_BekantungVorne_40er;
+            private PulldownControl aw_PD_BekantungHinten_40er;
+            private PulldownControl aw_PD_BekantungLinks_40er;
+            private PulldownControl aw_PD_BekantungRechts_40er;
+
+
             private PulldownControl aw_PD_KorpusVerbinder;
 
             private PanelInputField aw_LB_LtMittelböden;
@@ -1878,6 +1886,37 @@ namespace Core
                                                                  "", "", MaterialDefaults.Kanten_DBMS_30er.itemList,
                                                                  MaterialDefaults.NoneEntry, Gruppe, true);
                 new BoardPulldownControls.Kanten_Korpus_30er(aw_PD_MittelbödenMaterialTyp_30er, aw_PD_BekantungRechts_30er, BoardPulldownControls.StdWert_Kante.KeineKante);
+
+                aw_PD_MittelbödenMaterialTyp_40er = new PulldownControl(Gruppe + "MittelbödenMaterialTyp_40er", "MittelbödenmaterialTyp",
+                                          "", "", MaterialDefaults.MatTyp_Korpus40er.itemList,
+                                          MaterialDefaults.MatTyp_Korpus40er.StdItem, Gruppe, true);
+
+                aw_PD_MittelbödenMaterial_40er = new PulldownControl(Gruppe + "MittelbödenMaterial_40er", "Mittelbödenmaterial",
+                                                                               @"KORPUS\KorpusMaterial", "", null, null,
+                                                                               Gruppe, true);
+
+                new BoardPulldownControls.Platten_Korpus_40er(aw_PD_MittelbödenMaterialTyp_40er, aw_PD_MittelbödenMaterial_40er);
+
+                aw_PD_BekantungVorne_40er = new PulldownControl(Gruppe + "MittelseitenBekantungVorne_40er", "Bekantung vorne",
+                                                                          "", "", MaterialDefaults.Kanten_DBMS_40er.itemList,
+                                                                          MaterialDefaults.DecorEntry, Gruppe, true);
+                new BoardPulldownControls.Kanten_Korpus_40er(aw_PD_MittelbödenMaterialTyp_40er, aw_PD_BekantungVorne_40er,
+                                                            BoardPulldownControls.StdWert_Kante.Dekorgleich);
+
+                aw_PD_BekantungHinten_40er = new PulldownControl(Gruppe + "MittelseitenBekantungHinten_40er", "Bekantung hinten",
+                                                                 "", "", MaterialDefaults.Kanten_DBMS_40er.itemList,
+                                                                 MaterialDefaults.NoneEntry, Gruppe, true);
+                new BoardPulldownControls.Kanten_Korpus_40er(aw_PD_MittelbödenMaterialTyp_40er, aw_PD_BekantungHinten_40er, BoardPulldownControls.StdWert_Kante.KeineKante);
+
+                aw_PD_BekantungLinks_40er = new PulldownControl(Gruppe + "MittelbodenBekantungLinks_40er", "Bekantung links",
+                                                                 "", "", MaterialDefaults.Kanten_DBMS_40er.itemList,
+                                                                 MaterialDefaults.NoneEntry, Gruppe, true);
+                new BoardPulldownControls.Kanten_Korpus_40er(aw_PD_MittelbödenMaterialTyp_40er, aw_PD_BekantungLinks_40er, BoardPulldownControls.StdWert_Kante.KeineKante);
+
+                aw_PD_BekantungRechts_40er = new PulldownControl(Gruppe + "MittelbodenBekantungRechts_40er", "Bekantung rechts",
+                                                                 "", "", MaterialDefaults.Kanten_DBMS_40er.itemList,
+                                                                 MaterialDefaults.NoneEntry, Gruppe, true);
+                new BoardPulldownControls.Kanten_Korpus_40er(aw_PD_MittelbödenMaterialTyp_40er, aw_PD_BekantungRechts_40er, BoardPulldownControls.StdWert_Kante.KeineKante);
                 
                 #region Korpusverbinder Mittelboden               
 
@@ -1937,6 +1976,11 @@ namespace Core
                     PlaSetMb = BoardCatalog.GetBoard(aw_PD_MittelbödenMaterial_30er.CurrentValue);
                     MbMaterial = PlaSetMb.Summary;
                 }
+                else if (aw_PD_MaterialDicke.CurrentValue == item_MatDicke_40er)
+                {
+                    PlaSetMb = BoardCatalog.GetBoard(aw_PD_MittelbödenMaterial_40er.CurrentValue);
+                    MbMaterial = PlaSetMb.Notes;
+                }
                 float MbMaterialStärke = MbMaterial.Width;
                 if (aw_PD_MbTyp.CurrentValue == item_MbTyp_Virtuell_19er)
 	            {
@@ -1985,6 +2029,15 @@ namespace Core
                         WerteListe.Add(aw_PD_BekantungHinten_30er);
                         WerteListe.Add(aw_PD_BekantungLinks_30er);
                         WerteListe.Add(aw_PD_BekantungRechts_30er);
+                    }
+                    else if (aw_PD_MaterialDicke.CurrentValue == item_MatDicke_40er)
+                    {
+                        WerteListe.Add(aw_PD_MittelbödenMaterialTyp_40er);
+                        WerteListe.Add(aw_PD_MittelbödenMaterial_40er);
+                        WerteListe.Add(aw_PD_BekantungVorne_40er);
+                        WerteListe.Add(aw_PD_BekantungHinten_40er);
+                        WerteListe.Add(aw_PD_BekantungLinks_40er);
+                        WerteListe.Add(aw_PD_BekantungRechts_40er);
                     }
                     #endregion
 
@@ -2115,6 +2168,15 @@ namespace Core
                         BekantungHinten = BoardCatalog.GetEdgeBanding(aw_PD_BekantungHinten_30er.CurrentValue, MbMaterial);
                         BekantungLinks = BoardCatalog.GetEdgeBanding(aw_PD_BekantungLinks_30er.CurrentValue, MbMaterial);
                         BekantungRechts = BoardCatalog.GetEdgeBanding(aw_PD_BekantungRechts_30er.CurrentValue, MbMaterial);
+                    }
+                    else if (aw_PD_MaterialDicke.CurrentValue == item_MatDicke_40er)
+                    {
+                        PlaSetMb = BoardCatalog.GetBoard(aw_PD_MittelbödenMaterial_40er.CurrentValue);
+                        MbMaterial = PlaSetMb.Notes;
+                        BekantungVorne = BoardCatalog.GetEdgeBanding(aw_PD_BekantungVorne_40er.CurrentValue, MbMaterial);
+                        BekantungHinten = BoardCatalog.GetEdgeBanding(aw_PD_BekantungHinten_40er.CurrentValue, MbMaterial);
+                        BekantungLinks = BoardCatalog.GetEdgeBanding(aw_PD_BekantungLinks_40er.CurrentValue, MbMaterial);
+                        BekantungRechts = BoardCatalog.GetEdgeBanding(aw_PD_BekantungRechts_40er.CurrentValue, MbMaterial);
                     }
                     #endregion
 
