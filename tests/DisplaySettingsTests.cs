@@ -194,6 +194,7 @@ namespace Tests
             UnterschrankImHost(out panel);
             string meldung = string.Join("\n", Dialoge.Beantworten(() => Klick(panel, "Drucken")));
             Assert.StartsWith("Gekko3D - Drucken: Die Zeichnung konnte nicht gedruckt werden:", meldung);
+            Assert.EndsWith("No printers are installed.", meldung);
         }
     }
 }

@@ -133,7 +133,8 @@ namespace Core
             // true gesetzt, wird die Ausgabe im Modus Querformat  gedruckt.
             printDoc.DefaultPageSettings.Landscape = true;
             printDoc.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)(m_width*fMmToPix), (int)(m_height*fMmToPix));
-			printDoc.PrinterSettings.PrinterName = "PDFZeichnung";
+			if (PrinterSettings.InstalledPrinters.Cast<string>().Contains("PDFZeichnung"))
+				printDoc.PrinterSettings.PrinterName = "PDFZeichnung";
     
             //Initialize the page count to zero
             iCurrentPage = 0;
